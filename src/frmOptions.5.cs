@@ -1,0 +1,67 @@
+using System.IO;
+using System.Threading;
+using System.Timers;
+using System.Web;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using MD.ExceptionTracker;
+using MD.FBS;
+using MD.General;
+using MD.KeyValue;
+using MD.Media;
+using MD.Network;
+using MD.OptionsModular;
+using MD.OptionsModularUI;
+using MD.TeamBreakdown;
+using MD.TeamBreakdownGUI;
+using MD.UpdateManager;
+using MD.XML;
+using File = System.IO.File;
+using Timer = System.Timers.Timer;
+using MD.Scoreboard;
+using MD.TimingDevice;
+using Microsoft.Win32;
+
+namespace Football_Scoreboard_Pro
+{
+	internal partial class frmOptions : Form
+	{
+		/// <summary>
+		/// Ties the timeouts display option to its radio buttons, with TimeoutsLeft as the
+		/// component value the base binding falls back to.
+		/// </summary>
+		private class TimeoutsDisplayModeBinding : RadioButtonBinding<ScoreboardOptions.TimeoutsDisplayModeEnum, EnumOption<ScoreboardOptions.TimeoutsDisplayModeEnum>>
+		{
+			public TimeoutsDisplayModeBinding(EnumOption<ScoreboardOptions.TimeoutsDisplayModeEnum> TheOption, ValueRadioButtonPair[] TheValueRadioButtonPairs) :
+				base(TheOption, TheValueRadioButtonPairs) { }
+
+			protected override ScoreboardOptions.TimeoutsDisplayModeEnum DefaultComponentValue => ScoreboardOptions.TimeoutsDisplayModeEnum.TimeoutsLeft;
+		}
+		public delegate void ExecuteDelegate();
+		/// <summary>
+		/// None is the first member, so an unset OptionsTabEnum reads as None.
+		/// </summary>
+		public enum OptionsTabEnum
+		{
+			None,
+			Teams,
+			Videos
+		}
+
+
+
+		/// <summary>
+		/// Gives access to a setting's option through IBaseOptionHasDefault, whatever the value
+		/// type.
+		/// </summary>
+		private interface IBindingSetting
+		{
+			IBaseOptionHasDefault Option { get; }
+		}
+
+
+
+		private delegate void ImportTeamCompleteDelegate();
+
+	}
+}

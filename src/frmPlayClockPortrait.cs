@@ -1,0 +1,413 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using MD.LED;
+using MD.Common;
+using MD.TimeComponents;
+using MD.ScoreboardComponentsGeneric;
+using MD.OptionsModularUI;
+using MD.OptionsModular;
+using MD.Stretch;
+using MD.Scoreboard;
+
+namespace Football_Scoreboard_Pro
+{
+    partial class frmPlayClockPortrait : BaseScoreboardForm
+    {
+        private const string SCREEN_NAME = "Play Clock Screen";
+
+        private FootballScoreboardPro _m_oScoreboard;
+
+        protected virtual FootballScoreboardPro m_oScoreboard
+        {
+            get
+            {
+                return _m_oScoreboard;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                // The setter moves the OptionsChanged handler from the old scoreboard to the new
+                // one, so assigning null detaches it and a reassignment never leaves two
+                // subscriptions.
+                FootballScoreboardPro.OptionsChangedEventHandler valuem_OptionsChanged = m_oScoreboard_OptionsChanged;
+                if (!(_m_oScoreboard == null))
+                {
+                    _m_oScoreboard.OptionsChanged -= valuem_OptionsChanged;
+                }
+                _m_oScoreboard = value;
+                if (!(_m_oScoreboard == null))
+                {
+                    _m_oScoreboard.OptionsChanged += valuem_OptionsChanged;
+                }
+            }
+        }
+
+        private SourceSelector<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
+
+        private TimeHandler _m_oMainClockHandler;
+
+        private TimeHandler m_oMainClockHandler
+        {
+            get
+            {
+                return _m_oMainClockHandler;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _m_oMainClockHandler = value;
+            }
+        }
+
+        private TimeHandler _m_oPlayClockTimeHandler;
+
+        private TimeHandler m_oPlayClockTimeHandler
+        {
+            get
+            {
+                return _m_oPlayClockTimeHandler;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _m_oPlayClockTimeHandler = value;
+            }
+        }
+
+        private SourceGenericWatcher<string> _m_oCreatedByWatcher;
+
+        private SourceGenericWatcher<string> m_oCreatedByWatcher
+        {
+            get
+            {
+                return _m_oCreatedByWatcher;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                SourceGenericWatcher<string>.DataChangedEventHandler valuem_DataChanged = m_oCreatedByWatcher_DataChanged;
+                if (!(_m_oCreatedByWatcher == null))
+                {
+                    _m_oCreatedByWatcher.DataChanged -= valuem_DataChanged;
+                }
+                _m_oCreatedByWatcher = value;
+                if (!(_m_oCreatedByWatcher == null))
+                {
+                    _m_oCreatedByWatcher.DataChanged += valuem_DataChanged;
+                }
+            }
+        }
+
+        private Stretch m_oStretch;
+        private RedrawCover m_oCover;
+        private FileOptionApplierList m_oFileOptionAppliers;
+        private Size m_CodeResizingSize;
+        private bool m_IsFormActive;
+
+        private KeyDebounce _m_oKeyDebounce;
+
+        private KeyDebounce m_oKeyDebounce
+        {
+            get
+            {
+                return _m_oKeyDebounce;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                KeyDebounce.DebouncedKeyDownEventHandler valuem_DebouncedKeyDown = m_oKeyDebounce_DebouncedKeyDown;
+                if (!(_m_oKeyDebounce == null))
+                {
+                    _m_oKeyDebounce.DebouncedKeyDown -= valuem_DebouncedKeyDown;
+                }
+                _m_oKeyDebounce = value;
+                if (!(_m_oKeyDebounce == null))
+                {
+                    _m_oKeyDebounce.DebouncedKeyDown += valuem_DebouncedKeyDown;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Releases the helpers this form owns. Setting m_oScoreboard to null goes through the
+        /// property setter, which unhooks OptionsChanged so the scoreboard stops calling into a
+        /// disposed form.
+        /// </summary>
+        private void frmPlayClockPortrait_Disposed(System.Object sender, System.EventArgs e)
+        {
+            m_oMainClockSourceSelector.Dispose();
+            m_oMainClockHandler.Dispose();
+            m_oPlayClockTimeHandler.Dispose();
+            m_oCreatedByWatcher.Dispose();
+            m_oFileOptionAppliers.Dispose();
+            m_oKeyDebounce.Dispose();
+            m_oScoreboard = null;
+        }
+
+        /// <summary>
+        /// Runs on every close attempt; only a user-driven close reaches the confirmation step, and
+        /// the scoreboard decides whether to cancel it.
+        /// </summary>
+        private void frmPlayClockPortrait_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            // Once the form is already closing, the close goes through without asking again.
+            if (IsClosing)
+            {
+                return;
+            }
+            else if (e.CloseReason == CloseReason.ApplicationExitCall || e.CloseReason == CloseReason.FormOwnerClosing)
+            {
+                return;
+            }
+            {
+                // Cancel is copied into a local because FormClosing takes it by reference, then
+                // written back so the scoreboard's decision takes effect.
+                var withBlock = e;
+                bool cancel = withBlock.Cancel;
+                m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+                withBlock.Cancel = cancel;
+            }
+        }
+
+        private void m_oScoreboard_OptionsChanged(FootballScoreboardPro sender)
+        {
+            ApplyOptions();
+        }
+
+        /// <summary>
+        /// Reapplies every display option. The cover hides the screen while colours, visibility and
+        /// digit style change, so partial redraws are not seen; Cover and Uncover must stay paired.
+        /// </summary>
+        private void ApplyOptions()
+        {
+            m_oCover.Cover();
+            {
+                var withBlock = m_oScoreboard.Options;
+                BackColor = withBlock.ColorBackground.Value;
+                {
+                    var withBlock1 = withBlock.ColorNumberBackground;
+                    // Sets BackColor on every LEDTime on the form in one call. The possibly
+                    // updated value comes back by reference and is stored into the option again,
+                    // with null becoming the default colour.
+                    Control target = this;
+                    Type controlType = typeof(LEDTime);
+                    string propertyName = "BackColor";
+                    object propertyValue = withBlock1.Value;
+                    Microsoft.VisualBasic.Collection errors = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
+                    withBlock1.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                }
+
+                {
+                    var withBlock2 = withBlock.ColorTextAndBorders;
+                    // Same pattern for ForeColor on every Label.
+                    Control target = this;
+                    Type controlType = typeof(Label);
+                    string propertyName = "ForeColor";
+                    object propertyValue = withBlock2.Value;
+                    Microsoft.VisualBasic.Collection errors = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
+                    withBlock2.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                }
+
+                ledtMainClock.ForeColor = withBlock.ColorPeriodClock.Value;
+                // The separator takes the same colour as the digits, so the colon never shows in
+                // the designer's white once options are applied.
+                ledtMainClock.SeparatorColor = withBlock.ColorPeriodClock.Value;
+                ledtPlayClock.ForeColor = withBlock.ColorPlayClock.Value;
+                ledtPlayClock.SeparatorColor = withBlock.ColorPlayClock.Value;
+
+                // The play clock and the logo sit on the same bounds, so exactly one of them is
+                // visible.
+                var UsePlayClock = withBlock.UsePlayClock.Value;
+                ledtPlayClock.Visible = UsePlayClock;
+                picScoreboardLogo.Visible = !UsePlayClock;
+                {
+                    Microsoft.VisualBasic.Collection errors = null;
+                    CommonFunctions.SetDigitType(this, withBlock.DigitType.Value, ref errors);
+                }
+
+                m_oPlayClockTimeHandler.ClearKey = withBlock.KeyClearValue.Value;
+                {
+                    var withBlock4 = ctlHighlight;
+                    withBlock4.BackColor = withBlock.SelectedElementDisplayScreenColor.Value;
+                    withBlock4.Thickness = withBlock.SelectedElementDisplayScreenThickness.Value;
+                    UpdateHighlightVisible();
+                    m_oKeyDebounce.Options = withBlock.KeyDebounce;
+                }
+            }
+
+            // Hiding the play clock can leave focus on a control that can no longer take it, so
+            // focus moves on to the next selectable control.
+            UpdateActiveControl();
+            m_oCover.Uncover();
+        }
+
+        private void UpdateActiveControl()
+        {
+            if (ActiveControl != null && ActiveControl.CanFocus == false)
+                SelectNextControl(ActiveControl, true, true, false, true);
+        }
+
+        /// <summary>
+        /// The highlight shows only when the option enables it and this form is active. The
+        /// non-short-circuit | still evaluates both sides, which has no side effect here.
+        /// </summary>
+        private void UpdateHighlightVisible()
+        {
+            var withBlock = ctlHighlight;
+            withBlock.HideHighlight = m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value == false | IsFormActive == false;
+            withBlock.SelectedElement(null, false);
+        }
+
+        /// <summary>
+        /// Every key goes both to the debouncer and straight to the scoreboard action;
+        /// repeat-sensitive actions arrive separately through DebouncedKeyDown.
+        /// </summary>
+        private void frmPlayClockPortrait_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            m_oKeyDebounce.KeyDown(e.KeyCode);
+            UIHelper.ExecuteScoreboardActionForKeyDownScoreboardForm(e, m_oScoreboard, this);
+        }
+
+        private void frmPlayClockPortrait_KeyUp(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            m_oKeyDebounce.KeyUp(e.KeyCode);
+            UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(e, m_oScoreboard, this);
+        }
+
+        private void m_oKeyDebounce_DebouncedKeyDown(System.Object sender, Keys TheKey)
+        {
+            UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKey, m_oScoreboard, this);
+        }
+
+        /// <summary>
+        /// Resizes made by code are skipped here; CodeResizingChanged stretches once when the
+        /// resize ends.
+        /// </summary>
+        private void frmPlayClockPortrait_SizeChanged(System.Object sender, System.EventArgs e)
+        {
+            if (CodeResizing)
+            {
+                return;
+            }
+
+            StretchContents();
+        }
+
+        /// <summary>
+        /// Records the size when a code resize starts and stretches only if the size really changed
+        /// by the end. For example, a start at 426x540 that ends at 426x540 does no work.
+        /// </summary>
+        private void frmPlayClockPortrait_CodeResizingChanged(BaseScoreboardForm sender, bool IsCodeResizing)
+        {
+            if (IsCodeResizing)
+            {
+                m_CodeResizingSize = ClientSize;
+            }
+            else if (m_CodeResizingSize != ClientSize)
+            {
+                StretchContents();
+            }
+        }
+
+        private void StretchContents()
+        {
+            // Nothing is stretched until m_oStretch has been created.
+            if (m_oStretch != null)
+            {
+                m_oCover.Cover();
+                {
+                    var withBlock = m_oStretch;
+                    Microsoft.VisualBasic.Collection errors = null;
+                    withBlock.StretchProps(ref errors);
+                }
+
+                // The controls have moved, so the highlight is placed again on the current
+                // element.
+                ctlHighlight.SelectedElement(null, false);
+                m_oCover.Uncover();
+            }
+        }
+
+        /// <summary>
+        /// Shared by both clocks through their property setters; the highlight follows whichever
+        /// clock holds focus.
+        /// </summary>
+        private void HighlightElement_Enter(object sender, EventArgs e)
+        {
+            ctlHighlight.SelectedElement((Control)sender, false);
+        }
+
+        private void HighlightElement_Leave(object sender, EventArgs e)
+        {
+            ctlHighlight.ElementNotSelected((Control)sender);
+        }
+
+        private void frmPlayClockPortrait_Activated(object sender, EventArgs e)
+        {
+            IsFormActive = true;
+        }
+
+        /// <summary>
+        /// Clearing the key-up requirements means a key held while focus left does not stay waiting
+        /// for a release this form will never receive.
+        /// </summary>
+        private void frmPlayClockPortrait_Deactivate(object sender, EventArgs e)
+        {
+            IsFormActive = false;
+            m_oKeyDebounce.ClearKeyUpRequirements();
+        }
+
+        /// <summary>
+        /// Setting the same value does nothing, so repeated Activated events do not redraw the
+        /// highlight.
+        /// </summary>
+        private bool IsFormActive
+        {
+            get
+            {
+                return m_IsFormActive;
+            }
+            set
+            {
+                if (value == m_IsFormActive)
+                    return;
+                m_IsFormActive = value;
+                UpdateHighlightVisible();
+            }
+        }
+
+        /// <summary>
+        /// The form joins the unlicensed-notice containers only once shown, and FormClosed removes
+        /// it again; keep the two paired.
+        /// </summary>
+        private void frmPlayClockPortrait_Shown(object sender, EventArgs e)
+        {
+            m_oScoreboard.RegistrationMain.UnlicensedNoticeContainers.Add(this);
+        }
+
+        private void frmPlayClockPortrait_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            m_oScoreboard.RegistrationMain.UnlicensedNoticeContainers.Remove(this);
+        }
+
+        private void m_oCreatedByWatcher_DataChanged(SourceGenericWatcher<string> sender, string NewData)
+        {
+            lblCreatedBy.Text = NewData;
+        }
+
+        /// <summary>
+        /// Source and controller are taken from the same option so the main clock always reads a
+        /// matching pair.
+        /// </summary>
+        private void m_oMainClockSourceSelector_SourceChanged(MainClockSourceOption SourceOption)
+        {
+            m_oMainClockHandler.Source = SourceOption.Source;
+            m_oMainClockHandler.Controller = SourceOption.Controller;
+        }
+    }
+}
