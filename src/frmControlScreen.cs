@@ -6,14 +6,14 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using GALRARIX.Common;
-using GALRARIX.LED;
-using GALRARIX.NumberComponents;
-using GALRARIX.ScoreboardComponentsGeneric;
-using GALRARIX.Scoreboard;
-using GALRARIX.Stretch;
-using GALRARIX.TimeComponents;
-using GALRARIX.OptionsModularUI;
+using MD.Common;
+using MD.LED;
+using MD.NumberComponents;
+using MD.ScoreboardComponentsGeneric;
+using MD.Scoreboard;
+using MD.Stretch;
+using MD.TimeComponents;
+using MD.OptionsModularUI;
 
 namespace Football_Scoreboard_Pro
 {
@@ -216,9 +216,9 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.PossessionComponents.PossessionHandler _m_oGamePossessionHandler;
+        private MD.PossessionComponents.PossessionHandler _m_oGamePossessionHandler;
 
-        private GALRARIX.PossessionComponents.PossessionHandler m_oGamePossessionHandler
+        private MD.PossessionComponents.PossessionHandler m_oGamePossessionHandler
         {
             get { return this._m_oGamePossessionHandler; }
             [MethodImpl(MethodImplOptions.Synchronized)]
@@ -226,8 +226,8 @@ namespace Football_Scoreboard_Pro
             {
                 // Both possession events are moved together. UpdateDisplay redraws the arrows, and
                 // ValueChanged pushes the choice to the scoreboard.
-                GALRARIX.PossessionComponents.PossessionHandler.UpdateDisplayEventHandler updateDisplayEventHandler = this.m_oGamePossessionHandler_UpdateDisplay;
-                GALRARIX.PossessionComponents.PossessionHandler.ValueChangedEventHandler valueChangedEventHandler = this.m_oGamePossessionHandler_ValueChanged;
+                MD.PossessionComponents.PossessionHandler.UpdateDisplayEventHandler updateDisplayEventHandler = this.m_oGamePossessionHandler_UpdateDisplay;
+                MD.PossessionComponents.PossessionHandler.ValueChangedEventHandler valueChangedEventHandler = this.m_oGamePossessionHandler_ValueChanged;
                 if (this._m_oGamePossessionHandler != null)
                 {
                     this._m_oGamePossessionHandler.UpdateDisplay -= updateDisplayEventHandler;
@@ -265,7 +265,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.OptionsModularUI.FileOptionApplierList m_oFileOptionAppliers;
+        private MD.OptionsModularUI.FileOptionApplierList m_oFileOptionAppliers;
         private TextAutoSize m_oAutoSizeTeamNames;
         private TextAutoSize m_oAutoSizeLabels;
         private Size m_CodeResizingSize;
@@ -745,7 +745,7 @@ namespace Football_Scoreboard_Pro
             this.UpdateMainClockToggleTimeOfDayButton();
         }
 
-        private void m_oMainClockRunningStateClock_RunningChanged(GALRARIX.TimeComponents.IClockSource sender, bool NewRunning)
+        private void m_oMainClockRunningStateClock_RunningChanged(MD.TimeComponents.IClockSource sender, bool NewRunning)
         {
             this.UpdateMainClockRunningDisplay();
         }
@@ -1029,43 +1029,43 @@ namespace Football_Scoreboard_Pro
         {
             // None always sets the value. The team buttons toggle, so a second press on the same
             // team clears possession.
-            this.m_oGamePossessionHandler.UpdateValue(GALRARIX.PossessionComponents.Possession.PossessionEnum.None);
+            this.m_oGamePossessionHandler.UpdateValue(MD.PossessionComponents.Possession.PossessionEnum.None);
         }
 
         private void btnPossessionLeft_Click(object sender, EventArgs e)
         {
-            this.m_oGamePossessionHandler.ToggleValue(GALRARIX.PossessionComponents.Possession.PossessionEnum.Team1);
+            this.m_oGamePossessionHandler.ToggleValue(MD.PossessionComponents.Possession.PossessionEnum.Team1);
         }
 
         private void btnPossessionRight_Click(object sender, EventArgs e)
         {
-            this.m_oGamePossessionHandler.ToggleValue(GALRARIX.PossessionComponents.Possession.PossessionEnum.Team2);
+            this.m_oGamePossessionHandler.ToggleValue(MD.PossessionComponents.Possession.PossessionEnum.Team2);
         }
 
         /// <summary>
         /// A possession change made on this screen is pushed into the scoreboard state.
         /// </summary>
-        private void m_oGamePossessionHandler_ValueChanged(GALRARIX.PossessionComponents.PossessionHandler sender, GALRARIX.PossessionComponents.Possession.PossessionEnum NewValue)
+        private void m_oGamePossessionHandler_ValueChanged(MD.PossessionComponents.PossessionHandler sender, MD.PossessionComponents.Possession.PossessionEnum NewValue)
         {
             this.m_oScoreboard.GamePossessionSet(NewValue);
         }
 
-        private void m_oGamePossessionHandler_UpdateDisplay(GALRARIX.PossessionComponents.PossessionHandler sender, GALRARIX.PossessionComponents.Possession.PossessionEnum NewValue)
+        private void m_oGamePossessionHandler_UpdateDisplay(MD.PossessionComponents.PossessionHandler sender, MD.PossessionComponents.Possession.PossessionEnum NewValue)
         {
             this.UpdatePossessionIndicators();
         }
 
         private void UpdatePossessionIndicators()
         {
-            this.UpdatePossessionIndicator(this.btnPossessionLeft, this.m_oGamePossessionHandler.Value, GALRARIX.PossessionComponents.Possession.PossessionEnum.Team1);
-            this.UpdatePossessionIndicator(this.btnPossessionRight, this.m_oGamePossessionHandler.Value, GALRARIX.PossessionComponents.Possession.PossessionEnum.Team2);
+            this.UpdatePossessionIndicator(this.btnPossessionLeft, this.m_oGamePossessionHandler.Value, MD.PossessionComponents.Possession.PossessionEnum.Team1);
+            this.UpdatePossessionIndicator(this.btnPossessionRight, this.m_oGamePossessionHandler.Value, MD.PossessionComponents.Possession.PossessionEnum.Team2);
         }
 
         /// <summary>
         /// The arrow for the team with possession is drawn orange, and the other arrow turns
         /// transparent.
         /// </summary>
-        private void UpdatePossessionIndicator(ButtonTriangleContent TheIndicator, GALRARIX.PossessionComponents.Possession.PossessionEnum NewValue, GALRARIX.PossessionComponents.Possession.PossessionEnum IndicatorValue)
+        private void UpdatePossessionIndicator(ButtonTriangleContent TheIndicator, MD.PossessionComponents.Possession.PossessionEnum NewValue, MD.PossessionComponents.Possession.PossessionEnum IndicatorValue)
         {
             if (NewValue == IndicatorValue)
             {
@@ -1097,23 +1097,23 @@ namespace Football_Scoreboard_Pro
             this.m_oScoreboard.Timeout2Toggle();
         }
 
-        private void m_oCanStartMainClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanStartMainClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             this.UpdateStartButton(this.btnMainClockStart, this.m_oCanStartMainClockWatcher.Source.Data);
         }
 
-        private void m_oCanStopMainClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanStopMainClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             this.UpdateStopButton(this.btnMainClockStop, this.m_oCanStopMainClockWatcher.Source.Data);
         }
 
-        private void m_oCanResetMainClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanResetMainClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             // The reset button is enabled straight from the watcher value.
             this.btnMainClockReset.Enabled = NewData;
         }
 
-        private void m_oCanToggleTimeOfDayWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanToggleTimeOfDayWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             this.btnMainClockToggleTimeOfDay.Enabled = NewData;
         }
@@ -1148,24 +1148,24 @@ namespace Football_Scoreboard_Pro
             this.m_oScoreboard.PlayClockTimeController.StopRunning();
         }
 
-        private void m_oCanStartPlayClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanStartPlayClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             UpdateStartButton(this.btnPlayClockStart, NewData);
         }
 
-        private void m_oCanStopPlayClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanStopPlayClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             this.UpdateStopButton(this.btnPlayClockStop, NewData);
         }
 
-        private void m_oCanResetPlayClockWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanResetPlayClockWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             // Both play clock reset buttons share one enabled state.
             this.btnPlayClockReset1.Enabled = NewData;
             this.btnPlayClockReset2.Enabled = NewData;
         }
 
-        private void m_oPlayClockTime_RunningChanged(GALRARIX.TimeComponents.IClockSource sender, bool NewRunning)
+        private void m_oPlayClockTime_RunningChanged(MD.TimeComponents.IClockSource sender, bool NewRunning)
         {
             this.UpdatePlayClockRunningDisplay();
         }
@@ -1197,7 +1197,7 @@ namespace Football_Scoreboard_Pro
             this.m_oScoreboard.ShowScoreboard();
         }
 
-        private void m_oCanShowScoreboardWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
+        private void m_oCanShowScoreboardWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> sender, bool NewData)
         {
             this.btnShowScoreboard.Enabled = NewData;
         }
@@ -1250,7 +1250,7 @@ namespace Football_Scoreboard_Pro
             aButton = null;
         }
 
-        private void m_oTimeoutTypeWatcher_DataChanged(GALRARIX.ScoreboardComponentsGeneric.SourceGenericWatcher<FootballScoreboardPro.TimeoutTypeEnum> sender, FootballScoreboardPro.TimeoutTypeEnum NewData)
+        private void m_oTimeoutTypeWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<FootballScoreboardPro.TimeoutTypeEnum> sender, FootballScoreboardPro.TimeoutTypeEnum NewData)
         {
             this.UpdateTimeoutButtons();
         }
@@ -1375,37 +1375,37 @@ namespace Football_Scoreboard_Pro
         {
             this.picTeamLogoLeft = new System.Windows.Forms.PictureBox();
             this.lblLeftScore = new System.Windows.Forms.Label();
-            this.lednDown = new GALRARIX.LED.LEDNumber();
-            this.lednLeftTol = new GALRARIX.LED.LEDNumber();
+            this.lednDown = new MD.LED.LEDNumber();
+            this.lednLeftTol = new MD.LED.LEDNumber();
             this.lblLeftTimeoutsLeft = new System.Windows.Forms.Label();
             this.lblDown = new System.Windows.Forms.Label();
             this.btnDownPlus1 = new System.Windows.Forms.Button();
             this.btnDownMinus1 = new System.Windows.Forms.Button();
             this.btnLeftTolMinus1 = new System.Windows.Forms.Button();
             this.btnLeftTolPlus1 = new System.Windows.Forms.Button();
-            this.lednLeftScore = new GALRARIX.LED.LEDNumber();
+            this.lednLeftScore = new MD.LED.LEDNumber();
             this.btnLeftScorePlus2 = new System.Windows.Forms.Button();
             this.btnLeftScorePlus3 = new System.Windows.Forms.Button();
             this.btnLeftScorePlus1 = new System.Windows.Forms.Button();
             this.btnLeftScoreMinus1 = new System.Windows.Forms.Button();
             this.lblTeamNameLeft = new System.Windows.Forms.Label();
             this.lblRightScore = new System.Windows.Forms.Label();
-            this.lednRightTol = new GALRARIX.LED.LEDNumber();
+            this.lednRightTol = new MD.LED.LEDNumber();
             this.lblRightTimeoutsLeft = new System.Windows.Forms.Label();
             this.btnRightTolMinus1 = new System.Windows.Forms.Button();
             this.btnRightTolPlus1 = new System.Windows.Forms.Button();
             this.lblPeriod = new System.Windows.Forms.Label();
             this.lblPlayClock = new System.Windows.Forms.Label();
             this.lblMainClockSource = new System.Windows.Forms.Label();
-            this.lednRightScore = new GALRARIX.LED.LEDNumber();
+            this.lednRightScore = new MD.LED.LEDNumber();
             this.lblPlayClockRunningState = new System.Windows.Forms.Label();
             this.lblMainClockRunningState = new System.Windows.Forms.Label();
             this.btnRightScorePlus2 = new System.Windows.Forms.Button();
-            this.ledtMainClock = new GALRARIX.LED.LEDTime();
+            this.ledtMainClock = new MD.LED.LEDTime();
             this.btnRightScorePlus3 = new System.Windows.Forms.Button();
-            this.ledtPlayClock = new GALRARIX.LED.LEDTime();
+            this.ledtPlayClock = new MD.LED.LEDTime();
             this.btnRightScorePlus1 = new System.Windows.Forms.Button();
-            this.lednPeriod = new GALRARIX.LED.LEDNumber();
+            this.lednPeriod = new MD.LED.LEDNumber();
             this.btnRightScoreMinus1 = new System.Windows.Forms.Button();
             this.btnPeriodMinus1 = new System.Windows.Forms.Button();
             this.btnPeriodPlus1 = new System.Windows.Forms.Button();
@@ -1427,22 +1427,22 @@ namespace Football_Scoreboard_Pro
             this.btnMainClockToggleTimeOfDay = new System.Windows.Forms.Button();
             this.lblTeamNameRight = new System.Windows.Forms.Label();
             this.picTeamLogoRight = new System.Windows.Forms.PictureBox();
-            this.btnPossessionLeft = new GALRARIX.Common.ButtonTriangleContent();
-            this.btnPossessionRight = new GALRARIX.Common.ButtonTriangleContent();
-            this.vpcVideoPlayerControl = new GALRARIX.Common.VideoPlayerControl();
+            this.btnPossessionLeft = new MD.Common.ButtonTriangleContent();
+            this.btnPossessionRight = new MD.Common.ButtonTriangleContent();
+            this.vpcVideoPlayerControl = new MD.Common.VideoPlayerControl();
             this.btnShowScoreboard = new System.Windows.Forms.Button();
             this.btnFirstDown = new System.Windows.Forms.Button();
-            this.cdTopDisplayContent = new GALRARIX.Common.ContentDisplay();
+            this.cdTopDisplayContent = new MD.Common.ContentDisplay();
             this.picScoreboardLogoNoPlayClock = new System.Windows.Forms.PictureBox();
             this.btnMainClockStart = new System.Windows.Forms.Button();
             this.btnMainClockStop = new System.Windows.Forms.Button();
             this.btnPlayClockStop = new System.Windows.Forms.Button();
             this.btnPlayClockStart = new System.Windows.Forms.Button();
-            this.ctlHighlight = new GALRARIX.Common.Highlight();
-            this.lednBallOn = new GALRARIX.LED.LEDNumber();
+            this.ctlHighlight = new MD.Common.Highlight();
+            this.lednBallOn = new MD.LED.LEDNumber();
             this.lblToGo = new System.Windows.Forms.Label();
             this.lblBallOn = new System.Windows.Forms.Label();
-            this.lednToGo = new GALRARIX.LED.LEDNumber();
+            this.lednToGo = new MD.LED.LEDNumber();
             this.btnEnterToGoBallOn = new System.Windows.Forms.Button();
             this.btnLeftScorePlus6 = new System.Windows.Forms.Button();
             this.btnRightScorePlus6 = new System.Windows.Forms.Button();
@@ -1478,7 +1478,7 @@ namespace Football_Scoreboard_Pro
             // lednDown
             // 
             this.lednDown.BackColor = System.Drawing.Color.Black;
-            this.lednDown.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednDown.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednDown.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednDown.FontSize = 29;
@@ -1498,7 +1498,7 @@ namespace Football_Scoreboard_Pro
             // lednLeftTol
             // 
             this.lednLeftTol.BackColor = System.Drawing.Color.Black;
-            this.lednLeftTol.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednLeftTol.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednLeftTol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednLeftTol.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednLeftTol.FontSize = 29;
@@ -1594,7 +1594,7 @@ namespace Football_Scoreboard_Pro
             // lednLeftScore
             // 
             this.lednLeftScore.BackColor = System.Drawing.Color.Black;
-            this.lednLeftScore.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednLeftScore.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednLeftScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednLeftScore.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednLeftScore.FontSize = 29;
@@ -1692,7 +1692,7 @@ namespace Football_Scoreboard_Pro
             // lednRightTol
             // 
             this.lednRightTol.BackColor = System.Drawing.Color.Black;
-            this.lednRightTol.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednRightTol.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednRightTol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednRightTol.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednRightTol.FontSize = 29;
@@ -1787,7 +1787,7 @@ namespace Football_Scoreboard_Pro
             // lednRightScore
             // 
             this.lednRightScore.BackColor = System.Drawing.Color.Black;
-            this.lednRightScore.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednRightScore.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednRightScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednRightScore.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednRightScore.FontSize = 29;
@@ -1846,7 +1846,7 @@ namespace Football_Scoreboard_Pro
             // ledtMainClock
             // 
             this.ledtMainClock.BackColor = System.Drawing.Color.Black;
-            this.ledtMainClock.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.ledtMainClock.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.ledtMainClock.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ledtMainClock.FontSize = 29;
             this.ledtMainClock.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
@@ -1862,7 +1862,7 @@ namespace Football_Scoreboard_Pro
             this.ledtMainClock.Spacing = 5;
             this.ledtMainClock.TabIndex = 9;
             this.ledtMainClock.Text = "23:45";
-            this.ledtMainClock.TextMode = GALRARIX.LED.LEDTime.TextModeEnum.Interpreted;
+            this.ledtMainClock.TextMode = MD.LED.LEDTime.TextModeEnum.Interpreted;
             this.ledtMainClock.Leave += new System.EventHandler(this.HighlightElement_Leave);
             this.ledtMainClock.Enter += new System.EventHandler(this.HighlightElement_Enter);
             // 
@@ -1883,7 +1883,7 @@ namespace Football_Scoreboard_Pro
             // ledtPlayClock
             // 
             this.ledtPlayClock.BackColor = System.Drawing.Color.Black;
-            this.ledtPlayClock.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.ledtPlayClock.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.ledtPlayClock.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ledtPlayClock.FontSize = 29;
             this.ledtPlayClock.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
@@ -1899,7 +1899,7 @@ namespace Football_Scoreboard_Pro
             this.ledtPlayClock.Spacing = 5;
             this.ledtPlayClock.TabIndex = 45;
             this.ledtPlayClock.Text = "3 5";
-            this.ledtPlayClock.TextMode = GALRARIX.LED.LEDTime.TextModeEnum.Raw;
+            this.ledtPlayClock.TextMode = MD.LED.LEDTime.TextModeEnum.Raw;
             this.ledtPlayClock.Leave += new System.EventHandler(this.HighlightElement_Leave);
             this.ledtPlayClock.Enter += new System.EventHandler(this.HighlightElement_Enter);
             // 
@@ -1919,7 +1919,7 @@ namespace Football_Scoreboard_Pro
             // lednPeriod
             // 
             this.lednPeriod.BackColor = System.Drawing.Color.Black;
-            this.lednPeriod.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednPeriod.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednPeriod.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednPeriod.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednPeriod.FontSize = 29;
@@ -2210,7 +2210,7 @@ namespace Football_Scoreboard_Pro
             this.btnPossessionLeft.Name = "btnPossessionLeft";
             this.btnPossessionLeft.Size = new System.Drawing.Size(70, 35);
             this.btnPossessionLeft.TabIndex = 56;
-            this.btnPossessionLeft.TriangleDirection = GALRARIX.Common.ButtonTriangleContent.TriangleDirectionEnum.Left;
+            this.btnPossessionLeft.TriangleDirection = MD.Common.ButtonTriangleContent.TriangleDirectionEnum.Left;
             this.btnPossessionLeft.TriangleSize = new System.Drawing.Size(20, 20);
             this.btnPossessionLeft.UseVisualStyleBackColor = false;
             this.btnPossessionLeft.Click += new System.EventHandler(this.btnPossessionLeft_Click);
@@ -2225,7 +2225,7 @@ namespace Football_Scoreboard_Pro
             this.btnPossessionRight.Name = "btnPossessionRight";
             this.btnPossessionRight.Size = new System.Drawing.Size(70, 35);
             this.btnPossessionRight.TabIndex = 58;
-            this.btnPossessionRight.TriangleDirection = GALRARIX.Common.ButtonTriangleContent.TriangleDirectionEnum.Right;
+            this.btnPossessionRight.TriangleDirection = MD.Common.ButtonTriangleContent.TriangleDirectionEnum.Right;
             this.btnPossessionRight.TriangleSize = new System.Drawing.Size(20, 20);
             this.btnPossessionRight.UseVisualStyleBackColor = false;
             this.btnPossessionRight.Click += new System.EventHandler(this.btnPossessionRight_Click);
@@ -2241,7 +2241,7 @@ namespace Football_Scoreboard_Pro
             this.vpcVideoPlayerControl.TabIndex = 18;
             this.vpcVideoPlayerControl.VideoPlayerController = null;
             this.vpcVideoPlayerControl.VideoPlayerOptions = null;
-            this.vpcVideoPlayerControl.ConfigureClicked += new GALRARIX.Common.VideoPlayerControl.ConfigureClickedEventHandler(this.vpcVideoPlayerControl_ConfigureClicked);
+            this.vpcVideoPlayerControl.ConfigureClicked += new MD.Common.VideoPlayerControl.ConfigureClickedEventHandler(this.vpcVideoPlayerControl_ConfigureClicked);
             // 
             // btnShowScoreboard
             // 
@@ -2357,7 +2357,7 @@ namespace Football_Scoreboard_Pro
             // lednBallOn
             // 
             this.lednBallOn.BackColor = System.Drawing.Color.Black;
-            this.lednBallOn.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednBallOn.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednBallOn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednBallOn.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednBallOn.FontSize = 29;
@@ -2401,7 +2401,7 @@ namespace Football_Scoreboard_Pro
             // lednToGo
             // 
             this.lednToGo.BackColor = System.Drawing.Color.Black;
-            this.lednToGo.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednToGo.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednToGo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.lednToGo.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lednToGo.FontSize = 29;
@@ -2578,37 +2578,37 @@ namespace Football_Scoreboard_Pro
 
         internal System.Windows.Forms.PictureBox picTeamLogoLeft;
         internal System.Windows.Forms.Label lblLeftScore;
-        internal GALRARIX.LED.LEDNumber lednDown;
-        internal GALRARIX.LED.LEDNumber lednLeftTol;
+        internal MD.LED.LEDNumber lednDown;
+        internal MD.LED.LEDNumber lednLeftTol;
         internal System.Windows.Forms.Label lblLeftTimeoutsLeft;
         internal System.Windows.Forms.Label lblDown;
         internal System.Windows.Forms.Button btnDownPlus1;
         internal System.Windows.Forms.Button btnDownMinus1;
         internal System.Windows.Forms.Button btnLeftTolMinus1;
         internal System.Windows.Forms.Button btnLeftTolPlus1;
-        internal GALRARIX.LED.LEDNumber lednLeftScore;
+        internal MD.LED.LEDNumber lednLeftScore;
         internal System.Windows.Forms.Button btnLeftScorePlus2;
         internal System.Windows.Forms.Button btnLeftScorePlus3;
         internal System.Windows.Forms.Button btnLeftScorePlus1;
         internal System.Windows.Forms.Button btnLeftScoreMinus1;
         internal System.Windows.Forms.Label lblTeamNameLeft;
         internal System.Windows.Forms.Label lblRightScore;
-        internal GALRARIX.LED.LEDNumber lednRightTol;
+        internal MD.LED.LEDNumber lednRightTol;
         internal System.Windows.Forms.Label lblRightTimeoutsLeft;
         internal System.Windows.Forms.Button btnRightTolMinus1;
         internal System.Windows.Forms.Button btnRightTolPlus1;
         internal System.Windows.Forms.Label lblPeriod;
         internal System.Windows.Forms.Label lblPlayClock;
         internal System.Windows.Forms.Label lblMainClockSource;
-        internal GALRARIX.LED.LEDNumber lednRightScore;
+        internal MD.LED.LEDNumber lednRightScore;
         internal System.Windows.Forms.Label lblPlayClockRunningState;
         internal System.Windows.Forms.Label lblMainClockRunningState;
         internal System.Windows.Forms.Button btnRightScorePlus2;
-        internal GALRARIX.LED.LEDTime ledtMainClock;
+        internal MD.LED.LEDTime ledtMainClock;
         internal System.Windows.Forms.Button btnRightScorePlus3;
-        internal GALRARIX.LED.LEDTime ledtPlayClock;
+        internal MD.LED.LEDTime ledtPlayClock;
         internal System.Windows.Forms.Button btnRightScorePlus1;
-        internal GALRARIX.LED.LEDNumber lednPeriod;
+        internal MD.LED.LEDNumber lednPeriod;
         internal System.Windows.Forms.Button btnRightScoreMinus1;
         internal System.Windows.Forms.Button btnPeriodMinus1;
         internal System.Windows.Forms.Button btnPeriodPlus1;
@@ -2630,22 +2630,22 @@ namespace Football_Scoreboard_Pro
         internal System.Windows.Forms.Button btnMainClockToggleTimeOfDay;
         internal System.Windows.Forms.Label lblTeamNameRight;
         internal System.Windows.Forms.PictureBox picTeamLogoRight;
-        internal GALRARIX.Common.ButtonTriangleContent btnPossessionLeft;
-        internal GALRARIX.Common.ButtonTriangleContent btnPossessionRight;
-        internal GALRARIX.Common.VideoPlayerControl vpcVideoPlayerControl;
+        internal MD.Common.ButtonTriangleContent btnPossessionLeft;
+        internal MD.Common.ButtonTriangleContent btnPossessionRight;
+        internal MD.Common.VideoPlayerControl vpcVideoPlayerControl;
         internal System.Windows.Forms.Button btnShowScoreboard;
         internal System.Windows.Forms.Button btnFirstDown;
-        internal GALRARIX.Common.ContentDisplay cdTopDisplayContent;
+        internal MD.Common.ContentDisplay cdTopDisplayContent;
         internal System.Windows.Forms.PictureBox picScoreboardLogoNoPlayClock;
         internal System.Windows.Forms.Button btnMainClockStart;
         internal System.Windows.Forms.Button btnMainClockStop;
         internal System.Windows.Forms.Button btnPlayClockStop;
         internal System.Windows.Forms.Button btnPlayClockStart;
-        internal GALRARIX.Common.Highlight ctlHighlight;
-        internal GALRARIX.LED.LEDNumber lednBallOn;
+        internal MD.Common.Highlight ctlHighlight;
+        internal MD.LED.LEDNumber lednBallOn;
         internal System.Windows.Forms.Label lblToGo;
         internal System.Windows.Forms.Label lblBallOn;
-        internal GALRARIX.LED.LEDNumber lednToGo;
+        internal MD.LED.LEDNumber lednToGo;
         internal System.Windows.Forms.Button btnEnterToGoBallOn;
         internal System.Windows.Forms.Button btnLeftScorePlus6;
         internal System.Windows.Forms.Button btnRightScorePlus6;

@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using GALRARIX.Options;
-using GALRARIX.ScoreboardComponentsGeneric;
-using GALRARIX.Common;
-using GALRARIX.NumberComponents;
-using GALRARIX.UserInterfaceManagement;
+using MD.Options;
+using MD.ScoreboardComponentsGeneric;
+using MD.Common;
+using MD.NumberComponents;
+using MD.UserInterfaceManagement;
 
 namespace Football_Scoreboard_Pro
 {

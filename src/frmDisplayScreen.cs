@@ -1,14 +1,14 @@
-using GALRARIX.LED;
-using GALRARIX.Common;
-using GALRARIX.Common.VideoPlayer;
-using GALRARIX.NumberComponents;
-using GALRARIX.OptionsModular;
-using GALRARIX.OptionsModularUI;
-using GALRARIX.PossessionComponents;
-using GALRARIX.ScoreboardComponentsGeneric;
-using GALRARIX.Scoreboard;
-using GALRARIX.Stretch;
-using GALRARIX.TimeComponents;
+using MD.LED;
+using MD.Common;
+using MD.Common.VideoPlayer;
+using MD.NumberComponents;
+using MD.OptionsModular;
+using MD.OptionsModularUI;
+using MD.PossessionComponents;
+using MD.ScoreboardComponentsGeneric;
+using MD.Scoreboard;
+using MD.Stretch;
+using MD.TimeComponents;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -30,7 +30,7 @@ namespace Football_Scoreboard_Pro
     /// texts and fonts come from the scoreboard's options, reapplied on every OptionsChanged.
     /// </summary>
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    internal class frmDisplayScreen : GALRARIX.Scoreboard.BaseScoreboardForm
+    internal class frmDisplayScreen : MD.Scoreboard.BaseScoreboardForm
     {
         // Form overrides dispose to clean up the component list.
         [DebuggerNonUserCode()]
@@ -62,44 +62,44 @@ namespace Football_Scoreboard_Pro
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            this.psMain = new GALRARIX.Common.PanelStack();
-            this.pspMainScoreboard = new GALRARIX.Common.PanelStackPanel();
+            this.psMain = new MD.Common.PanelStack();
+            this.pspMainScoreboard = new MD.Common.PanelStackPanel();
             this.lblBallOn = new System.Windows.Forms.Label();
             this.lblToGo = new System.Windows.Forms.Label();
-            this.lednBallOn = new GALRARIX.LED.LEDNumber();
-            this.lednToGo = new GALRARIX.LED.LEDNumber();
-            this.ledtPlayClock = new GALRARIX.LED.LEDTime();
+            this.lednBallOn = new MD.LED.LEDNumber();
+            this.lednToGo = new MD.LED.LEDNumber();
+            this.ledtPlayClock = new MD.LED.LEDTime();
             this.lblPlayClock = new System.Windows.Forms.Label();
             this.picScoreboardLogo = new System.Windows.Forms.PictureBox();
-            this.ctlHighlight = new GALRARIX.Common.Highlight();
+            this.ctlHighlight = new MD.Common.Highlight();
             this.pnlRightIndicatorsPoss = new System.Windows.Forms.Panel();
-            this.tsPossessionRight = new GALRARIX.Common.TriangleShape();
+            this.tsPossessionRight = new MD.Common.TriangleShape();
             this.picTeamLogoRight = new System.Windows.Forms.PictureBox();
             this.picTeamLogoLeft = new System.Windows.Forms.PictureBox();
             this.pnlLeftIndicatorsPoss = new System.Windows.Forms.Panel();
-            this.tsPossessionLeft = new GALRARIX.Common.TriangleShape();
+            this.tsPossessionLeft = new MD.Common.TriangleShape();
             this.lblTeamNameRight = new System.Windows.Forms.Label();
             this.lblTeamNameLeft = new System.Windows.Forms.Label();
             this.tlpTop = new System.Windows.Forms.TableLayoutPanel();
-            this.cdTopDisplayContent = new GALRARIX.Common.ContentDisplay();
+            this.cdTopDisplayContent = new MD.Common.ContentDisplay();
             this.picPictureTopRightPicture = new System.Windows.Forms.PictureBox();
             this.picPictureTopLeftPicture = new System.Windows.Forms.PictureBox();
-            this.ledtMainClock = new GALRARIX.LED.LEDTime();
-            this.lednDown = new GALRARIX.LED.LEDNumber();
-            this.lednLeftTol = new GALRARIX.LED.LEDNumber();
+            this.ledtMainClock = new MD.LED.LEDTime();
+            this.lednDown = new MD.LED.LEDNumber();
+            this.lednLeftTol = new MD.LED.LEDNumber();
             this.lblLeftTimeoutsLeft = new System.Windows.Forms.Label();
             this.lblDown = new System.Windows.Forms.Label();
-            this.lednLeftScore = new GALRARIX.LED.LEDNumber();
-            this.lednRightTol = new GALRARIX.LED.LEDNumber();
+            this.lednLeftScore = new MD.LED.LEDNumber();
+            this.lednRightTol = new MD.LED.LEDNumber();
             this.lblPeriod = new System.Windows.Forms.Label();
-            this.lednRightScore = new GALRARIX.LED.LEDNumber();
+            this.lednRightScore = new MD.LED.LEDNumber();
             this.lblCreatedBy = new System.Windows.Forms.Label();
             this.lblRightTimeoutsLeft = new System.Windows.Forms.Label();
-            this.lednPeriod = new GALRARIX.LED.LEDNumber();
+            this.lednPeriod = new MD.LED.LEDNumber();
             this.ShapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.shpMainClockBorder = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
-            this.pspMainVideo = new GALRARIX.Common.PanelStackPanel();
-            this.mpVideo = new GALRARIX.Common.MediaPlayer();
+            this.pspMainVideo = new MD.Common.PanelStackPanel();
+            this.mpVideo = new MD.Common.MediaPlayer();
             this.psMain.SuspendLayout();
             this.pspMainScoreboard.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.picScoreboardLogo).BeginInit();
@@ -122,7 +122,7 @@ namespace Football_Scoreboard_Pro
             this.psMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.psMain.Location = new System.Drawing.Point(0, 0);
             this.psMain.Name = "psMain";
-            this.psMain.Panels = new GALRARIX.Common.PanelStackPanel[] {
+            this.psMain.Panels = new MD.Common.PanelStackPanel[] {
         this.pspMainScoreboard,
         this.pspMainVideo};
             this.psMain.Size = new System.Drawing.Size(960, 540);
@@ -193,7 +193,7 @@ namespace Football_Scoreboard_Pro
             // lednBallOn
             // 
             this.lednBallOn.BackColor = System.Drawing.Color.Black;
-            this.lednBallOn.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednBallOn.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednBallOn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednBallOn.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednBallOn.FontSize = 68;
@@ -211,7 +211,7 @@ namespace Football_Scoreboard_Pro
             // lednToGo
             // 
             this.lednToGo.BackColor = System.Drawing.Color.Black;
-            this.lednToGo.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednToGo.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednToGo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednToGo.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednToGo.FontSize = 68;
@@ -229,7 +229,7 @@ namespace Football_Scoreboard_Pro
             // ledtPlayClock
             // 
             this.ledtPlayClock.BackColor = System.Drawing.Color.Black;
-            this.ledtPlayClock.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.ledtPlayClock.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.ledtPlayClock.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ledtPlayClock.FontSize = 70;
             this.ledtPlayClock.ForeColor = System.Drawing.Color.Red;
@@ -247,7 +247,7 @@ namespace Football_Scoreboard_Pro
             this.ledtPlayClock.Spacing = 11;
             this.ledtPlayClock.TabIndex = 7;
             this.ledtPlayClock.Text = "3 5";
-            this.ledtPlayClock.TextMode = GALRARIX.LED.LEDTime.TextModeEnum.Raw;
+            this.ledtPlayClock.TextMode = MD.LED.LEDTime.TextModeEnum.Raw;
             // 
             // lblPlayClock
             // 
@@ -301,7 +301,7 @@ namespace Football_Scoreboard_Pro
             this.tsPossessionRight.Size = new System.Drawing.Size(27, 27);
             this.tsPossessionRight.TabIndex = 0;
             this.tsPossessionRight.TabStop = false;
-            this.tsPossessionRight.TriangleDirection = GALRARIX.Common.TriangleShape.TriangleDirectionEnum.Right;
+            this.tsPossessionRight.TriangleDirection = MD.Common.TriangleShape.TriangleDirectionEnum.Right;
             // 
             // picTeamLogoRight
             // 
@@ -344,7 +344,7 @@ namespace Football_Scoreboard_Pro
             this.tsPossessionLeft.Size = new System.Drawing.Size(27, 27);
             this.tsPossessionLeft.TabIndex = 0;
             this.tsPossessionLeft.TabStop = false;
-            this.tsPossessionLeft.TriangleDirection = GALRARIX.Common.TriangleShape.TriangleDirectionEnum.Left;
+            this.tsPossessionLeft.TriangleDirection = MD.Common.TriangleShape.TriangleDirectionEnum.Left;
             // 
             // lblTeamNameRight
             // 
@@ -429,7 +429,7 @@ namespace Football_Scoreboard_Pro
             // ledtMainClock
             // 
             this.ledtMainClock.BackColor = System.Drawing.Color.Black;
-            this.ledtMainClock.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.ledtMainClock.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.ledtMainClock.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ledtMainClock.FontSize = 90;
             this.ledtMainClock.ForeColor = System.Drawing.Color.Red;
@@ -447,12 +447,12 @@ namespace Football_Scoreboard_Pro
             this.ledtMainClock.Spacing = 15;
             this.ledtMainClock.TabIndex = 1;
             this.ledtMainClock.Text = "23:45";
-            this.ledtMainClock.TextMode = GALRARIX.LED.LEDTime.TextModeEnum.Interpreted;
+            this.ledtMainClock.TextMode = MD.LED.LEDTime.TextModeEnum.Interpreted;
             // 
             // lednDown
             // 
             this.lednDown.BackColor = System.Drawing.Color.Black;
-            this.lednDown.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednDown.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednDown.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednDown.FontSize = 68;
@@ -470,7 +470,7 @@ namespace Football_Scoreboard_Pro
             // lednLeftTol
             // 
             this.lednLeftTol.BackColor = System.Drawing.Color.Black;
-            this.lednLeftTol.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednLeftTol.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednLeftTol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednLeftTol.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednLeftTol.FontSize = 68;
@@ -512,7 +512,7 @@ namespace Football_Scoreboard_Pro
             // lednLeftScore
             // 
             this.lednLeftScore.BackColor = System.Drawing.Color.Black;
-            this.lednLeftScore.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednLeftScore.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednLeftScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednLeftScore.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednLeftScore.FontSize = 95;
@@ -530,7 +530,7 @@ namespace Football_Scoreboard_Pro
             // lednRightTol
             // 
             this.lednRightTol.BackColor = System.Drawing.Color.Black;
-            this.lednRightTol.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednRightTol.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednRightTol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednRightTol.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednRightTol.FontSize = 68;
@@ -560,7 +560,7 @@ namespace Football_Scoreboard_Pro
             // lednRightScore
             // 
             this.lednRightScore.BackColor = System.Drawing.Color.Black;
-            this.lednRightScore.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednRightScore.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednRightScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednRightScore.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednRightScore.FontSize = 95;
@@ -602,7 +602,7 @@ namespace Football_Scoreboard_Pro
             // lednPeriod
             // 
             this.lednPeriod.BackColor = System.Drawing.Color.Black;
-            this.lednPeriod.DigitType = GALRARIX.LED.LEDTypeEnum.Segments;
+            this.lednPeriod.DigitType = MD.LED.LEDTypeEnum.Segments;
             this.lednPeriod.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
             this.lednPeriod.FontDigitFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lednPeriod.FontSize = 68;
@@ -686,7 +686,7 @@ namespace Football_Scoreboard_Pro
             this.ResumeLayout(false);
         }
 
-        internal virtual GALRARIX.Common.PanelStack psMain
+        internal virtual MD.Common.PanelStack psMain
         {
             get
             {
@@ -700,8 +700,8 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.PanelStack _psMain;
-        internal virtual GALRARIX.Common.PanelStackPanel pspMainScoreboard
+        private MD.Common.PanelStack _psMain;
+        internal virtual MD.Common.PanelStackPanel pspMainScoreboard
         {
             get
             {
@@ -727,8 +727,8 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.PanelStackPanel _pspMainScoreboard;
-        internal virtual GALRARIX.Common.PanelStackPanel pspMainVideo
+        private MD.Common.PanelStackPanel _pspMainScoreboard;
+        internal virtual MD.Common.PanelStackPanel pspMainVideo
         {
             get
             {
@@ -742,9 +742,9 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.PanelStackPanel _pspMainVideo;
+        private MD.Common.PanelStackPanel _pspMainVideo;
 
-        internal virtual GALRARIX.Common.MediaPlayer mpVideo
+        internal virtual MD.Common.MediaPlayer mpVideo
         {
             get
             {
@@ -758,7 +758,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.MediaPlayer _mpVideo;
+        private MD.Common.MediaPlayer _mpVideo;
 
         internal virtual System.Windows.Forms.Label lblPlayClock
         {
@@ -790,7 +790,7 @@ namespace Football_Scoreboard_Pro
         }
 
         private System.Windows.Forms.Panel _pnlRightIndicatorsPoss;
-        internal virtual GALRARIX.Common.TriangleShape tsPossessionRight
+        internal virtual MD.Common.TriangleShape tsPossessionRight
         {
             get
             {
@@ -813,7 +813,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.TriangleShape _tsPossessionRight;
+        private MD.Common.TriangleShape _tsPossessionRight;
         internal virtual System.Windows.Forms.PictureBox picTeamLogoRight
         {
             get
@@ -859,7 +859,7 @@ namespace Football_Scoreboard_Pro
         }
 
         private System.Windows.Forms.Panel _pnlLeftIndicatorsPoss;
-        internal virtual GALRARIX.Common.TriangleShape tsPossessionLeft
+        internal virtual MD.Common.TriangleShape tsPossessionLeft
         {
             get
             {
@@ -882,7 +882,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.TriangleShape _tsPossessionLeft;
+        private MD.Common.TriangleShape _tsPossessionLeft;
         internal virtual System.Windows.Forms.Label lblTeamNameRight
         {
             get
@@ -928,7 +928,7 @@ namespace Football_Scoreboard_Pro
         }
 
         private System.Windows.Forms.TableLayoutPanel _tlpTop;
-        internal virtual GALRARIX.Common.ContentDisplay cdTopDisplayContent
+        internal virtual MD.Common.ContentDisplay cdTopDisplayContent
         {
             get
             {
@@ -942,7 +942,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.ContentDisplay _cdTopDisplayContent;
+        private MD.Common.ContentDisplay _cdTopDisplayContent;
         internal virtual System.Windows.Forms.PictureBox picPictureTopRightPicture
         {
             get
@@ -1301,7 +1301,7 @@ namespace Football_Scoreboard_Pro
         }
 
         private Microsoft.VisualBasic.PowerPacks.RectangleShape _shpMainClockBorder;
-        internal virtual GALRARIX.Common.Highlight ctlHighlight
+        internal virtual MD.Common.Highlight ctlHighlight
         {
             get
             {
@@ -1315,7 +1315,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.Common.Highlight _ctlHighlight;
+        private MD.Common.Highlight _ctlHighlight;
         internal virtual System.Windows.Forms.Label lblToGo
         {
             get
@@ -1425,7 +1425,7 @@ namespace Football_Scoreboard_Pro
         }
 
         private FootballScoreboardPro _m_oScoreboard;
-        private GALRARIX.Stretch.Stretch m_oStretch;
+        private MD.Stretch.Stretch m_oStretch;
         private RedrawCover m_oCover;
         private SourceSelector<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
 

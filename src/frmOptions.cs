@@ -1,9 +1,9 @@
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
-using GALRARIX.ExtensionMethods;
-using GALRARIX.Common;
-using GALRARIX.Common.Forms;
-using GALRARIX.OptionsModularUI;
+using MD.ExtensionMethods;
+using MD.Common;
+using MD.Common.Forms;
+using MD.OptionsModularUI;
 using static Football_Scoreboard_Pro.OptionsExtensionMethods;
 
 namespace Football_Scoreboard_Pro
