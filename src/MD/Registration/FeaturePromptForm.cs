@@ -10,6 +10,7 @@ namespace MD.Registration
     /// </summary>
     internal class FeaturePromptForm : Form
     {
+        private FlowLayoutPanel pnlMain;
         internal Label lblMessage;
         internal Button btnTrial;
         internal Button btnDoNotEnable;
@@ -27,7 +28,7 @@ namespace MD.Registration
 
         private void InitializeComponent()
         {
-            var pnlMain = new FlowLayoutPanel();
+            pnlMain = new FlowLayoutPanel();
             var pnlButtons = new FlowLayoutPanel();
             lblMessage = new Label();
             btnTrial = new Button();
@@ -51,23 +52,42 @@ namespace MD.Registration
             pnlButtons.Controls.Add(btnDoNotEnable);
 
             pnlMain.FlowDirection = FlowDirection.TopDown;
-            pnlMain.AutoSize = true;
+            pnlMain.WrapContents = false;
+            pnlMain.Dock = DockStyle.Fill;
+            ClientSize = new Size(460, 600);
             pnlMain.Padding = new Padding(9);
             pnlMain.Controls.Add(lblMessage);
             pnlMain.Controls.Add(pnlButtons);
 
             Controls.Add(pnlMain);
+            Load += FeaturePromptForm_Load;
 
             AcceptButton = btnTrial;
             CancelButton = btnDoNotEnable;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
             TopMost = true;
             StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        /// <summary>
+        /// The form starts large enough for its contents and then takes their size.
+        /// </summary>
+        private void FeaturePromptForm_Load(object sender, System.EventArgs e)
+        {
+            int ContentsWidth = 0;
+            int ContentsHeight = 0;
+
+            pnlMain.PerformLayout();
+            foreach (Control Child in pnlMain.Controls)
+            {
+                ContentsWidth = System.Math.Max(ContentsWidth, Child.Right + Child.Margin.Right);
+                ContentsHeight = System.Math.Max(ContentsHeight, Child.Bottom + Child.Margin.Bottom);
+            }
+
+            ClientSize = new Size(ContentsWidth + pnlMain.Padding.Right, ContentsHeight + pnlMain.Padding.Bottom);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace MD.Registration
     /// </summary>
     internal class RegNoticeForm : Form
     {
+        private FlowLayoutPanel pnlMain;
         internal Label lblHeading;
         internal CheckBox[] chkDisable;
         internal Button btnContinue;
@@ -32,7 +33,7 @@ namespace MD.Registration
 
         private void InitializeComponent(string Message, string WebsiteURL)
         {
-            var pnlMain = new FlowLayoutPanel();
+            pnlMain = new FlowLayoutPanel();
             lblHeading = NewLabel(new Padding(3, 3, 3, 9));
             pnlMain.Controls.Add(lblHeading);
 
@@ -67,9 +68,12 @@ namespace MD.Registration
             pnlMain.Controls.Add(btnContinue);
 
             pnlMain.FlowDirection = FlowDirection.TopDown;
-            pnlMain.AutoSize = true;
+            pnlMain.WrapContents = false;
+            pnlMain.Dock = DockStyle.Fill;
+            ClientSize = new Size(460, 600);
             pnlMain.Padding = new Padding(9);
             Controls.Add(pnlMain);
+            Load += RegNoticeForm_Load;
 
             m_oCountdownTimer = new Timer();
             m_oCountdownTimer.Interval = 1000;
@@ -80,8 +84,6 @@ namespace MD.Registration
             FormClosed += RegNoticeForm_FormClosed;
 
             AcceptButton = btnContinue;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             ControlBox = false;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             ShowInTaskbar = false;
@@ -156,6 +158,24 @@ namespace MD.Registration
         {
             m_oCountdownTimer.Stop();
             m_oCountdownTimer.Dispose();
+        }
+
+        /// <summary>
+        /// The form starts large enough for its contents and then takes their size.
+        /// </summary>
+        private void RegNoticeForm_Load(object sender, System.EventArgs e)
+        {
+            int ContentsWidth = 0;
+            int ContentsHeight = 0;
+
+            pnlMain.PerformLayout();
+            foreach (Control Child in pnlMain.Controls)
+            {
+                ContentsWidth = System.Math.Max(ContentsWidth, Child.Right + Child.Margin.Right);
+                ContentsHeight = System.Math.Max(ContentsHeight, Child.Bottom + Child.Margin.Bottom);
+            }
+
+            ClientSize = new Size(ContentsWidth + pnlMain.Padding.Right, ContentsHeight + pnlMain.Padding.Bottom);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace MD.Registration
 
             var Notice = new Label();
             Notice.Name = "lblUnlicensedNotice";
-            Notice.Text = "Unregistered copy of " + m_oRegMain.ProgramName + " - purchase at " + m_oRegMain.WebsiteURL;
+            Notice.Text = "Unregistered copy - purchase at " + m_oRegMain.WebsiteURL;
             Notice.TextAlign = ContentAlignment.MiddleCenter;
             Notice.UseMnemonic = false;
             Notice.Font = new Font("Arial", 9F, FontStyle.Bold);
