@@ -517,7 +517,7 @@ namespace Football_Scoreboard_Pro
     public FootballScoreboardPro Scoreboard
     {
       get { return m_oScoreboard; }
-      set { m_oScoreboard = value; }
+      set { m_oScoreboard = value; pssScreens.Scoreboard = value; }
     }
 
 

@@ -1,0 +1,1 @@
+namespace MD.OptionsModular { public interface IBaseOptionStructure { } }
