@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace Football_Scoreboard_Pro
 {
-    [DesignerGenerated()]
     partial class frmOptions : Form
     {
         /// <summary>

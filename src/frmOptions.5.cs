@@ -41,13 +41,6 @@ namespace Football_Scoreboard_Pro
 		/// <summary>
 		/// None is the first member, so an unset OptionsTabEnum reads as None.
 		/// </summary>
-		public enum OptionsTabEnum
-		{
-			None,
-			Teams,
-			Videos
-		}
-
 
 
 		/// <summary>
