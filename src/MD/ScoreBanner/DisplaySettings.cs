@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MD.ScoreBanner
+{
+    /// <summary>
+    /// Edits the score banner's layout in a ScoreBannerOption: the order of a team's fields and
+    /// of the banner's fields (moved up and down in two lists; positions are written from 1),
+    /// whether the title and the timeouts are shown, whether the teams are mirrored, and whether
+    /// the banner stays on top. Reset puts these back to their defaults after asking. The lists
+    /// come from Config; nothing is shown until both Options and Config are set.
+    /// </summary>
+    public class DisplaySettings : UserControl
+    {
+        private ScoreBannerOption m_oOptions;
+        private ScoreBannerConfig m_oConfig;
+        private string m_sProgramName = "";
+        private bool m_Loading;
+
+        private readonly ListBox m_oTeamFields;
+        private readonly ListBox m_oMainFields;
+        private readonly CheckBox m_oShowTitle;
+        private readonly CheckBox m_oShowTimeouts;
+        private readonly CheckBox m_oMirror;
+        private readonly CheckBox m_oAlwaysOnTop;
+        private readonly Button m_oReset;
+
+        /// <summary>
+        /// Builds the control's lists, buttons and check boxes.
+        /// </summary>
+        public DisplaySettings()
+        {
+            m_oTeamFields = new ListBox { Name = "lstTeamFields", Location = new Point(8, 24), Size = new Size(180, 100), IntegralHeight = false };
+            m_oMainFields = new ListBox { Name = "lstMainFields", Location = new Point(8, 24), Size = new Size(180, 150), IntegralHeight = false };
+
+            GroupBox oTeamGroup = new GroupBox { Text = "Team Display Order", Location = new Point(0, 0), Size = new Size(280, 135) };
+            oTeamGroup.Controls.Add(m_oTeamFields);
+            oTeamGroup.Controls.Add(NewMoveButton("btnTeamUp", "Move Up", 24, m_oTeamFields, -1));
+            oTeamGroup.Controls.Add(NewMoveButton("btnTeamDown", "Move Down", 56, m_oTeamFields, 1));
+
+            GroupBox oMainGroup = new GroupBox { Text = "Banner Display Order", Location = new Point(290, 0), Size = new Size(280, 185) };
+            oMainGroup.Controls.Add(m_oMainFields);
+            oMainGroup.Controls.Add(NewMoveButton("btnMainUp", "Move Up", 24, m_oMainFields, -1));
+            oMainGroup.Controls.Add(NewMoveButton("btnMainDown", "Move Down", 56, m_oMainFields, 1));
+
+            m_oShowTitle = NewCheckBox("chkShowTitle", "Show title", 145);
+            m_oShowTimeouts = NewCheckBox("chkShowTimeouts", "Show timeouts", 168);
+            m_oMirror = NewCheckBox("chkMirrorTeamDisplayOrder", "Mirror team display order", 191);
+            m_oAlwaysOnTop = NewCheckBox("chkAlwaysOnTop", "Always on top", 214);
+
+            m_oReset = new Button { Name = "btnReset", Text = "Reset", Location = new Point(290, 200), Size = new Size(90, 25) };
+            m_oReset.Click += m_oReset_Click;
+
+            Controls.Add(oTeamGroup);
+            Controls.Add(oMainGroup);
+            Controls.AddRange(new Control[] { m_oShowTitle, m_oShowTimeouts, m_oMirror, m_oAlwaysOnTop, m_oReset });
+            Size = new Size(628, 266);
+        }
+
+        private Button NewMoveButton(string Name, string Text, int Top, ListBox TheList, int Direction)
+        {
+            Button oButton = new Button { Name = Name, Text = Text, Location = new Point(196, Top), Size = new Size(76, 25) };
+            oButton.Click += (sender, e) => MoveSelected(TheList, Direction);
+            return oButton;
+        }
+
+        private CheckBox NewCheckBox(string Name, string Text, int Top)
+        {
+            CheckBox oCheckBox = new CheckBox { Name = Name, Text = Text, Location = new Point(8, Top), AutoSize = true };
+            oCheckBox.CheckedChanged += CheckBox_CheckedChanged;
+            return oCheckBox;
+        }
+
+        /// <summary>
+        /// The options edited; setting them (again) shows their values.
+        /// </summary>
+        public ScoreBannerOption Options
+        {
+            get { return m_oOptions; }
+            set
+            {
+                m_oOptions = value;
+                LoadFromOptions();
+            }
+        }
+
+        /// <summary>
+        /// The fields offered; setting it shows them.
+        /// </summary>
+        public ScoreBannerConfig Config
+        {
+            get { return m_oConfig; }
+            set
+            {
+                m_oConfig = value;
+                LoadFromOptions();
+            }
+        }
+
+        /// <summary>
+        /// The program's name, the caption of the reset question.
+        /// </summary>
+        public string ProgramName
+        {
+            get { return m_sProgramName; }
+            set { m_sProgramName = value; }
+        }
+
+        private void LoadFromOptions()
+        {
+            m_Loading = true;
+
+            m_oTeamFields.Items.Clear();
+            m_oMainFields.Items.Clear();
+            Enabled = m_oOptions != null && m_oConfig != null;
+
+            if (Enabled)
+            {
+                FillList(m_oTeamFields, m_oConfig.TeamFields);
+                FillList(m_oMainFields, m_oConfig.MainFields);
+                m_oShowTitle.Checked = m_oOptions.ShownFieldsTitle.Value;
+                m_oShowTimeouts.Checked = m_oOptions.ShownFieldsTimeouts.Value;
+                m_oMirror.Checked = m_oOptions.MirrorTeamDisplayOrder.Value;
+                m_oAlwaysOnTop.Checked = m_oOptions.AlwaysOnTop.Value;
+            }
+
+            m_Loading = false;
+        }
+
+        private void FillList(ListBox TheList, IList<ScoreBannerConfig.Field> TheFields)
+        {
+            TheList.DisplayMember = "Name";
+            foreach (ScoreBannerConfig.Field oField in ScoreBannerConfig.SortByIndex(TheFields, m_oOptions))
+            {
+                TheList.Items.Add(oField);
+            }
+        }
+
+        /// <summary>
+        /// Moves the selected field one place up (Direction -1) or down (1) and writes every
+        /// field's position in the list to the options.
+        /// </summary>
+        private void MoveSelected(ListBox TheList, int Direction)
+        {
+            int Index = TheList.SelectedIndex;
+            int NewIndex = Index + Direction;
+
+            if (Index < 0 || NewIndex < 0 || NewIndex >= TheList.Items.Count)
+            {
+                return;
+            }
+
+            object oItem = TheList.Items[Index];
+            TheList.Items.RemoveAt(Index);
+            TheList.Items.Insert(NewIndex, oItem);
+            TheList.SelectedIndex = NewIndex;
+
+            for (int i = 0; i < TheList.Items.Count; i++)
+            {
+                ((ScoreBannerConfig.Field)TheList.Items[i]).IndexOption(m_oOptions).Value = i + 1;
+            }
+        }
+
+        private void CheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_Loading || m_oOptions == null)
+            {
+                return;
+            }
+
+            m_oOptions.ShownFieldsTitle.Value = m_oShowTitle.Checked;
+            m_oOptions.ShownFieldsTimeouts.Value = m_oShowTimeouts.Checked;
+            m_oOptions.MirrorTeamDisplayOrder.Value = m_oMirror.Checked;
+            m_oOptions.AlwaysOnTop.Value = m_oAlwaysOnTop.Checked;
+        }
+
+        private void m_oReset_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(this, "Are you sure you want to reset the score banner display settings?", m_sProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+
+            foreach (ScoreBannerConfig.Field oField in m_oConfig.TeamFields)
+            {
+                oField.IndexOption(m_oOptions).ResetToDefault();
+            }
+
+            foreach (ScoreBannerConfig.Field oField in m_oConfig.MainFields)
+            {
+                oField.IndexOption(m_oOptions).ResetToDefault();
+            }
+
+            m_oOptions.ShownFieldsTitle.ResetToDefault();
+            m_oOptions.ShownFieldsTimeouts.ResetToDefault();
+            m_oOptions.MirrorTeamDisplayOrder.ResetToDefault();
+            m_oOptions.AlwaysOnTop.ResetToDefault();
+            LoadFromOptions();
+        }
+    }
+}
