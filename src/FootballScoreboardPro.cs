@@ -10,7 +10,6 @@ using MD.Common;
 using MD.DataOutput;
 using MD.HttpConnection;
 using MD.HttpRemote2;
-using MD.KeyboardCore;
 using MD.NetworkScoreboard;
 using MD.NetworkScoreboardComponents;
 using MD.NumberComponents;

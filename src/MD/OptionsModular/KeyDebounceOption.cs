@@ -3,8 +3,8 @@ using System;
 namespace MD.OptionsModular
 {
     /// <summary>
-    /// How hot keys are debounced: when enabled, a key acts once per press, and a new press of
-    /// the same key within DebounceTime of the last one is ignored.
+    /// How hot keys are debounced (a key always acts once per press, its repeats are ignored):
+    /// when enabled, a new press of the same key within DebounceTime of the last one is ignored.
     /// </summary>
     public class KeyDebounceOption : BaseOptionObject
     {
