@@ -101,8 +101,12 @@ namespace Football_Scoreboard_Pro
             m_oCreatedBy = new StringValue();
             UpdateCreatedBy();
 
-            // WAVE2: m_oHelp, m_oOptionsUpgradePrompt, m_oScoreBannerConfig, m_oScoreBannerScreen
-            // WAVE2: m_oScoreBannerKeyDebounce = new KeyDebounce();
+            // WAVE2: m_oHelp
+            m_oOptionsUpgradePrompt = new OptionsUpgradePrompt(new OptionsUpgraderFootballProV2());
+
+            m_oScoreBannerConfig = new ScoreBannerConfig("Period", "Period Time", "Play Clock");
+            m_oScoreBannerScreen = new ScoreBannerScreen(ProgramName, m_oInteractiveOptions.ScoreBannerWindowState);
+            m_oScoreBannerKeyDebounce = new KeyDebounce();
 
             m_oSaveStateTimer = new NetworkTimer(SAVE_STATE_TIMER_INTERVAL);
 
