@@ -6,7 +6,6 @@ using MD.Options;
 using MD.ScoreboardComponentsGeneric;
 using MD.Common;
 using MD.NumberComponents;
-using MD.UserInterfaceManagement;
 
 namespace Football_Scoreboard_Pro
 {

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using MD.OptionsModular;
 using MD.Options;
-using MD.SpecialControls;
 
 using MD.Common;
-using MD.StandardScoreboard;
 
 using MD.ScoreBanner;
 
@@ -17,7 +15,6 @@ using MD.NetworkScoreboard;
 
 using MD.Registration;
 
-using MD.Controls;
 
 
 

@@ -4,22 +4,11 @@ using System.Timers;
 using System.Web;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using MD.ExceptionTracker;
-using MD.FBS;
-using MD.General;
-using MD.KeyValue;
-using MD.Media;
-using MD.Network;
 using MD.OptionsModular;
 using MD.OptionsModularUI;
-using MD.TeamBreakdown;
-using MD.TeamBreakdownGUI;
-using MD.UpdateManager;
-using MD.XML;
 using File = System.IO.File;
 using Timer = System.Timers.Timer;
 using MD.Scoreboard;
-using MD.TimingDevice;
 using Microsoft.Win32;
 
 namespace Football_Scoreboard_Pro

@@ -1,8 +1,6 @@
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
-using MD.ExtensionMethods;
 using MD.Common;
-using MD.Common.Forms;
 using MD.OptionsModularUI;
 using static Football_Scoreboard_Pro.OptionsExtensionMethods;
 
