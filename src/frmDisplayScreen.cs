@@ -1,6 +1,6 @@
 using MD.LED;
 using MD.Common;
-using MD.Common.VideoPlayer;
+using static MD.Common.VideoPlayer;
 using MD.NumberComponents;
 using MD.OptionsModular;
 using MD.OptionsModularUI;
