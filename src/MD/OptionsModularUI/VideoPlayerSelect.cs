@@ -68,6 +68,7 @@ namespace MD.OptionsModularUI
             txtTriggerKey.KeyDown += txtTriggerKey_KeyDown;
             Controls.Add(txtTriggerKey);
             btnClearTriggerKey = AddButton("Clear", 236, 131, btnClearTriggerKey_Click);
+            btnClearTriggerKey.Width = 72;
 
             lblNumberToPlay = AddLabel("Play:", 0, 161);
             cboNumberToPlay = AddComboBox(158, cboNumberToPlay_SelectedIndexChanged, "One video", "All videos in queue once");
