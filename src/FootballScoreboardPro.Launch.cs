@@ -207,7 +207,19 @@ namespace Football_Scoreboard_Pro
             m_oCanSetPlayClock.Update();
             m_oCanResetPlayClock.Update();
 
-            // WAVE2: sounds, file appliers, video player (then m_oCanShowScoreboard.Update())
+            // Sounds, each playing the file of its option.
+            m_oSoundBuzzer = new PlaySound();
+            m_oSoundEndOfPeriod = new PlaySound();
+            m_oSoundPlayClockExpiration = new PlaySound();
+            m_oSoundEndOfTimeout = new PlaySound();
+            m_oFileOptionAppliers = new List<FileOptionApplier>();
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oOptions.SoundBuzzer, (sender, UseFilePath) => m_oSoundBuzzer.FilePath = UseFilePath));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oOptions.SoundEndOfPeriod, (sender, UseFilePath) => m_oSoundEndOfPeriod.FilePath = UseFilePath));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oOptions.SoundPlayClockExpiration, (sender, UseFilePath) => m_oSoundPlayClockExpiration.FilePath = UseFilePath));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oOptions.SoundEndOfTimeout, (sender, UseFilePath) => m_oSoundEndOfTimeout.FilePath = UseFilePath));
+
+            m_oVideoPlayer = new VideoPlayer();
+            m_oCanShowScoreboard.Update();
 
             // WAVE2: web remote
 
