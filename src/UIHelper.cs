@@ -169,9 +169,26 @@ namespace Football_Scoreboard_Pro
             else if (IsKey(TheKey, o.KeyTeam2ScoreMinus1)) sb.Team2ScoreController.ChangeValue(-1);
             else if (IsKey(TheKey, o.KeyTeam2TimeoutsPlus1)) sb.Team2TolController.ChangeValue(1);
             else if (IsKey(TheKey, o.KeyTeam2TimeoutsMinus1)) sb.Team2TolController.ChangeValue(-1);
-            else return false;
+            else return ExecuteVideoQueueForKey(TheKey, sb);
 
             return true;
+        }
+
+        /// <summary>
+        /// Starts the video queue whose trigger key is TheKey; false when no queue uses it.
+        /// </summary>
+        private static bool ExecuteVideoQueueForKey(Keys TheKey, FootballScoreboardPro TheScoreboard)
+        {
+            foreach (MD.OptionsModular.VideoPlayerOptionVideoQueue oQueue in TheScoreboard.Options.VideoPlayer.VideoQueues)
+            {
+                if (IsKey(TheKey, oQueue.TriggerKey))
+                {
+                    TheScoreboard.VideoPlayerController.TriggerQueue(oQueue);
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         private static bool IsKey(Keys TheKey, MD.OptionsModular.KeyOption TheKeyOption)
