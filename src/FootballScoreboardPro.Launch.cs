@@ -114,6 +114,17 @@ namespace Football_Scoreboard_Pro
             m_oScoreboardIntro.Show();
         }
 
+        /// <summary>
+        /// Starts the video queue at QueueIndex, as the web remote's video buttons number them.
+        /// </summary>
+        private void TriggerVideoQueue(int QueueIndex)
+        {
+            if (QueueIndex < m_oOptions.VideoPlayer.VideoQueues.Count)
+            {
+                VideoPlayerController.TriggerQueue(m_oOptions.VideoPlayer.VideoQueues[QueueIndex]);
+            }
+        }
+
         private bool IsTopLeftRightPicturesFeatureEnabled()
         {
             return m_oOptions.PictureTopLeftPicture.Value != "" || m_oOptions.PictureTopRightPicture.Value != "";
@@ -221,7 +232,37 @@ namespace Football_Scoreboard_Pro
             m_oVideoPlayer = new VideoPlayer();
             m_oCanShowScoreboard.Update();
 
-            // WAVE2: web remote
+            // Web remote.
+            m_oWebRemoteServer = new HttpRemoteServer(My.Resources.Resources.index);
+            m_oContentTokenHandler = new ContentTokenHandler(m_oWebRemoteServer);
+            m_oVideoPlayerTokenContent = new TokenContentVideoPlayer(m_oContentTokenHandler, "video-queues");
+            m_oWebRemoteServerManager = new HttpRemoteServerManager(m_oWebRemoteServer, m_oInteractiveOptions.WebRemoteOptions);
+            m_oPeriodTimeWebRemote = new CommandReceiverTime(m_oWebRemoteServer, "period-time", PeriodTimeController);
+            m_oPlayClockTimeWebRemote = new CommandReceiverTime(m_oWebRemoteServer, "play-clock", PlayClockTimeController);
+            m_oTeam1ScoreWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "team-1-score", Team1ScoreController);
+            m_oTeam2ScoreWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "team-2-score", Team2ScoreController);
+            m_oTeam1TolWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "team-1-tol", Team1TolController);
+            m_oTeam2TolWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "team-2-tol", Team2TolController);
+            m_oDownWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "down", DownController);
+            m_oToGoWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "to-go", ToGoController);
+            m_oBallOnWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "ball-on", BallOnController);
+            m_oPeriodWebRemote = new CommandReceiverNumber(m_oWebRemoteServer, "period", PeriodController);
+            m_oPeriodTimeResetWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "period-time-reset", PeriodTimeReset);
+            m_oTimeout1ToggleWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "timeout-1-toggle", Timeout1Toggle);
+            m_oTimeout2ToggleWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "timeout-2-toggle", Timeout2Toggle);
+            m_oToggleTimeOfDayWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "toggle-time-of-day", ToggleTimeOfDay);
+            m_oPlayClockTimeReset1WebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "play-clock-reset-1", PlayClockTimeReset1);
+            m_oPlayClockTimeReset2WebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "play-clock-reset-2", PlayClockTimeReset2);
+            m_oGamePossessionToggleTeam1WebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "possession-toggle-team-1", GamePossessionToggleTeam1);
+            m_oGamePossessionToggleTeam2WebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "possession-toggle-team-2", GamePossessionToggleTeam2);
+            m_oGamePossessionNoneWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "possession-none", GamePossessionNone);
+            m_oBuzzerToggleWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "buzzer-toggle", BuzzerToggle);
+            m_oNewGameWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "new-game", NewGame);
+            m_oFirstDownWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "first-down", FirstDownAndSetToGo);
+            m_oResetDownWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "reset-down", ResetDown);
+            m_oResetTimeoutsLeftTakenWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "reset-timeouts-left-taken", ResetTimeoutsLeftTaken);
+            m_oShowScoreboardWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "show-scoreboard", ShowScoreboard);
+            m_oVideoPlayerWebRemote = new CommandReceiverVideoPlayer(m_oWebRemoteServer, "video-player", TriggerVideoQueue, m_oVideoPlayer.StopPlayback);
 
             // WAVE2: notice logger, data output
 
@@ -253,6 +294,8 @@ namespace Football_Scoreboard_Pro
             m_oToGoWatcher.Source = m_oToGoFormatter;
 
             ShowProfileScreens();
+
+            m_oWebRemoteServerManager.MakeServerUseOptions();
 
             CheckRegistrationDuringRun(DuringRunReasonEnum.Startup);
             m_oRegistrationDuringRunTimer.Start();
