@@ -101,7 +101,7 @@ namespace Football_Scoreboard_Pro
             m_oCreatedBy = new StringValue();
             UpdateCreatedBy();
 
-            // WAVE2: m_oHelp
+            m_oHelp = new HelpFile(ProgramName);
             m_oOptionsUpgradePrompt = new OptionsUpgradePrompt(new OptionsUpgraderFootballProV2());
 
             m_oScoreBannerConfig = new ScoreBannerConfig("Period", "Period Time", "Play Clock");
@@ -264,14 +264,39 @@ namespace Football_Scoreboard_Pro
             m_oShowScoreboardWebRemote = new CommandReceiverActionExecute(m_oWebRemoteServer, "show-scoreboard", ShowScoreboard);
             m_oVideoPlayerWebRemote = new CommandReceiverVideoPlayer(m_oWebRemoteServer, "video-player", TriggerVideoQueue, m_oVideoPlayer.StopPlayback);
 
-            // WAVE2: notice logger, data output
+            m_oNoticeLogger = new NoticeLogger();
+            m_oDataOutput = new DataOutput();
 
-            // WAVE2: state saver
+            // The game state: what is saved while running and put back at the next start.
+            m_oScoreboardStateSaver = new ScoreboardStateSaver();
+            m_oScoreboardStateSaver.AddClock("PeriodTime", m_oPeriodTime);
+            m_oScoreboardStateSaver.AddClock("TimeoutTime", m_oTimeoutTime);
+            m_oScoreboardStateSaver.AddClock("PlayClockTime", m_oPlayClockTime);
+            m_oScoreboardStateSaver.AddNumber("Team1Score", m_oTeam1Score);
+            m_oScoreboardStateSaver.AddNumber("Team2Score", m_oTeam2Score);
+            m_oScoreboardStateSaver.AddNumber("Team1Tol", m_oTeam1Tol);
+            m_oScoreboardStateSaver.AddNumber("Team2Tol", m_oTeam2Tol);
+            m_oScoreboardStateSaver.AddNumber("Down", m_oDown);
+            m_oScoreboardStateSaver.AddNumber("ToGo", m_oToGo);
+            m_oScoreboardStateSaver.AddNumber("BallOn", m_oBallOn);
+            m_oScoreboardStateSaver.AddNumber("Period", m_oPeriod);
+            m_oScoreboardStateSaver.AddPossession("Possession", m_oGamePossession);
+            m_oScoreboardStateSaver.AddEnumValue("MainClockPreviousSource", m_oMainClockPreviousSource);
+            m_oScoreboardStateSaver.AddEnumValue("TimeoutType", m_oTimeoutType);
+            m_oScoreboardStateSaver.AddEnumValue("MainClockSource", m_oMainClockSource);
+            m_oScoreboardStateStorage = new ParentKeyKeyPath(ProfileRegistryParentKey, ProgramRegistryKeyPath + @"\State");
 
             m_oClockTimer = new NetworkTimer(CLOCK_TIMER_INTERVAL);
             m_oClockTimer.Start();
 
             ScoreboardOptionsChanged();
+
+            if (LaunchMode == LaunchModeEnum.Standalone)
+            {
+                StateLoad();
+                m_LoadedState = true;
+                m_oSaveStateTimer.Start();
+            }
 
             // Watchers, once the banner has its options.
             m_oMainClockWatcher = new SourceGenericWatcher<string>();
