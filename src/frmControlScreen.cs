@@ -484,6 +484,119 @@ namespace Football_Scoreboard_Pro
         }
 
         /// <summary>
+        /// Creates the Control Screen of Scoreboard (the host creates each screen with its
+        /// scoreboard). The form's own events are joined first, then the designer controls are
+        /// made, and then the helpers that bind the controls to the scoreboard's values. The
+        /// options are applied last, once every helper they touch exists.
+        /// </summary>
+        public frmControlScreen(FootballScoreboardPro Scoreboard)
+        {
+            this.Disposed += this.frmControlScreen_Disposed;
+            this.FormClosing += this.frmControlScreen_FormClosing;
+            this.FormClosed += this.frmControlScreen_FormClosed;
+            this.KeyDown += this.frmControlScreen_KeyDown;
+            this.KeyUp += this.frmControlScreen_KeyUp;
+            this.SizeChanged += this.frmControlScreen_SizeChanged;
+            this.CodeResizingChanged += this.frmControlScreen_CodeResizingChanged;
+            this.Activated += this.frmControlScreen_Activated;
+            this.Deactivate += this.frmControlScreen_Deactivate;
+            this.Shown += this.frmControlScreen_Shown;
+
+            this.InitializeComponent();
+
+            // The setter subscribes OptionsChanged.
+            this.m_oScoreboard = Scoreboard;
+
+            this.m_oCover = new RedrawCover(this);
+            // The stretch records the layout at the design size (960 x 540).
+            this.m_oStretch = new Stretch(this);
+            this.m_oAutoSizeTeamNames = new TextAutoSize(this.lblTeamNameLeft, this.lblTeamNameRight);
+            this.m_oAutoSizeLabels = new TextAutoSize(this.lblLeftScore, this.lblRightScore, this.lblLeftTimeoutsLeft, this.lblRightTimeoutsLeft, this.lblPeriod, this.lblPlayClock, this.lblDown, this.lblToGo, this.lblBallOn, this.lblPossession);
+            this.m_oKeyDebounce = new KeyDebounce();
+
+            // Main clock: the selector gives the handler the source and controller of whichever
+            // clock the scoreboard shows now (period time, timeout or time of day).
+            this.m_oMainClockHandler = new TimeHandler(this.ledtMainClock, null, null);
+            Dictionary<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption> aMainClockSourceOptions = new Dictionary<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>();
+            aMainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.PeriodTime, new MainClockSourceOption(Scoreboard.PeriodTimeFormatted, Scoreboard.PeriodTimeController, "Period Time", Scoreboard.PeriodTime));
+            aMainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.Timeout, new MainClockSourceOption(Scoreboard.TimeoutTimeFormatted, null, "Timeout", Scoreboard.TimeoutTime));
+            aMainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.TimeOfDay, new MainClockSourceOption(Scoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.Running));
+            // The selector hands over the current option while it is being created, before this
+            // field holds it, and the callback reads the field (CurrentSource). So that first call
+            // is passed on only once the field is set, just below.
+            this.m_oMainClockSourceSelector = new SourceSelector<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>(Scoreboard.MainClockSource, aMainClockSourceOptions, delegate (MainClockSourceOption SourceOption)
+            {
+                if (this.m_oMainClockSourceSelector != null)
+                {
+                    this.MainClockSourceSelector_CurrentSourceChanged(SourceOption);
+                }
+            });
+            this.MainClockSourceSelector_CurrentSourceChanged(aMainClockSourceOptions[this.m_oMainClockSourceSelector.CurrentSource]);
+
+            // Play clock.
+            this.m_oPlayClockTimeHandler = new TimeHandler(this.ledtPlayClock, Scoreboard.PlayClockTimeFormatted, Scoreboard.PlayClockTimeController);
+            this.m_oPlayClockTime = Scoreboard.PlayClockTime;
+
+            // Numbers.
+            this.m_oLeftScoreHandler = new NumberHandler(this.lednLeftScore, Scoreboard.Team1ScoreFormatted, Scoreboard.Team1ScoreController);
+            this.m_oLeftTolHandler = new NumberHandler(this.lednLeftTol, Scoreboard.Team1TolFormatted, Scoreboard.Team1TolController);
+            this.m_oRightScoreHandler = new NumberHandler(this.lednRightScore, Scoreboard.Team2ScoreFormatted, Scoreboard.Team2ScoreController);
+            this.m_oRightTolHandler = new NumberHandler(this.lednRightTol, Scoreboard.Team2TolFormatted, Scoreboard.Team2TolController);
+            this.m_oDownHandler = new NumberHandler(this.lednDown, Scoreboard.DownFormatted, Scoreboard.DownController);
+            this.m_oToGoHandler = new NumberHandler(this.lednToGo, Scoreboard.ToGoFormatted, Scoreboard.ToGoController);
+            this.m_oBallOnHandler = new NumberHandler(this.lednBallOn, Scoreboard.BallOnFormatted, Scoreboard.BallOnController);
+            this.m_oPeriodHandler = new NumberHandler(this.lednPeriod, Scoreboard.PeriodFormatted, Scoreboard.PeriodController);
+
+            // Possession.
+            this.m_oGamePossessionHandler = new MD.PossessionComponents.PossessionHandler(Scoreboard.GamePossession);
+
+            // Watchers: each one reports its source's value as soon as the source is assigned,
+            // which sets the label or button it drives.
+            this.m_oCreatedByWatcher = new SourceGenericWatcher<string>();
+            this.m_oCreatedByWatcher.Source = Scoreboard.CreatedBy;
+            this.m_oCanStartMainClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanStartMainClockWatcher.Source = Scoreboard.CanStartMainClock;
+            this.m_oCanStopMainClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanStopMainClockWatcher.Source = Scoreboard.CanStopMainClock;
+            this.m_oCanResetMainClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanResetMainClockWatcher.Source = Scoreboard.CanResetMainClock;
+            this.m_oTimeoutTypeWatcher = new SourceGenericWatcher<FootballScoreboardPro.TimeoutTypeEnum>();
+            this.m_oTimeoutTypeWatcher.Source = Scoreboard.TimeoutType;
+            this.m_oCanToggleTimeOfDayWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanToggleTimeOfDayWatcher.Source = Scoreboard.CanToggleTimeOfDay;
+            this.m_oCanStartPlayClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanStartPlayClockWatcher.Source = Scoreboard.CanStartPlayClock;
+            this.m_oCanStopPlayClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanStopPlayClockWatcher.Source = Scoreboard.CanStopPlayClock;
+            this.m_oCanResetPlayClockWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanResetPlayClockWatcher.Source = Scoreboard.CanResetPlayClock;
+            this.m_oCanShowScoreboardWatcher = new SourceGenericWatcher<bool>();
+            this.m_oCanShowScoreboardWatcher.Source = Scoreboard.CanShowScoreboard;
+
+            // Pictures: each follows its option now and after every change. The scoreboard logo
+            // is shown in both of its places (beside the play clock, and alone without it).
+            this.m_oFileOptionAppliers = new MD.OptionsModularUI.FileOptionApplierList();
+            this.m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.Team1.Logo, FileOptionApplier.CreateApplyCallbackForPictureBox(this.picTeamLogoLeft, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            this.m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.Team2.Logo, FileOptionApplier.CreateApplyCallbackForPictureBox(this.picTeamLogoRight, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            this.m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(this.picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            this.m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(this.picScoreboardLogoNoPlayClock, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+
+            // Videos.
+            this.vpcVideoPlayerControl.VideoPlayerController = Scoreboard.VideoPlayerController;
+            this.vpcVideoPlayerControl.VideoPlayerOptions = Scoreboard.Options.VideoPlayer;
+
+            // Initial state.
+            this.ApplyOptions();
+            this.UpdatePlayClockRunningDisplay();
+            this.UpdatePossessionIndicators();
+            this.UpdateHighlightVisible();
+            // Fits the label texts set by the options.
+            this.StretchContents();
+
+            this.m_Constructed = true;
+        }
+
+        /// <summary>
         /// Runs once the form is disposed. It releases every helper that this class created.
         /// Assigning null to the event-wired properties, rather than calling Dispose, goes through
         /// their setters, which unhook this form's handlers from objects the form does not own.

@@ -1683,6 +1683,91 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private bool m_IsFormActive;
 
+        /// <summary>
+        /// Creates the Display Screen of Scoreboard (the host creates each screen with its
+        /// scoreboard). The form's own events are joined first, then the designer controls are
+        /// made, and then the helpers that bind the controls to the scoreboard's values. The
+        /// options are applied once every helper they touch exists, and the stretch is made last.
+        /// </summary>
+        public frmDisplayScreen(FootballScoreboardPro Scoreboard)
+        {
+            Disposed += frmDisplayScreen_Disposed;
+            FormClosing += frmDisplayScreen_FormClosing;
+            FormClosed += frmDisplayScreen_FormClosed;
+            KeyDown += frmDisplayScreen_KeyDown;
+            KeyUp += frmDisplayScreen_KeyUp;
+            CodeResizingChanged += frmDisplayScreen_CodeResizingChanged;
+            Activated += frmDisplayScreen_Activated;
+            Deactivate += frmDisplayScreen_Deactivate;
+            Shown += frmDisplayScreen_Shown;
+
+            InitializeComponent();
+            Text = SCREEN_NAME;
+
+            // The setter subscribes OptionsChanged.
+            m_oScoreboard = Scoreboard;
+
+            m_oCover = new RedrawCover(this);
+
+            // Main clock: the selector gives the handler the source and controller of whichever
+            // clock the scoreboard shows now (period time, timeout or time of day).
+            m_oMainClockHandler = new TimeHandler(ledtMainClock, null, null);
+            var MainClockSourceOptions = new Dictionary<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>();
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.PeriodTime, new MainClockSourceOption(Scoreboard.PeriodTimeFormatted, Scoreboard.PeriodTimeController, "Period Time", Scoreboard.PeriodTime));
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.Timeout, new MainClockSourceOption(Scoreboard.TimeoutTimeFormatted, null, "Timeout", Scoreboard.TimeoutTime));
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.TimeOfDay, new MainClockSourceOption(Scoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.Running));
+            m_oMainClockSourceSelector = new SourceSelector<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>(Scoreboard.MainClockSource, MainClockSourceOptions, m_oMainClockSourceSelector_SourceChanged);
+
+            // Play clock and numbers.
+            m_oPlayClockTimeHandler = new TimeHandler(ledtPlayClock, Scoreboard.PlayClockTimeFormatted, Scoreboard.PlayClockTimeController);
+            m_oLeftScoreHandler = new NumberHandler(lednLeftScore, Scoreboard.Team1ScoreFormatted, Scoreboard.Team1ScoreController);
+            m_oLeftTolHandler = new NumberHandler(lednLeftTol, Scoreboard.Team1TolFormatted, Scoreboard.Team1TolController);
+            m_oRightScoreHandler = new NumberHandler(lednRightScore, Scoreboard.Team2ScoreFormatted, Scoreboard.Team2ScoreController);
+            m_oRightTolHandler = new NumberHandler(lednRightTol, Scoreboard.Team2TolFormatted, Scoreboard.Team2TolController);
+            m_oDownHandler = new NumberHandler(lednDown, Scoreboard.DownFormatted, Scoreboard.DownController);
+            m_oToGoHandler = new NumberHandler(lednToGo, Scoreboard.ToGoFormatted, Scoreboard.ToGoController);
+            m_oBallOnHandler = new NumberHandler(lednBallOn, Scoreboard.BallOnFormatted, Scoreboard.BallOnController);
+            m_oPeriodHandler = new NumberHandler(lednPeriod, Scoreboard.PeriodFormatted, Scoreboard.PeriodController);
+
+            // Possession (Team1 left, Team2 right).
+            m_oGamePossessionHandler = new PossessionHandler(Scoreboard.GamePossession);
+
+            // The watcher reports the text as soon as its source is assigned.
+            m_oCreatedByWatcher = new SourceGenericWatcher<string>();
+            m_oCreatedByWatcher.Source = Scoreboard.CreatedBy;
+
+            // Videos play on this screen's own page (mpVideo is given to the player when shown).
+            m_oVideoPlayerController = Scoreboard.VideoPlayerController;
+
+            // Pictures: each follows its option now and after every change.
+            m_oFileOptionAppliers = new FileOptionApplierList();
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.Team1.Logo, FileOptionApplier.CreateApplyCallbackForPictureBox(picTeamLogoLeft, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.Team2.Logo, FileOptionApplier.CreateApplyCallbackForPictureBox(picTeamLogoRight, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureTopLeftPicture, CreateTopPictureFileApplierCallback(picPictureTopLeftPicture)));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureTopRightPicture, CreateTopPictureFileApplierCallback(picPictureTopRightPicture)));
+            // The background picture is read into memory, so its file stays free.
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPictureDisplayScreen, delegate (FileOptionApplier sender, string UseFilePath)
+            {
+                BackgroundImage = UseFilePath.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(UseFilePath)));
+            }));
+
+            // Text sizes: each group of labels shares one font size.
+            m_oAutoSizeTeamNames = new TextAutoSize(lblTeamNameLeft, lblTeamNameRight);
+            m_oAutoSizePlayClock = new TextAutoSize(lblPlayClock);
+            m_oAutoSizePeriodDownTimeoutsLeftToGoBallOn = new TextAutoSize(lblPeriod, lblDown, lblLeftTimeoutsLeft, lblRightTimeoutsLeft, lblToGo, lblBallOn);
+
+            m_oKeyDebounce = new KeyDebounce();
+
+            // Initial state.
+            ApplyOptions();
+
+            // The stretch records the scoreboard page at the design size (960 x 540); it is made
+            // last, so nothing is stretched while the screen is set up.
+            m_oStretch = new MD.Stretch.Stretch(pspMainScoreboard);
+            StretchContents();
+        }
+
         private FileOptionApplier.ApplyDelegate CreateTopPictureFileApplierCallback(PictureBox ThePictureBox)
         {
             FileOptionApplier.ApplyDelegate Callback = FileOptionApplier.CreateApplyCallbackForPictureBox(ThePictureBox, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation);

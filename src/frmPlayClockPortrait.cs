@@ -132,6 +132,70 @@ namespace Football_Scoreboard_Pro
         }
 
         /// <summary>
+        /// Creates the Play Clock Screen (with period time) of Scoreboard (the host creates each
+        /// screen with its scoreboard). The form's own events are joined first, then the designer
+        /// controls are made, and then the helpers that bind the controls to the scoreboard's
+        /// values. The options are applied once every helper they touch exists, and the stretch is
+        /// made last.
+        /// </summary>
+        public frmPlayClockPortrait(FootballScoreboardPro Scoreboard)
+        {
+            Disposed += frmPlayClockPortrait_Disposed;
+            FormClosing += frmPlayClockPortrait_FormClosing;
+            FormClosed += frmPlayClockPortrait_FormClosed;
+            KeyDown += frmPlayClockPortrait_KeyDown;
+            KeyUp += frmPlayClockPortrait_KeyUp;
+            SizeChanged += frmPlayClockPortrait_SizeChanged;
+            CodeResizingChanged += frmPlayClockPortrait_CodeResizingChanged;
+            Activated += frmPlayClockPortrait_Activated;
+            Deactivate += frmPlayClockPortrait_Deactivate;
+            Shown += frmPlayClockPortrait_Shown;
+
+            InitializeComponent();
+            Text = SCREEN_NAME;
+
+            // The setter subscribes OptionsChanged.
+            m_oScoreboard = Scoreboard;
+
+            m_oCover = new RedrawCover(this);
+
+            // Main clock: the selector gives the handler the source and controller of whichever
+            // clock the scoreboard shows now (period time, timeout or time of day).
+            m_oMainClockHandler = new TimeHandler(ledtMainClock, null, null);
+            var MainClockSourceOptions = new Dictionary<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>();
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.PeriodTime, new MainClockSourceOption(Scoreboard.PeriodTimeFormatted, Scoreboard.PeriodTimeController, "Period Time", Scoreboard.PeriodTime));
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.Timeout, new MainClockSourceOption(Scoreboard.TimeoutTimeFormatted, null, "Timeout", Scoreboard.TimeoutTime));
+            MainClockSourceOptions.Add(FootballScoreboardPro.MainClockSourceEnum.TimeOfDay, new MainClockSourceOption(Scoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.Running));
+            m_oMainClockSourceSelector = new SourceSelector<FootballScoreboardPro.MainClockSourceEnum, MainClockSourceOption>(Scoreboard.MainClockSource, MainClockSourceOptions, m_oMainClockSourceSelector_SourceChanged);
+
+            // Play clock.
+            m_oPlayClockTimeHandler = new TimeHandler(ledtPlayClock, Scoreboard.PlayClockTimeFormatted, Scoreboard.PlayClockTimeController);
+
+            // The watcher reports the text as soon as its source is assigned.
+            m_oCreatedByWatcher = new SourceGenericWatcher<string>();
+            m_oCreatedByWatcher.Source = Scoreboard.CreatedBy;
+
+            // Pictures: each follows its option now and after every change.
+            m_oFileOptionAppliers = new FileOptionApplierList();
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+            // The background picture is read into memory, so its file stays free.
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPicturePlayClockScreen, delegate (FileOptionApplier sender, string UseFilePath)
+            {
+                BackgroundImage = UseFilePath.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(UseFilePath)));
+            }));
+
+            m_oKeyDebounce = new KeyDebounce();
+
+            // Initial state.
+            ApplyOptions();
+
+            // The stretch records the form at the design size (426 x 540); it is made last, so
+            // nothing is stretched while the screen is set up.
+            m_oStretch = new Stretch(this);
+            StretchContents();
+        }
+
+        /// <summary>
         /// Releases the helpers this form owns. Setting m_oScoreboard to null goes through the
         /// property setter, which unhooks OptionsChanged so the scoreboard stops calling into a
         /// disposed form.

@@ -18,9 +18,57 @@ namespace Football_Scoreboard_Pro
 {
 	internal partial class frmPlayClockPortraitWithoutPeriodTime
 	{
-		public frmPlayClockPortraitWithoutPeriodTime()
+		/// <summary>
+		/// Creates the Play Clock Screen (without period time) of Scoreboard (the host creates
+		/// each screen with its scoreboard). The form's own events are joined first, then the
+		/// designer controls are made, and then the helpers that bind the controls to the
+		/// scoreboard's values. The options are applied once every helper they touch exists, and
+		/// the stretch is made last.
+		/// </summary>
+		public frmPlayClockPortraitWithoutPeriodTime(FootballScoreboardPro Scoreboard)
 		{
+			Disposed += frmPlayClockPortraitWithoutPeriodTime_Disposed;
+			FormClosing += frmPlayClockPortraitWithoutPeriodTime_FormClosing;
+			FormClosed += frmPlayClockPortraitWithoutPeriodTime_FormClosed;
+			KeyDown += frmPlayClockPortraitWithoutPeriodTime_KeyDown;
+			KeyUp += frmPlayClockPortraitWithoutPeriodTime_KeyUp;
+			SizeChanged += frmPlayClockPortraitWithoutPeriodTime_SizeChanged;
+			CodeResizingChanged += frmPlayClockPortraitWithoutPeriodTime_CodeResizingChanged;
+			Activated += frmPlayClockPortraitWithoutPeriodTime_Activated;
+			Deactivate += frmPlayClockPortraitWithoutPeriodTime_Deactivate;
+			Shown += frmPlayClockPortraitWithoutPeriodTime_Shown;
+
 			InitializeComponent();
+			Text = SCREEN_NAME;
+
+			// The setter subscribes OptionsChanged.
+			m_oScoreboard = Scoreboard;
+
+			m_oCover = new RedrawCover(this);
+
+			m_oPlayClockTimeHandler = new TimeHandler(ledtPlayClock, Scoreboard.PlayClockTimeFormatted, Scoreboard.PlayClockTimeController);
+
+			// The watcher reports the text as soon as its source is assigned.
+			m_oCreatedByWatcher = new SourceGenericWatcher<string>();
+			m_oCreatedByWatcher.Source = Scoreboard.CreatedBy;
+
+			// Pictures: each follows its option now and after every change.
+			m_oFileOptionAppliers = new FileOptionApplierList();
+			m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
+			// The background picture is read into memory, so its file stays free.
+			m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPicturePlayClockScreen, delegate (FileOptionApplier sender, string UseFilePath) {
+				BackgroundImage = UseFilePath.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(UseFilePath)));
+			}));
+
+			m_oKeyDebounce = new KeyDebounce();
+
+			// Initial state.
+			ApplyOptions();
+
+			// The stretch records the form at the design size (426 x 379); it is made last, so
+			// nothing is stretched while the screen is set up.
+			m_oStretch = new MD.Stretch.Stretch(this);
+			StretchContents();
 		}
 
 		protected virtual FootballScoreboardPro m_oScoreboard {
