@@ -6,9 +6,7 @@ using Microsoft.VisualBasic;
 
 using MD.Scoreboard;
 using MD.Stretch;
-using MD.TimeStructure;
 using MD.Common;
-using MD.ScoreboardRegistration;
 using MD.OptionsModularUI;
 using MD.ScoreboardComponentsGeneric;
 using MD.TimeComponents;
