@@ -24,26 +24,63 @@ namespace MD.Options
         private class NumberBox : NumericUpDown
         {
             private readonly NumberSelect m_oOwner;
+            private bool m_Updating;
 
             public NumberBox(NumberSelect TheOwner)
             {
                 m_oOwner = TheOwner;
             }
 
+            /// <summary>
+            /// Shows the owner's number, or a blank box while the owner is empty.
+            /// </summary>
+            public void ShowOwner()
+            {
+                UpdateEditText();
+            }
+
+            /// <summary>
+            /// The text written here is not read back as the user's input.
+            /// </summary>
             protected override void UpdateEditText()
             {
-                if (m_oOwner.m_IsEmpty)
-                {
-                    Text = "";
-                }
-                else
+                if (m_oOwner == null || m_Updating)
                 {
                     base.UpdateEditText();
+                    return;
+                }
+
+                m_Updating = true;
+                try
+                {
+                    if (m_oOwner.m_IsEmpty)
+                    {
+                        Text = "";
+                    }
+                    else
+                    {
+                        base.UpdateEditText();
+                    }
+                }
+                finally
+                {
+                    m_Updating = false;
                 }
             }
 
             protected override void ValidateEditText()
             {
+                if (m_oOwner == null)
+                {
+                    base.ValidateEditText();
+                    return;
+                }
+
+                if (m_Updating)
+                {
+                    return;
+                }
+
                 if (Text.Trim() == "" && m_oOwner.m_CanClear)
                 {
                     m_oOwner.IsEmpty = true;
@@ -56,7 +93,7 @@ namespace MD.Options
 
             public override void UpButton()
             {
-                if (!m_oOwner.LeaveEmpty())
+                if (m_oOwner == null || !m_oOwner.LeaveEmpty())
                 {
                     base.UpButton();
                 }
@@ -64,7 +101,7 @@ namespace MD.Options
 
             public override void DownButton()
             {
-                if (!m_oOwner.LeaveEmpty())
+                if (m_oOwner == null || !m_oOwner.LeaveEmpty())
                 {
                     base.DownButton();
                 }
@@ -172,13 +209,13 @@ namespace MD.Options
         public decimal Minimum
         {
             get { return nudNumber.Minimum; }
-            set { nudNumber.Minimum = value; Reclamp(); }
+            set { m_Showing = true; nudNumber.Minimum = value; m_Showing = false; Reclamp(); }
         }
 
         public decimal Maximum
         {
             get { return nudNumber.Maximum; }
-            set { nudNumber.Maximum = value; Reclamp(); }
+            set { m_Showing = true; nudNumber.Maximum = value; m_Showing = false; Reclamp(); }
         }
 
         public decimal Increment
@@ -298,15 +335,7 @@ namespace MD.Options
 
             m_Showing = true;
             nudNumber.Value = m_Value;
-            if (m_IsEmpty)
-            {
-                nudNumber.Text = "";
-            }
-            else
-            {
-                nudNumber.Text = m_Value.ToString("F" + nudNumber.DecimalPlaces);
-            }
-
+            nudNumber.ShowOwner();
             m_Showing = false;
         }
 
@@ -315,7 +344,7 @@ namespace MD.Options
         /// </summary>
         private void TakeBoxValue()
         {
-            if (!m_Showing)
+            if (!m_Showing && !m_Initializing)
             {
                 SetValue(nudNumber.Value, false);
             }
