@@ -192,8 +192,7 @@ namespace Football_Scoreboard_Pro.Tests
                 btnKey.PerformClick();
                 Assert.True(oKeySelect.Press(Keys.Q | Keys.Shift));
                 Assert.Equal(Keys.Q, oKeySelect.KeyCode);
-                Assert.Equal(oKeySelect.KeyName, btnKey.Text);
-                Assert.NotEqual("", btnKey.Text);
+                Assert.Equal("Q", oKeySelect.KeyName);
 
                 btnRemove.PerformClick();
                 Assert.Equal(Keys.None, oKeySelect.KeyCode);

@@ -34,11 +34,12 @@ namespace MD.Options
 
             btnKey = new Button();
             btnKey.UseVisualStyleBackColor = true;
+            btnKey.Paint += btnKey_Paint;
             btnKey.Click += btnKey_Click;
             btnKey.Leave += btnKey_Leave;
 
             btnRemove = new Button();
-            btnRemove.Text = "X";
+            btnRemove.Paint += btnRemove_Paint;
             btnRemove.Click += btnRemove_Click;
 
             Controls.Add(lblKey);
@@ -63,7 +64,7 @@ namespace MD.Options
                 }
 
                 m_KeyCode = value;
-                btnKey.Text = KeyName;
+                btnKey.Invalidate();
 
                 KeyCodeChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -160,6 +161,25 @@ namespace MD.Options
             lblKey.SetBounds(0, 0, (int)m_LabelWidth, iHeight);
             btnKey.SetBounds((int)m_LabelWidth, 0, (int)m_BoxWidth, iHeight);
             btnRemove.SetBounds((int)(m_LabelWidth + m_BoxWidth), 0, iHeight, iHeight);
+        }
+
+        /// <summary>
+        /// The buttons are as low as a text box, where the button's own text would be clipped
+        /// away, so their text is drawn over the whole button.
+        /// </summary>
+        internal static void DrawButtonText(Button TheButton, Graphics TheGraphics, string TheText)
+        {
+            TextRenderer.DrawText(TheGraphics, TheText, TheButton.Font, TheButton.ClientRectangle, TheButton.Enabled ? TheButton.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
+        }
+
+        private void btnKey_Paint(object sender, PaintEventArgs e)
+        {
+            DrawButtonText(btnKey, e.Graphics, KeyName);
+        }
+
+        private void btnRemove_Paint(object sender, PaintEventArgs e)
+        {
+            DrawButtonText(btnRemove, e.Graphics, "X");
         }
 
         private void btnKey_Click(object sender, EventArgs e)

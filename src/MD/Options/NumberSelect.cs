@@ -111,6 +111,8 @@ namespace MD.Options
         private NumberBox nudNumber;
         private Button btnClear;
 
+        private const string CLEAR_TEXT = "Clear";
+
         private decimal m_Value;
         private bool m_IsEmpty;
         private bool m_CanClear;
@@ -127,8 +129,8 @@ namespace MD.Options
             nudNumber.ValueChanged += nudNumber_ValueChanged;
 
             btnClear = new Button();
-            btnClear.Text = "Clear";
             btnClear.UseVisualStyleBackColor = true;
+            btnClear.Paint += btnClear_Paint;
             btnClear.Visible = false;
             btnClear.Click += btnClear_Click;
 
@@ -369,6 +371,11 @@ namespace MD.Options
             TakeBoxValue();
         }
 
+        private void btnClear_Paint(object sender, PaintEventArgs e)
+        {
+            KeySelect.DrawButtonText(btnClear, e.Graphics, CLEAR_TEXT);
+        }
+
         private void btnClear_Click(object sender, EventArgs e)
         {
             IsEmpty = true;
@@ -391,7 +398,7 @@ namespace MD.Options
             nudNumber.SetBounds(0, 0, iBoxWidth, nudNumber.PreferredHeight);
 
             btnClear.Visible = m_ShowClearButton && m_CanClear;
-            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(btnClear.Text, btnClear.Font).Width + 10 : m_ButtonWidth;
+            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(CLEAR_TEXT, btnClear.Font).Width + 10 : m_ButtonWidth;
             btnClear.SetBounds(iBoxWidth + 3, 0, iButtonWidth, nudNumber.Height);
         }
     }

@@ -27,6 +27,8 @@ namespace MD.Options
         private Label lblMinutesSeparator;
         private Button btnClear;
 
+        private const string CLEAR_TEXT = "Clear";
+
         private TimeSpan m_Time = TimeSpan.Zero;
         private bool m_IsEmpty;
         private bool m_CanClear;
@@ -53,8 +55,8 @@ namespace MD.Options
             lblMinutesSeparator = NewSeparator();
 
             btnClear = new Button();
-            btnClear.Text = "Clear";
             btnClear.UseVisualStyleBackColor = true;
+            btnClear.Paint += btnClear_Paint;
             btnClear.Click += btnClear_Click;
 
             Controls.Add(lblTime);
@@ -397,6 +399,11 @@ namespace MD.Options
             return new TimeSpan((long)(Seconds * TimeSpan.TicksPerSecond));
         }
 
+        private void btnClear_Paint(object sender, PaintEventArgs e)
+        {
+            KeySelect.DrawButtonText(btnClear, e.Graphics, CLEAR_TEXT);
+        }
+
         private void btnClear_Click(object sender, EventArgs e)
         {
             IsEmpty = true;
@@ -427,7 +434,7 @@ namespace MD.Options
             iLeft += (int)m_BoxWidthSeconds + 18 + 3;
 
             btnClear.Visible = m_ShowClearButton && m_CanClear;
-            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(btnClear.Text, btnClear.Font).Width + 10 : m_ButtonWidth;
+            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(CLEAR_TEXT, btnClear.Font).Width + 10 : m_ButtonWidth;
             btnClear.SetBounds(iLeft, 0, iButtonWidth, iHeight);
         }
 
