@@ -1569,7 +1569,6 @@ namespace Football_Scoreboard_Pro
                 newOptions.Copy(m_oOptions);
             }
 
-            PopulateLocalFilePathsForOptions(newOptions);
 
             m_oOptionsForm = new frmOptions();
 

@@ -140,6 +140,29 @@ namespace Football_Scoreboard_Pro
             }
         }
 
+        /// <summary>
+        /// Every box starts from the scoreboard's value now; the clocks can be set only while the
+        /// scoreboard allows it.
+        /// </summary>
+        private void frmCorrection_Load(object sender, EventArgs e)
+        {
+            m_oTextAutoSizeTeamNames = new TextAutoSize(lblLeftTeamName, lblRightTeamName);
+            ApplyOptions();
+
+            m_oCanSetMainClockWatcher.Source = m_oScoreboard.CanSetMainClock;
+            m_oCanSetPlayClockWatcher.Source = m_oScoreboard.CanSetPlayClock;
+
+            NumberContainerControllerToNumberSelect(m_oScoreboard.Team1ScoreController, nsLeftScore);
+            NumberContainerControllerToNumberSelect(m_oScoreboard.Team1TolController, nsLeftTol);
+            NumberContainerControllerToNumberSelect(m_oScoreboard.Team2ScoreController, nsRightScore);
+            NumberContainerControllerToNumberSelect(m_oScoreboard.Team2TolController, nsRightTol);
+            NumberContainerControllerToNumberSelect(m_oScoreboard.DownController, nsDown);
+            NumberContainerControllerToNumberSelect(m_oScoreboard.PeriodController, nsPeriod);
+
+            ts2PeriodTime.Time = m_oScoreboard.PeriodTime.CurrentTime;
+            ts2PlayClockTime.Time = m_oScoreboard.PlayClockTime.CurrentTime;
+        }
+
         private void NumberContainerControllerToNumberSelect(NumberContainer.ExternalController TheNumberContainerController, NumberSelect TheNumberSelect)
         {
             TheNumberSelect.Value = (decimal)TheNumberContainerController.Value;

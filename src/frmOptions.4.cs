@@ -1037,7 +1037,6 @@ namespace Football_Scoreboard_Pro
       global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum oUpgradeMode = global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade;
 
       IOptionsUpgrader IOptionsUpgrader = default(IOptionsUpgrader);
-      ScoreboardOptionsCollection oPreviousScoreboardOptionsCollection = default(ScoreboardOptionsCollection);
 
       ShowOptionsInfo oShowOptionsInfo = default(ShowOptionsInfo);
       oShowOptionsInfo = new ShowOptionsInfo();

@@ -100,6 +100,23 @@ namespace Football_Scoreboard_Pro
 		}
 
         /// <summary>
+        /// The boxes start from the scoreboard's values; at a first down the to go starts at the
+        /// amount the options set.
+        /// </summary>
+        private void frmCorrection_Load(object sender, EventArgs e)
+        {
+            ApplyOptions();
+
+            NumberContainerControllerToNumberSelect(this.Scoreboard.ToGoController, this.nsToGo);
+            NumberContainerControllerToNumberSelect(this.Scoreboard.BallOnController, this.nsBallOn);
+
+            if (this.IsFirstDown && this.Scoreboard.Options.OnFirstDownSetToGo.Value)
+            {
+                this.nsToGo.Value = this.Scoreboard.Options.OnFirstDownSetToGoAmount.Value;
+            }
+        }
+
+        /// <summary>
         /// This is the reverse of SetForNumberSelect: it loads the controller's value and empty
         /// state into the box.
         /// </summary>
