@@ -148,8 +148,6 @@ namespace Football_Scoreboard_Pro
             m_oPlayClockTimeFormatter = new TimeFormatterSource(m_oPlayClockTime, new TimeFormatterSeconds(1));
             m_oPlayClockTimeFormatterSportzcast = new TimeFormatterSource(m_oPlayClockTime, new TimeFormatterSeconds(0));
 
-            m_oPeriodTime.CurrentTime = m_oOptions.TimePeriodLength.Value;
-            m_oPlayClockTime.CurrentTime = m_oOptions.TimePlayClockLength1.Value;
 
             // Main clock.
             m_oTimeoutType = new EnumValueGeneric<TimeoutTypeEnum>(TimeoutTypeEnum.None);
@@ -205,6 +203,9 @@ namespace Football_Scoreboard_Pro
             m_oBallOnFormatter = new NumberFormatterSource(m_oBallOn);
             m_oPeriodFormatter = new NumberFormatterSource(m_oPeriod);
             m_oPeriodFormatterSportzcast = new NumberFormatterSource(m_oPeriod);
+
+            m_oPeriodTime.CurrentTime = m_oOptions.TimePeriodLength.Value;
+            m_oPlayClockTime.CurrentTime = m_oOptions.TimePlayClockLength1.Value;
 
             m_oCanStartStopMainClock.Update();
             m_oCanStartMainClock.Update();
