@@ -1,0 +1,42 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Football_Scoreboard_Pro.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartOpensTheDefaultProfileAndTheNextStartComesBackAsItWasClosed()
+        {
+            var Scoreboard = RunningScoreboard.Start();
+            Rectangle DisplayBounds = new Rectangle(40, 30, 500, 300);
+            try
+            {
+                Assert.Single(Application.OpenForms.OfType<frmControlScreen>());
+                Assert.Single(Application.OpenForms.OfType<frmDisplayScreen>());
+                Assert.Single(Application.OpenForms.OfType<frmPlayClockPortraitWithoutPeriodTime>());
+
+                RunningScoreboard.Screen<frmDisplayScreen>().Bounds = DisplayBounds;
+                Scoreboard.Team1ScoreController.SetValue(7);
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+            }
+            Assert.Empty(Application.OpenForms.OfType<frmControlScreen>());
+
+            Scoreboard = RunningScoreboard.Start(KeepSettings: true);
+            try
+            {
+                Assert.Equal(7, Scoreboard.Team1ScoreController.Value);
+                Assert.Equal(DisplayBounds, RunningScoreboard.Screen<frmDisplayScreen>().Bounds);
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+            }
+        }
+    }
+}
