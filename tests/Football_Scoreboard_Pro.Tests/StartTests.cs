@@ -20,6 +20,7 @@ namespace Football_Scoreboard_Pro.Tests
 
                 RunningScoreboard.Screen<frmDisplayScreen>().Bounds = DisplayBounds;
                 Scoreboard.Team1ScoreController.SetValue(7);
+                Scoreboard.InteractiveOptions.FirstRunCompleted.Value = true;
             }
             finally
             {
@@ -31,6 +32,7 @@ namespace Football_Scoreboard_Pro.Tests
             try
             {
                 Assert.Equal(7, Scoreboard.Team1ScoreController.Value);
+                Assert.True(Scoreboard.InteractiveOptions.FirstRunCompleted.Value);
                 Assert.Equal(DisplayBounds, RunningScoreboard.Screen<frmDisplayScreen>().Bounds);
             }
             finally
