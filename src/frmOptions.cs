@@ -374,12 +374,14 @@ namespace Football_Scoreboard_Pro
         }
 
         /// <summary>
-        /// A team file holds the team's name and the path of its logo.
+        /// A team file holds the team's name and its logo: the logo's file name and its bytes,
+        /// so the file can be taken to another computer.
         /// </summary>
         private class TeamFile
         {
             public string Name;
-            public string Logo;
+            public string LogoFileName;
+            public byte[] Logo;
         }
 
         private void ExportTeam(TeamOption TheTeam)
@@ -391,10 +393,21 @@ namespace Football_Scoreboard_Pro
                 return;
             }
 
-            File.WriteAllText(sfdTeam.FileName, JsonConvert.SerializeObject(new TeamFile { Name = TheTeam.Name.Value, Logo = TheTeam.Logo.Value }));
+            var oTeamFile = new TeamFile { Name = TheTeam.Name.Value };
+            if (TheTeam.Logo.UseFilePath != "")
+            {
+                oTeamFile.LogoFileName = Path.GetFileName(TheTeam.Logo.UseFilePath);
+                oTeamFile.Logo = File.ReadAllBytes(TheTeam.Logo.UseFilePath);
+            }
+
+            File.WriteAllText(sfdTeam.FileName, JsonConvert.SerializeObject(oTeamFile));
             m_sTeamExportImportPath = Path.GetDirectoryName(sfdTeam.FileName);
         }
 
+        /// <summary>
+        /// The logo is written to a new file in the program's data folder and listed in the
+        /// imported files, so it is deleted again when no saved option uses it.
+        /// </summary>
         private void ImportTeam(TeamOption TheTeam, ImportTeamCompleteDelegate OnComplete)
         {
             ofdTeam.InitialDirectory = GetTeamExportImportPath();
@@ -405,8 +418,18 @@ namespace Football_Scoreboard_Pro
             }
 
             TeamFile oTeamFile = JsonConvert.DeserializeObject<TeamFile>(File.ReadAllText(ofdTeam.FileName));
+            string sLogoPath = "";
+            if (oTeamFile.Logo != null)
+            {
+                Directory.CreateDirectory(m_oScoreboard.ProgramDataFolder);
+                sLogoPath = Path.Combine(m_oScoreboard.ProgramDataFolder, Guid.NewGuid().ToString("N") + "-" + Path.GetFileName(oTeamFile.LogoFileName ?? ""));
+                File.WriteAllBytes(sLogoPath, oTeamFile.Logo);
+                m_oScoreboard.InteractiveOptions.ImportedFiles.Add(new StringOption(sLogoPath));
+                m_oScoreboard.InteractiveOptionsSave();
+            }
+
             TheTeam.Name.Value = oTeamFile.Name ?? "";
-            TheTeam.Logo.Value = oTeamFile.Logo ?? "";
+            TheTeam.Logo.Value = sLogoPath;
             m_sTeamExportImportPath = Path.GetDirectoryName(ofdTeam.FileName);
 
             if (OnComplete != null)

@@ -68,7 +68,7 @@ namespace MD.Options
         public string ColorLabel
         {
             get { return lblColor.Text; }
-            set { lblColor.Text = value; }
+            set { lblColor.Text = value; LayoutParts(); }
         }
 
         /// <summary>
@@ -93,7 +93,8 @@ namespace MD.Options
                 return;
             }
 
-            int iRowTop = 16;
+            // With no label, the swatch and the button take the whole height.
+            int iRowTop = lblColor.Text == "" ? 0 : 16;
             int iRowHeight = Math.Max(Height - iRowTop, 1);
             lblColor.SetBounds(0, 0, Width, iRowTop);
             pnlColor.SetBounds(0, iRowTop, iRowHeight, iRowHeight);
