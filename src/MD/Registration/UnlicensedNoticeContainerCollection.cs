@@ -41,11 +41,18 @@ namespace MD.Registration
             var Client = TheForm.ClientSize;
             Notice.Bounds = new Rectangle(0, Client.Height - 20, Client.Width, 20);
             Notice.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+            // The screens colour every label of theirs with their options; the notice keeps its own.
+            Notice.ForeColorChanged += Notice_ForeColorChanged;
 
             TheForm.Controls.Add(Notice);
             Notice.BringToFront();
 
             m_oNotices.Add(TheForm, Notice);
+        }
+
+        private void Notice_ForeColorChanged(object sender, System.EventArgs e)
+        {
+            ((Label)sender).ForeColor = Color.Black;
         }
 
         /// <summary>

@@ -5,7 +5,8 @@ namespace MD.Scoreboard
     /// <summary>
     /// The base of every scoreboard screen. It tells the screen when the program itself is
     /// closing it (IsClosing) and when code, not the user, is moving or sizing it
-    /// (CodeResizing, with CodeResizingChanged at the start and at the end).
+    /// (CodeResizing, with CodeResizingChanged at the start and at the end). Arrow keys are
+    /// scoreboard keys here (possession, by default) and reach KeyDown instead of moving the focus.
     /// </summary>
     public class BaseScoreboardForm : Form
     {
@@ -43,6 +44,23 @@ namespace MD.Scoreboard
 
                 m_CodeResizing = value;
                 CodeResizingChanged?.Invoke(this, value);
+            }
+        }
+
+        /// <summary>
+        /// Leaves the arrow keys to KeyDown; the other dialog keys (Tab, Enter, ...) work as usual.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            switch (keyData)
+            {
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.Up:
+                case Keys.Down:
+                    return false;
+                default:
+                    return base.ProcessDialogKey(keyData);
             }
         }
     }

@@ -11,10 +11,10 @@ namespace MD.Stretch
 {
     /// <summary>
     /// Stretches the contents of a container with it. On creation it records the container's
-    /// size and, for every control inside it, its bounds, font size, LED geometry and the
-    /// shapes of shape containers; StretchProps sets them all in proportion to the container's
-    /// current size (bounds by the width and height ratios, sizes of text and digits by the
-    /// smaller of the two).
+    /// size and, for every control inside it, its bounds, font size (and a content display's
+    /// message font), LED geometry and the shapes of shape containers; StretchProps sets them
+    /// all in proportion to the container's current size (bounds by the width and height
+    /// ratios, sizes of text and digits by the smaller of the two).
     /// </summary>
     public class Stretch
     {
@@ -26,6 +26,7 @@ namespace MD.Stretch
             public Control Control;
             public Rectangle Bounds;
             public float FontSize;
+            public float MessageFontSize;
             public int[] LEDGeometry;
             public List<KeyValuePair<Shape, Rectangle>> Shapes;
         }
@@ -88,6 +89,13 @@ namespace MD.Stretch
                     TheControl.Font = new Font(TheFont.FontFamily, NewFontSize, TheFont.Style, GraphicsUnit.Point);
                 }
 
+                if (TheControl is ContentDisplay TheContent)
+                {
+                    // The message has a font of its own besides the control's.
+                    Font TheMessageFont = TheContent.MessageFont;
+                    TheContent.MessageFont = new Font(TheMessageFont.FontFamily, Math.Max(1f, TheRecord.MessageFontSize * Factor), TheMessageFont.Style, GraphicsUnit.Point);
+                }
+
                 if (TheControl is LEDDisplay TheLED)
                 {
                     TheLED.FontSize = Scale(TheRecord.LEDGeometry[0], Factor);
@@ -140,6 +148,10 @@ namespace MD.Stretch
                 if (TheControl is LEDDisplay TheLED)
                 {
                     TheRecord.LEDGeometry = new[] { TheLED.FontSize, TheLED.PaddingHoriz, TheLED.PaddingVertical, TheLED.Spacing, TheLED is LEDTime TheTime ? TheTime.PaddingSeparator : 0 };
+                }
+                else if (TheControl is ContentDisplay TheContent)
+                {
+                    TheRecord.MessageFontSize = TheContent.MessageFont.SizeInPoints;
                 }
                 else if (TheControl is ShapeContainer TheShapeContainer)
                 {
