@@ -50,6 +50,15 @@ namespace MD.Options
                     return;
                 }
 
+                // Mono updates the text where .NET validates it, when the box loses focus: what
+                // the user typed is taken first.
+                if (UserEdit)
+                {
+                    UserEdit = false;
+                    ValidateEditText();
+                    return;
+                }
+
                 m_Updating = true;
                 try
                 {
@@ -65,6 +74,19 @@ namespace MD.Options
                 finally
                 {
                     m_Updating = false;
+                }
+            }
+
+            /// <summary>
+            /// Any text the user changes counts as an edit; Mono counts only typed characters, so
+            /// a box emptied with the delete keys would not be read.
+            /// </summary>
+            protected override void OnTextBoxTextChanged(object source, EventArgs e)
+            {
+                base.OnTextBoxTextChanged(source, e);
+                if (m_oOwner != null && !m_Updating)
+                {
+                    UserEdit = true;
                 }
             }
 
@@ -122,6 +144,7 @@ namespace MD.Options
         private bool m_ButtonWidthAutoSize;
         private bool m_Initializing;
         private bool m_Showing;
+        private HorizontalAlignment m_TextAlign;
 
         public NumberSelect()
         {
@@ -244,10 +267,19 @@ namespace MD.Options
             set { nudNumber.ReadOnly = value; }
         }
 
+        /// <summary>
+        /// The alignment of the number in the box. Mono draws no text at all in an up-down box
+        /// aligned right, so there the box aligns it left instead.
+        /// </summary>
         public HorizontalAlignment TextAlign
         {
-            get { return nudNumber.TextAlign; }
-            set { nudNumber.TextAlign = value; }
+            get { return m_TextAlign; }
+
+            set
+            {
+                m_TextAlign = value;
+                nudNumber.TextAlign = (value == HorizontalAlignment.Right && Type.GetType("Mono.Runtime") != null) ? HorizontalAlignment.Left : value;
+            }
         }
 
         /// <summary>
