@@ -54,9 +54,11 @@ namespace Football_Scoreboard_Pro.Tests
 
                 Control.btnOptions.PerformClick();
                 var OptionsScreen = RunningScoreboard.Screen<frmOptions>();
-                var Prompt = RunningScoreboard.DriveDialog<FeaturePromptForm>(Form => Form.btnTrial.PerformClick());
+                bool Asked = false;
+                var Prompt = RunningScoreboard.DriveDialog<FeaturePromptForm>(Form => { Asked = true; Form.btnTrial.PerformClick(); });
                 OptionsScreen.chkVideosEnabled.Checked = true;
                 Prompt.Stop();
+                Assert.True(Asked);
                 Assert.True(OptionsScreen.Options.VideosEnabled.Value);
                 OptionsScreen.Options.VideoPlayer.VideoQueues.Add(MakeQueue("first.wmv", "second.wmv"));
                 OptionsScreen.btnOk.PerformClick();
