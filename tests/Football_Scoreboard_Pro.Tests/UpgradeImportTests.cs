@@ -10,7 +10,6 @@ using Xunit;
 namespace Football_Scoreboard_Pro.Tests
 {
     /// <summary>
-    /// Joins when FootballScoreboardPro compiles (the test project leaves this file out until then).
     /// The upgrader reads the fixed v2 program names, so these keys are written and deleted here;
     /// the test refuses to run over v2 settings that were already on the computer.
     /// </summary>
@@ -43,15 +42,6 @@ namespace Football_Scoreboard_Pro.Tests
             }
         }
 
-        /// <summary>
-        /// The scoreboard as its start-up leaves it (options, interactive options, web remote
-        /// manager, profile screens). Adapt to the start-up code when it joins.
-        /// </summary>
-        private static FootballScoreboardPro StartScoreboard()
-        {
-            return new FootballScoreboardPro();
-        }
-
         [Fact]
         public void ImportFillsTheOptionsFromV2Settings()
         {
@@ -74,10 +64,17 @@ namespace Football_Scoreboard_Pro.Tests
             Interaction.SaveSetting(OptionsUpgraderFootballProV2.cProgramNameScoreBannerDisplayOrder, "Text", "MainIndexPeriod", "6");
             Interaction.SaveSetting(OptionsUpgraderFootballProV2.cProgramNameScoreBannerColors, "Color", "Background", Color.FromArgb(255, 7, 8, 9).ToArgb().ToString());
 
-            FootballScoreboardPro oScoreboard = StartScoreboard();
+            FootballScoreboardPro oScoreboard = RunningScoreboard.Start();
             var oOptions = new ScoreboardOptions();
             oOptions.VideosEnabled.Value = true;                   // no licence prompt for the video
-            new OptionsUpgraderFootballProV2().InsertPreviousVersionOptions(oOptions, oScoreboard, null);
+            try
+            {
+                new OptionsUpgraderFootballProV2().InsertPreviousVersionOptions(oOptions, oScoreboard, null);
+            }
+            finally
+            {
+                RunningScoreboard.Close(oScoreboard);
+            }
 
             Assert.Equal(Keys.None, oOptions.KeyPeriodClockStart.Value);
             Assert.Equal(Keys.F, oOptions.KeyFirstDown.Value);
