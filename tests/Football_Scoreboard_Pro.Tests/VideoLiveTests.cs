@@ -86,6 +86,7 @@ namespace Football_Scoreboard_Pro.Tests
                     Assert.False(Display.mpVideo.IsPlaying);
                     Assert.False(Scoreboard.VideoPlayerController.IsPlaying);
                     Assert.Same(Display.pspMainScoreboard, Display.psMain.CurrentPanel);
+                    Assert.False(Control.btnShowScoreboard.Enabled);
                 };
 
                 PlayAndShowScoreboard(() => QueueButton.PerformClick());
