@@ -198,8 +198,9 @@ namespace Football_Scoreboard_Pro.Tests
                 Assert.Equal("3", ds.lednLeftScore.Text);
 
                 // The buzzer sounds while its key is held.
-                sb.Options.SoundBuzzer.Value = Path.Combine(Path.GetTempPath(), "w12-buzzer.wav");
-                File.WriteAllBytes(sb.Options.SoundBuzzer.Value, new byte[] { 0 });
+                string BuzzerFile = Path.Combine(Path.GetTempPath(), "buzzer-test.wav");
+                File.WriteAllBytes(BuzzerFile, new byte[] { 0 });
+                sb.Options.SoundBuzzer.Value = BuzzerFile;
                 var Buzzer = (MD.Common.PlaySound)typeof(FootballScoreboardPro).GetField("m_oSoundBuzzer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sb);
                 Key(cs, sb.Options.KeyBuzzerSound.Value, true);
                 Assert.True(Buzzer.IsLooping);

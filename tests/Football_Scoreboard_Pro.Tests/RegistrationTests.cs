@@ -17,38 +17,6 @@ namespace Football_Scoreboard_Pro.Tests
             return new RegMain("Test Scoreboard", new long[] { CODE_HIGH, CODE_LOW }, "www.vendor-site.example");
         }
 
-        /// <summary>
-        /// From the modal loop of the dialog the code under test shows, runs Drive on the first
-        /// visible form of type T once Ready says so. A dialog still up after ten seconds is
-        /// disposed, so a broken test fails instead of hanging.
-        /// </summary>
-        private static Timer DriveDialog<T>(Action<T> Drive, Func<T, bool> Ready = null) where T : Form
-        {
-            var Poll = new Timer();
-            var Deadline = DateTime.Now.AddSeconds(10);
-            Poll.Interval = 50;
-            Poll.Tick += (sender, e) =>
-            {
-                var Dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (Dialog == null)
-                {
-                    return;
-                }
-                if (DateTime.Now > Deadline)
-                {
-                    Poll.Stop();
-                    Dialog.Dispose();
-                }
-                else if (Ready == null || Ready(Dialog))
-                {
-                    Poll.Stop();
-                    Drive(Dialog);
-                }
-            };
-            Poll.Start();
-            return Poll;
-        }
-
         [Fact]
         public void UnregisteredCodeIsReportedUnregisteredAndNeedsAnOverride()
         {
@@ -68,12 +36,12 @@ namespace Football_Scoreboard_Pro.Tests
             string Name = "Videos";
             string Message = null;
 
-            using (DriveDialog<FeaturePromptForm>(f => f.btnTrial.PerformClick()))
+            using (RunningScoreboard.DriveDialog<FeaturePromptForm>(f => f.btnTrial.PerformClick()))
             {
                 Assert.Equal(RegMain.FeatureStateReturn.Enable, Reg.FeatureEnable(CODE_LOW, ref Name, null));
             }
 
-            using (DriveDialog<FeaturePromptForm>(f =>
+            using (RunningScoreboard.DriveDialog<FeaturePromptForm>(f =>
             {
                 Message = f.lblMessage.Text;
                 f.btnDoNotEnable.PerformClick();
@@ -96,7 +64,7 @@ namespace Football_Scoreboard_Pro.Tests
             string[] Listed = null;
             bool[] VisibleWhileShown = null;
 
-            using (DriveDialog<RegNoticeForm>(f =>
+            using (RunningScoreboard.DriveDialog<RegNoticeForm>(f =>
             {
                 Listed = f.chkDisable.Select(c => c.Text).ToArray();
                 VisibleWhileShown = Visible.ToArray();
@@ -122,11 +90,11 @@ namespace Football_Scoreboard_Pro.Tests
             bool ClosedByContinue = false;
             Timer Later = null;
 
-            using (DriveDialog<RegNoticeForm>(f =>
+            using (RunningScoreboard.DriveDialog<RegNoticeForm>(f =>
             {
                 EnabledAtFirst = f.btnContinue.Enabled;
                 f.Close();
-                Later = DriveDialog<RegNoticeForm>(g =>
+                Later = RunningScoreboard.DriveDialog<RegNoticeForm>(g =>
                 {
                     ClosedByContinue = true;
                     g.btnContinue.PerformClick();
