@@ -20,6 +20,8 @@ namespace Football_Scoreboard_Pro.Tests
 
                 RunningScoreboard.Screen<frmDisplayScreen>().Bounds = DisplayBounds;
                 Scoreboard.Team1ScoreController.SetValue(7);
+                Scoreboard.PeriodTimeController.SetTime(new System.TimeSpan(0, 12, 34));
+                Scoreboard.GamePossessionSet(MD.PossessionComponents.Possession.PossessionEnum.Team2);
                 Scoreboard.InteractiveOptions.FirstRunCompleted.Value = true;
             }
             finally
@@ -32,6 +34,8 @@ namespace Football_Scoreboard_Pro.Tests
             try
             {
                 Assert.Equal(7, Scoreboard.Team1ScoreController.Value);
+                Assert.Equal(new System.TimeSpan(0, 12, 34), Scoreboard.PeriodTime.CurrentTime);
+                Assert.Equal(MD.PossessionComponents.Possession.PossessionEnum.Team2, Scoreboard.GamePossession.Data);
                 Assert.True(Scoreboard.InteractiveOptions.FirstRunCompleted.Value);
                 Assert.Equal(DisplayBounds, RunningScoreboard.Screen<frmDisplayScreen>().Bounds);
             }
