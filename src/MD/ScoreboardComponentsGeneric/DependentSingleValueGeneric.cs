@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace MD.ScoreboardComponentsGeneric
 {
     /// <summary>
@@ -7,10 +5,8 @@ namespace MD.ScoreboardComponentsGeneric
     /// UpdateNeeded, to work the value out again and store it in Value; DataChanged follows when the
     /// result differs from before.
     /// </summary>
-    public class DependentSingleValueGeneric<T> : ISourceGeneric<T>
+    public class DependentSingleValueGeneric<T> : SingleValueGeneric<T>
     {
-        private T m_oValue;
-
         /// <summary>
         /// Asks the handler to compute the value and set sender.Value.
         /// </summary>
@@ -20,11 +16,6 @@ namespace MD.ScoreboardComponentsGeneric
         /// Raised by Update() so that the owner recomputes the value.
         /// </summary>
         public event UpdateNeededEventHandler UpdateNeeded;
-
-        /// <summary>
-        /// Raised after Value changed to a different value.
-        /// </summary>
-        public event ISourceGeneric<T>.DataChangedEventHandler DataChanged;
 
         /// <summary>
         /// Has the value recomputed by the UpdateNeeded handler.
@@ -37,47 +28,6 @@ namespace MD.ScoreboardComponentsGeneric
             {
                 EventHandler(this);
             }
-        }
-
-        /// <summary>
-        /// The computed value. Setting the same value again raises nothing.
-        /// </summary>
-        public T Value
-        {
-            get { return m_oValue; }
-
-            set
-            {
-                if (EqualityComparer<T>.Default.Equals(value, m_oValue))
-                {
-                    return;
-                }
-
-                m_oValue = value;
-
-                var EventHandler = DataChanged;
-
-                if (EventHandler != null)
-                {
-                    EventHandler(this, value);
-                }
-            }
-        }
-
-        /// <summary>
-        /// The computed value, as a source.
-        /// </summary>
-        public T Data
-        {
-            get { return m_oValue; }
-        }
-
-        /// <summary>
-        /// A view of this value that cannot change it.
-        /// </summary>
-        public ReadOnlyGeneric<T> AsReadOnly()
-        {
-            return new ReadOnlyGeneric<T>(this);
         }
     }
 }
