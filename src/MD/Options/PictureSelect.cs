@@ -180,18 +180,10 @@ namespace MD.Options
 
         private void btnChange_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dlgOpen = new OpenFileDialog())
+            string sFile = FileChooser.Choose(this, "Pictures (*.bmp;*.gif;*.jpg;*.jpeg;*.png)|*.bmp;*.gif;*.jpg;*.jpeg;*.png|All files (*.*)|*.*", m_sPicture);
+            if (sFile != null)
             {
-                dlgOpen.Filter = "Pictures (*.bmp;*.gif;*.jpg;*.jpeg;*.png)|*.bmp;*.gif;*.jpg;*.jpeg;*.png|All files (*.*)|*.*";
-                if (m_sPicture != "")
-                {
-                    dlgOpen.FileName = m_sPicture;
-                }
-
-                if (dlgOpen.ShowDialog(FindForm()) == DialogResult.OK)
-                {
-                    Picture = dlgOpen.FileName;
-                }
+                Picture = sFile;
             }
         }
 

@@ -157,18 +157,10 @@ namespace MD.Options
 
         private void btnChange_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dlgOpen = new OpenFileDialog())
+            string sFile = FileChooser.Choose(this, "Sounds (*.wav)|*.wav|All files (*.*)|*.*", m_sSound);
+            if (sFile != null)
             {
-                dlgOpen.Filter = "Sounds (*.wav)|*.wav|All files (*.*)|*.*";
-                if (m_sSound != "")
-                {
-                    dlgOpen.FileName = m_sSound;
-                }
-
-                if (dlgOpen.ShowDialog(FindForm()) == DialogResult.OK)
-                {
-                    Sound = dlgOpen.FileName;
-                }
+                Sound = sFile;
             }
         }
 
