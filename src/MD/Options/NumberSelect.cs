@@ -131,9 +131,7 @@ namespace MD.Options
         }
 
         private NumberBox nudNumber;
-        private Button btnClear;
-
-        private const string CLEAR_TEXT = "Clear";
+        private ClearButton btnClear;
 
         private decimal m_Value;
         private bool m_IsEmpty;
@@ -151,9 +149,7 @@ namespace MD.Options
             nudNumber = new NumberBox(this);
             nudNumber.ValueChanged += nudNumber_ValueChanged;
 
-            btnClear = new Button();
-            btnClear.UseVisualStyleBackColor = true;
-            btnClear.Paint += btnClear_Paint;
+            btnClear = new ClearButton();
             btnClear.Visible = false;
             btnClear.Click += btnClear_Click;
 
@@ -403,11 +399,6 @@ namespace MD.Options
             TakeBoxValue();
         }
 
-        private void btnClear_Paint(object sender, PaintEventArgs e)
-        {
-            KeySelect.DrawButtonText(btnClear, e.Graphics, CLEAR_TEXT);
-        }
-
         private void btnClear_Click(object sender, EventArgs e)
         {
             IsEmpty = true;
@@ -429,9 +420,7 @@ namespace MD.Options
             int iBoxWidth = m_BoxWidth + 18;
             nudNumber.SetBounds(0, 0, iBoxWidth, nudNumber.PreferredHeight);
 
-            btnClear.Visible = m_ShowClearButton && m_CanClear;
-            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(CLEAR_TEXT, btnClear.Font).Width + 10 : m_ButtonWidth;
-            btnClear.SetBounds(iBoxWidth + 3, 0, iButtonWidth, nudNumber.Height);
+            btnClear.Place(m_ShowClearButton && m_CanClear, iBoxWidth + 3, nudNumber.Height, m_ButtonWidth, m_ButtonWidthAutoSize);
         }
     }
 }

@@ -25,9 +25,7 @@ namespace MD.Options
         private NumberSelect nsSeconds;
         private Label lblHoursSeparator;
         private Label lblMinutesSeparator;
-        private Button btnClear;
-
-        private const string CLEAR_TEXT = "Clear";
+        private ClearButton btnClear;
 
         private TimeSpan m_Time = TimeSpan.Zero;
         private bool m_IsEmpty;
@@ -54,9 +52,7 @@ namespace MD.Options
             lblHoursSeparator = NewSeparator();
             lblMinutesSeparator = NewSeparator();
 
-            btnClear = new Button();
-            btnClear.UseVisualStyleBackColor = true;
-            btnClear.Paint += btnClear_Paint;
+            btnClear = new ClearButton();
             btnClear.Click += btnClear_Click;
 
             Controls.Add(lblTime);
@@ -399,11 +395,6 @@ namespace MD.Options
             return new TimeSpan((long)(Seconds * TimeSpan.TicksPerSecond));
         }
 
-        private void btnClear_Paint(object sender, PaintEventArgs e)
-        {
-            KeySelect.DrawButtonText(btnClear, e.Graphics, CLEAR_TEXT);
-        }
-
         private void btnClear_Click(object sender, EventArgs e)
         {
             IsEmpty = true;
@@ -433,9 +424,7 @@ namespace MD.Options
             nsSeconds.SetBounds(iLeft, 0, (int)m_BoxWidthSeconds + 18, iHeight);
             iLeft += (int)m_BoxWidthSeconds + 18 + 3;
 
-            btnClear.Visible = m_ShowClearButton && m_CanClear;
-            int iButtonWidth = m_ButtonWidthAutoSize ? TextRenderer.MeasureText(CLEAR_TEXT, btnClear.Font).Width + 10 : m_ButtonWidth;
-            btnClear.SetBounds(iLeft, 0, iButtonWidth, iHeight);
+            btnClear.Place(m_ShowClearButton && m_CanClear, iLeft, iHeight, m_ButtonWidth, m_ButtonWidthAutoSize);
         }
 
         private static int PlaceBox(NumberSelect TheBox, Label TheSeparator, bool IsShown, int TheBoxWidth, int TheLeft, int TheHeight)
