@@ -10,14 +10,14 @@ namespace MD.Common
     public class ButtonTriangleContent : Button
     {
         /// <summary>
-        /// The way the triangle points.
+        /// The way the triangle points (the same values as TriangleShape's, which draws it).
         /// </summary>
         public enum TriangleDirectionEnum
         {
-            Left,
-            Right,
-            Up,
-            Down
+            Left = TriangleShape.TriangleDirectionEnum.Left,
+            Right = TriangleShape.TriangleDirectionEnum.Right,
+            Up = TriangleShape.TriangleDirectionEnum.Up,
+            Down = TriangleShape.TriangleDirectionEnum.Down
         }
 
         private Color m_BorderColor = Color.Black;
@@ -84,41 +84,7 @@ namespace MD.Common
         {
             base.OnPaint(pevent);
             var r = new RectangleF((ClientSize.Width - m_TriangleSize.Width) / 2f, (ClientSize.Height - m_TriangleSize.Height) / 2f, m_TriangleSize.Width, m_TriangleSize.Height);
-            float MidX = r.Left + r.Width / 2;
-            float MidY = r.Top + r.Height / 2;
-            PointF[] Points;
-            switch (m_TriangleDirection)
-            {
-                case TriangleDirectionEnum.Left:
-                    Points = new[] { new PointF(r.Left, MidY), new PointF(r.Right, r.Top), new PointF(r.Right, r.Bottom) };
-                    break;
-                case TriangleDirectionEnum.Up:
-                    Points = new[] { new PointF(MidX, r.Top), new PointF(r.Right, r.Bottom), new PointF(r.Left, r.Bottom) };
-                    break;
-                case TriangleDirectionEnum.Down:
-                    Points = new[] { new PointF(MidX, r.Bottom), new PointF(r.Left, r.Top), new PointF(r.Right, r.Top) };
-                    break;
-                default:
-                    Points = new[] { new PointF(r.Right, MidY), new PointF(r.Left, r.Bottom), new PointF(r.Left, r.Top) };
-                    break;
-            }
-
-            pevent.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            if (ForeColor.A > 0)
-            {
-                using (var TheBrush = new SolidBrush(ForeColor))
-                {
-                    pevent.Graphics.FillPolygon(TheBrush, Points);
-                }
-            }
-
-            if (m_BorderWidth > 0)
-            {
-                using (var ThePen = new Pen(m_BorderColor, m_BorderWidth))
-                {
-                    pevent.Graphics.DrawPolygon(ThePen, Points);
-                }
-            }
+            TriangleShape.DrawTriangle(pevent.Graphics, r, (TriangleShape.TriangleDirectionEnum)m_TriangleDirection, ForeColor, m_BorderColor, m_BorderWidth);
         }
     }
 }
