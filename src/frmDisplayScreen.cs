@@ -1747,10 +1747,7 @@ namespace Football_Scoreboard_Pro
             m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureTopLeftPicture, CreateTopPictureFileApplierCallback(picPictureTopLeftPicture)));
             m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureTopRightPicture, CreateTopPictureFileApplierCallback(picPictureTopRightPicture)));
             // The background picture is read into memory, so its file stays free.
-            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPictureDisplayScreen, delegate (FileOptionApplier sender, string UseFilePath)
-            {
-                BackgroundImage = UseFilePath.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(UseFilePath)));
-            }));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPictureDisplayScreen, BackgroundImageApplyCallback.For(this)));
 
             // Text sizes: each group of labels shares one font size.
             m_oAutoSizeTeamNames = new TextAutoSize(lblTeamNameLeft, lblTeamNameRight);

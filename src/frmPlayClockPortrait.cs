@@ -179,10 +179,7 @@ namespace Football_Scoreboard_Pro
             m_oFileOptionAppliers = new FileOptionApplierList();
             m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureScoreboardLogo, FileOptionApplier.CreateApplyCallbackForPictureBox(picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation)));
             // The background picture is read into memory, so its file stays free.
-            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPicturePlayClockScreen, delegate (FileOptionApplier sender, string UseFilePath)
-            {
-                BackgroundImage = UseFilePath.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(UseFilePath)));
-            }));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(Scoreboard.Options.PictureBackgroundPicturePlayClockScreen, BackgroundImageApplyCallback.For(this)));
 
             m_oKeyDebounce = new KeyDebounce();
 
