@@ -10,15 +10,12 @@ namespace MD.ScoreBanner
     /// every colour back to its default after asking. Nothing is shown until both Options and
     /// Config are set.
     /// </summary>
-    public class ColorSettings : UserControl
+    public class ColorSettings : ScoreBannerSettingsControl
     {
         private const int ROWS_PER_COLUMN = 12;
         private const int ROW_HEIGHT = 30;
         private const int COLUMN_WIDTH = 400;
 
-        private ScoreBannerOption m_oOptions;
-        private ScoreBannerConfig m_oConfig;
-        private string m_sProgramName = "";
         private readonly Panel m_oColors;
         private readonly Button m_oReset;
 
@@ -36,44 +33,9 @@ namespace MD.ScoreBanner
         }
 
         /// <summary>
-        /// The options edited; setting them (again) shows their colours.
-        /// </summary>
-        public ScoreBannerOption Options
-        {
-            get { return m_oOptions; }
-            set
-            {
-                m_oOptions = value;
-                LoadFromOptions();
-            }
-        }
-
-        /// <summary>
-        /// The colours offered; setting it shows them.
-        /// </summary>
-        public ScoreBannerConfig Config
-        {
-            get { return m_oConfig; }
-            set
-            {
-                m_oConfig = value;
-                LoadFromOptions();
-            }
-        }
-
-        /// <summary>
-        /// The program's name, the caption of the reset question.
-        /// </summary>
-        public string ProgramName
-        {
-            get { return m_sProgramName; }
-            set { m_sProgramName = value; }
-        }
-
-        /// <summary>
         /// Makes one label and colour button for each colour of Config, in two columns.
         /// </summary>
-        private void LoadFromOptions()
+        protected override void LoadFromOptions()
         {
             Control[] oOld = new Control[m_oColors.Controls.Count];
             m_oColors.Controls.CopyTo(oOld, 0);
@@ -83,18 +45,18 @@ namespace MD.ScoreBanner
             {
                 oControl.Dispose();
             }
-            Enabled = m_oOptions != null && m_oConfig != null;
+            Enabled = Options != null && Config != null;
 
             if (Enabled)
             {
-                for (int i = 0; i < m_oConfig.Colors.Count; i++)
+                for (int i = 0; i < Config.Colors.Count; i++)
                 {
-                    ScoreBannerConfig.ColorEntry oEntry = m_oConfig.Colors[i];
+                    ScoreBannerConfig.ColorEntry oEntry = Config.Colors[i];
                     int Left = (i / ROWS_PER_COLUMN) * COLUMN_WIDTH;
                     int Top = (i % ROWS_PER_COLUMN) * ROW_HEIGHT;
 
                     Label oLabel = new Label { Text = oEntry.Name + ":", Location = new Point(Left, Top + 5), Size = new Size(COLUMN_WIDTH - 130, 20), TextAlign = ContentAlignment.MiddleRight };
-                    Button oButton = new Button { Name = "btnColor" + i, Location = new Point(Left + COLUMN_WIDTH - 120, Top), Size = new Size(100, 25), BackColor = oEntry.Option(m_oOptions).Value, Tag = oEntry };
+                    Button oButton = new Button { Name = "btnColor" + i, Location = new Point(Left + COLUMN_WIDTH - 120, Top), Size = new Size(100, 25), BackColor = oEntry.Option(Options).Value, Tag = oEntry };
                     oButton.Click += ColorButton_Click;
                     m_oColors.Controls.Add(oLabel);
                     m_oColors.Controls.Add(oButton);
@@ -114,28 +76,28 @@ namespace MD.ScoreBanner
             Button oButton = (Button)sender;
             ScoreBannerConfig.ColorEntry oEntry = (ScoreBannerConfig.ColorEntry)oButton.Tag;
 
-            using (ColorDialog oDialog = new ColorDialog { Color = oEntry.Option(m_oOptions).Value, FullOpen = true })
+            using (ColorDialog oDialog = new ColorDialog { Color = oEntry.Option(Options).Value, FullOpen = true })
             {
                 if (oDialog.ShowDialog(this) != DialogResult.OK)
                 {
                     return;
                 }
 
-                oEntry.Option(m_oOptions).Value = oDialog.Color;
+                oEntry.Option(Options).Value = oDialog.Color;
                 oButton.BackColor = oDialog.Color;
             }
         }
 
         private void m_oReset_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(this, "Are you sure you want to reset the score banner colors?", m_sProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            if (!ConfirmReset("Are you sure you want to reset the score banner colors?"))
             {
                 return;
             }
 
-            foreach (ScoreBannerConfig.ColorEntry oEntry in m_oConfig.Colors)
+            foreach (ScoreBannerConfig.ColorEntry oEntry in Config.Colors)
             {
-                oEntry.Option(m_oOptions).ResetToDefault();
+                oEntry.Option(Options).ResetToDefault();
             }
 
             LoadFromOptions();

@@ -12,11 +12,8 @@ namespace MD.ScoreBanner
     /// the banner stays on top. Reset puts these back to their defaults after asking. The lists
     /// come from Config; nothing is shown until both Options and Config are set.
     /// </summary>
-    public class DisplaySettings : UserControl
+    public class DisplaySettings : ScoreBannerSettingsControl
     {
-        private ScoreBannerOption m_oOptions;
-        private ScoreBannerConfig m_oConfig;
-        private string m_sProgramName = "";
         private bool m_Loading;
 
         private readonly ListBox m_oTeamFields;
@@ -73,57 +70,22 @@ namespace MD.ScoreBanner
             return oCheckBox;
         }
 
-        /// <summary>
-        /// The options edited; setting them (again) shows their values.
-        /// </summary>
-        public ScoreBannerOption Options
-        {
-            get { return m_oOptions; }
-            set
-            {
-                m_oOptions = value;
-                LoadFromOptions();
-            }
-        }
-
-        /// <summary>
-        /// The fields offered; setting it shows them.
-        /// </summary>
-        public ScoreBannerConfig Config
-        {
-            get { return m_oConfig; }
-            set
-            {
-                m_oConfig = value;
-                LoadFromOptions();
-            }
-        }
-
-        /// <summary>
-        /// The program's name, the caption of the reset question.
-        /// </summary>
-        public string ProgramName
-        {
-            get { return m_sProgramName; }
-            set { m_sProgramName = value; }
-        }
-
-        private void LoadFromOptions()
+        protected override void LoadFromOptions()
         {
             m_Loading = true;
 
             m_oTeamFields.Items.Clear();
             m_oMainFields.Items.Clear();
-            Enabled = m_oOptions != null && m_oConfig != null;
+            Enabled = Options != null && Config != null;
 
             if (Enabled)
             {
-                FillList(m_oTeamFields, m_oConfig.TeamFields);
-                FillList(m_oMainFields, m_oConfig.MainFields);
-                m_oShowTitle.Checked = m_oOptions.ShownFieldsTitle.Value;
-                m_oShowTimeouts.Checked = m_oOptions.ShownFieldsTimeouts.Value;
-                m_oMirror.Checked = m_oOptions.MirrorTeamDisplayOrder.Value;
-                m_oAlwaysOnTop.Checked = m_oOptions.AlwaysOnTop.Value;
+                FillList(m_oTeamFields, Config.TeamFields);
+                FillList(m_oMainFields, Config.MainFields);
+                m_oShowTitle.Checked = Options.ShownFieldsTitle.Value;
+                m_oShowTimeouts.Checked = Options.ShownFieldsTimeouts.Value;
+                m_oMirror.Checked = Options.MirrorTeamDisplayOrder.Value;
+                m_oAlwaysOnTop.Checked = Options.AlwaysOnTop.Value;
             }
 
             m_Loading = false;
@@ -132,7 +94,7 @@ namespace MD.ScoreBanner
         private void FillList(ListBox TheList, IList<ScoreBannerConfig.Field> TheFields)
         {
             TheList.DisplayMember = "Name";
-            foreach (ScoreBannerConfig.Field oField in ScoreBannerConfig.SortByIndex(TheFields, m_oOptions))
+            foreach (ScoreBannerConfig.Field oField in ScoreBannerConfig.SortByIndex(TheFields, Options))
             {
                 TheList.Items.Add(oField);
             }
@@ -159,44 +121,44 @@ namespace MD.ScoreBanner
 
             for (int i = 0; i < TheList.Items.Count; i++)
             {
-                ((ScoreBannerConfig.Field)TheList.Items[i]).IndexOption(m_oOptions).Value = i + 1;
+                ((ScoreBannerConfig.Field)TheList.Items[i]).IndexOption(Options).Value = i + 1;
             }
         }
 
         private void CheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_Loading || m_oOptions == null)
+            if (m_Loading || Options == null)
             {
                 return;
             }
 
-            m_oOptions.ShownFieldsTitle.Value = m_oShowTitle.Checked;
-            m_oOptions.ShownFieldsTimeouts.Value = m_oShowTimeouts.Checked;
-            m_oOptions.MirrorTeamDisplayOrder.Value = m_oMirror.Checked;
-            m_oOptions.AlwaysOnTop.Value = m_oAlwaysOnTop.Checked;
+            Options.ShownFieldsTitle.Value = m_oShowTitle.Checked;
+            Options.ShownFieldsTimeouts.Value = m_oShowTimeouts.Checked;
+            Options.MirrorTeamDisplayOrder.Value = m_oMirror.Checked;
+            Options.AlwaysOnTop.Value = m_oAlwaysOnTop.Checked;
         }
 
         private void m_oReset_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(this, "Are you sure you want to reset the score banner display settings?", m_sProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            if (!ConfirmReset("Are you sure you want to reset the score banner display settings?"))
             {
                 return;
             }
 
-            foreach (ScoreBannerConfig.Field oField in m_oConfig.TeamFields)
+            foreach (ScoreBannerConfig.Field oField in Config.TeamFields)
             {
-                oField.IndexOption(m_oOptions).ResetToDefault();
+                oField.IndexOption(Options).ResetToDefault();
             }
 
-            foreach (ScoreBannerConfig.Field oField in m_oConfig.MainFields)
+            foreach (ScoreBannerConfig.Field oField in Config.MainFields)
             {
-                oField.IndexOption(m_oOptions).ResetToDefault();
+                oField.IndexOption(Options).ResetToDefault();
             }
 
-            m_oOptions.ShownFieldsTitle.ResetToDefault();
-            m_oOptions.ShownFieldsTimeouts.ResetToDefault();
-            m_oOptions.MirrorTeamDisplayOrder.ResetToDefault();
-            m_oOptions.AlwaysOnTop.ResetToDefault();
+            Options.ShownFieldsTitle.ResetToDefault();
+            Options.ShownFieldsTimeouts.ResetToDefault();
+            Options.MirrorTeamDisplayOrder.ResetToDefault();
+            Options.AlwaysOnTop.ResetToDefault();
             LoadFromOptions();
         }
     }
