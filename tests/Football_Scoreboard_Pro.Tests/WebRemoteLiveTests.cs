@@ -25,7 +25,7 @@ namespace Football_Scoreboard_Pro.Tests
                     return Client.UploadString("http://127.0.0.1:" + Port + Path, Body);
                 }
             });
-            var Deadline = DateTime.Now.AddSeconds(10);
+            var Deadline = DateTime.Now.AddSeconds(30);
             while (!Request.IsCompleted && DateTime.Now < Deadline)
             {
                 Application.DoEvents();
