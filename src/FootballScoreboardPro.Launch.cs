@@ -57,7 +57,8 @@ namespace Football_Scoreboard_Pro
         private NumberFormatterSource m_oPeriodFormatterSportzcast;
 
         /// <summary>
-        /// Before the intro: the options, the registration and what closing needs, then the intro.
+        /// Before the intro: the options, the registration and what closing needs, then the intro,
+        /// unless the options skip it.
         /// </summary>
         protected override void Launch()
         {
@@ -110,8 +111,15 @@ namespace Football_Scoreboard_Pro
 
             m_oSaveStateTimer = new NetworkTimer(SAVE_STATE_TIMER_INTERVAL);
 
-            m_oScoreboardIntro = new ScoreboardIntro(ProgramName, LaunchAfterIntro);
-            m_oScoreboardIntro.Show();
+            if (m_oOptions.ShowIntroScreenAtStartup.Value)
+            {
+                m_oScoreboardIntro = new ScoreboardIntro(ProgramName, LaunchAfterIntro);
+                m_oScoreboardIntro.Show();
+            }
+            else
+            {
+                LaunchAfterIntro(ScoreboardIntro.IntroCloseReasonEnum.Start);
+            }
         }
 
         /// <summary>

@@ -33,11 +33,20 @@ namespace Football_Scoreboard_Pro.Tests
                 DeleteProgramKey();
             }
 
+            return Launch(() => Application.OpenForms.OfType<ScoreboardIntro>().Single().btnStart.PerformClick());
+        }
+
+        /// <summary>
+        /// Runs the scoreboard's launch as MainCore does, then AfterLaunch (what the user does next),
+        /// answering the start-up registration notice on the way.
+        /// </summary>
+        internal static FootballScoreboardPro Launch(Action AfterLaunch)
+        {
             var Scoreboard = new FootballScoreboardPro();
             var Notice = DriveDialog<RegNoticeForm>(Form => Form.btnContinue.PerformClick(), Form => Form.btnContinue.Enabled);
 
             typeof(BaseNetworkScoreboard).GetMethod("Launch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Scoreboard, null);
-            Application.OpenForms.OfType<ScoreboardIntro>().Single().btnStart.PerformClick();
+            AfterLaunch();
             Application.DoEvents();
 
             Notice.Stop();

@@ -44,5 +44,26 @@ namespace Football_Scoreboard_Pro.Tests
                 RunningScoreboard.Close(Scoreboard);
             }
         }
+
+        [Fact]
+        public void WithTheIntroTurnedOffTheScreensOpenStraightAway()
+        {
+            RunningScoreboard.DeleteProgramKey();
+            using (var Key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RunningScoreboard.PROGRAM_KEY_PATH + @"\Options"))
+            {
+                Key.SetValue("ShowIntroScreenAtStartup", "False");
+            }
+
+            var Scoreboard = RunningScoreboard.Launch(() => { });
+            try
+            {
+                Assert.Empty(Application.OpenForms.OfType<MD.ScoreboardIntro.ScoreboardIntro>());
+                Assert.Single(Application.OpenForms.OfType<frmDisplayScreen>());
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+            }
+        }
     }
 }
