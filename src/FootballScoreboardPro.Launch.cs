@@ -91,8 +91,8 @@ namespace Football_Scoreboard_Pro
             m_oRegistrationDuringRunTimer = new NetworkTimer(REGISTRATION_DURING_RUN_TIMER_INTERVAL);
 
             m_oLicensedFeatures = new List<LicensedFeature>();
-            m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.ControlScreen, "Control Screen", "The Control Screen will be closed.", PROGRAM_CODE_LEVEL_2, IsControlScreenEnabled, null));
-            m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.TopLeftRightPictures, "Top Left and Right Pictures", "The top left and right pictures will not be shown.", PROGRAM_CODE_LEVEL_2, IsTopLeftRightPicturesFeatureEnabled, null));
+            m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.ControlScreen, "Control Screen", "The Control Screen will be closed.", PROGRAM_CODE_LEVEL_2, IsControlScreenEnabled, DisableControlScreenFeature));
+            m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.TopLeftRightPictures, "Top Left and Right Pictures", "The top left and right pictures will not be shown.", PROGRAM_CODE_LEVEL_2, IsTopLeftRightPicturesFeatureEnabled, DisableTopLeftRightPicturesFeature));
             m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.PositionScreensUsingCoordinates, "Position Screens Using Coordinates", "The screens will be positioned by hand.", PROGRAM_CODE_LEVEL_2, IsPositionScreensUsingCoordinatesFeatureEnabled, DisablePositionScreensUsingCoordinatesFeature));
             m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.WebRemote, "Web Remote", "The web remote will be stopped.", PROGRAM_CODE_LEVEL_2, IsWebRemoteFeatureEnabled, DisableWebRemoteFeature));
             m_oLicensedFeatures.Add(new LicensedFeature(LicensedFeatureTypeEnum.Videos, "Videos", "Videos will be turned off.", PROGRAM_CODE_LEVEL_3, IsVideosFeatureEnabled, DisableVideosFeature));

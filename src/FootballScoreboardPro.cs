@@ -2759,6 +2759,24 @@ namespace Football_Scoreboard_Pro
 
         }
 
+        /// <summary>
+        /// The Control Screen leaves the profile and closes, as when it is unticked on the Screen
+        /// Configuration tab, and the profile is saved.
+        /// </summary>
+        private void DisableControlScreenFeature()
+        {
+            var ControlScreen = GetProfileScreen(m_oProfileScreenTypeGroupControlScreen);
+            ChangeProfileScreen(m_oProfileScreenTypeGroupControlScreen, false, ControlScreen.ScreenType, ControlScreen.State);
+            SaveProfile();
+        }
+
+        private void DisableTopLeftRightPicturesFeature()
+        {
+            m_oOptions.PictureTopLeftPicture.Value = "";
+            m_oOptions.PictureTopRightPicture.Value = "";
+            SaveAndApplyOptions();
+        }
+
         private bool IsPositionScreensUsingCoordinatesFeatureEnabled()
         {
             return IsPositionScreensUsingCoordinatesEnabled();

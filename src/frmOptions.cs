@@ -301,6 +301,15 @@ namespace Football_Scoreboard_Pro
             m_oPictureTopLeftPicture = m_oOptions.PictureTopLeftPicture;
             m_oPictureTopRightPicture = m_oOptions.PictureTopRightPicture;
 
+            // The options that the scoreboard changes itself while the screen is open (the
+            // licence's disable choices) change in the edited copy as well.
+            var oMainOptions = m_oScoreboard.Options;
+            m_oOptionsSyncingFromMainScoreboard.Add(new OptionValueSync<bool>(oMainOptions.ShowScoreBanner, m_oOptions.ShowScoreBanner));
+            m_oOptionsSyncingFromMainScoreboard.Add(new OptionValueSync<bool>(oMainOptions.VideosEnabled, m_oOptions.VideosEnabled));
+            m_oOptionsSyncingFromMainScoreboard.Add(new OptionValueSync<bool>(oMainOptions.DataOutput.DataOutputEnabled, m_oOptions.DataOutput.DataOutputEnabled));
+            m_oOptionsSyncingFromMainScoreboard.Add(new OptionValueSync<string>(oMainOptions.PictureTopLeftPicture, m_oOptions.PictureTopLeftPicture));
+            m_oOptionsSyncingFromMainScoreboard.Add(new OptionValueSync<string>(oMainOptions.PictureTopRightPicture, m_oOptions.PictureTopRightPicture));
+
             btnUpgradeOptions.Visible = m_oScoreboard.CanUpgradeOptionsFromPreviousVersion();
 
             UpdateForUsePlayClock();

@@ -123,7 +123,8 @@ namespace Football_Scoreboard_Pro.Tests
                 Rectangle[] Before = Array.ConvertAll(Fields, Field => Field.Bounds);
                 float TitleBefore = Display.cdTopDisplayContent.MessageFont.SizeInPoints;
 
-                Display.ClientSize = new Size(Display.ClientSize.Width * 2, Display.ClientSize.Height * 2);
+                // Twice the room above the unregistered strip's band.
+                Display.ClientSize = new Size(Display.ClientSize.Width * 2, Display.ClientSize.Height * 2 - Display.Padding.Bottom);
                 Application.DoEvents();
 
                 for (int i = 0; i < Fields.Length; i++)

@@ -6,8 +6,9 @@ namespace MD.Registration
 {
     /// <summary>
     /// The forms that carry the unregistered notice. While the program is not registered, every
-    /// form added shows a notice strip along its bottom edge, on top of its other controls; the
-    /// strip is taken off when the form is removed.
+    /// form added shows a notice strip in a band of its own along its bottom edge: the form's
+    /// bottom padding, which its other contents keep out of. The strip and the band are taken off
+    /// when the form is removed.
     /// </summary>
     public class UnlicensedNoticeContainerCollection
     {
@@ -38,6 +39,9 @@ namespace MD.Registration
             Notice.BackColor = Color.Yellow;
             Notice.ForeColor = Color.Black;
 
+            // The padding comes first: the strip is then anchored to the band below the display
+            // rectangle.
+            TheForm.Padding = new Padding(0, 0, 0, 20);
             var Client = TheForm.ClientSize;
             Notice.Bounds = new Rectangle(0, Client.Height - 20, Client.Width, 20);
             Notice.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
@@ -66,6 +70,7 @@ namespace MD.Registration
             {
                 m_oNotices.Remove(TheForm);
                 TheForm.Controls.Remove(Notice);
+                TheForm.Padding = Padding.Empty;
                 Notice.Dispose();
             }
         }

@@ -342,6 +342,14 @@ namespace MD.ScoreBanner
             LayoutBanner();
         }
 
+        /// <summary>
+        /// The unregistered notice's band (the form's padding) changes the room for the banner.
+        /// </summary>
+        private void m_oForm_PaddingChanged(object sender, EventArgs e)
+        {
+            LayoutBanner();
+        }
+
         private void m_oForm_KeyDown(object sender, KeyEventArgs e)
         {
             KeyDown?.Invoke(this, e);
@@ -429,6 +437,7 @@ namespace MD.ScoreBanner
             m_oTeam2Tols.Paint += m_oTeam2Tols_Paint;
             m_oForm.Move += m_oForm_Move;
             m_oForm.Resize += m_oForm_Resize;
+            m_oForm.PaddingChanged += m_oForm_PaddingChanged;
             m_oForm.KeyDown += m_oForm_KeyDown;
             m_oForm.KeyUp += m_oForm_KeyUp;
             m_oForm.FormClosing += m_oForm_FormClosing;
@@ -570,7 +579,7 @@ namespace MD.ScoreBanner
             }
 
             ScoreBannerOption o = m_oOptions;
-            Size oClient = m_oForm.ClientSize;
+            Size oClient = m_oForm.DisplayRectangle.Size;
             int TitleHeight = o.ShownFieldsTitle.Value ? oClient.Height / 4 : 0;
             int Height = Math.Max(1, oClient.Height - TitleHeight);
             int Gap = Math.Max(1, Height / 20);

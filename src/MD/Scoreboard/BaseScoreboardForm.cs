@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace MD.Scoreboard
@@ -45,6 +46,16 @@ namespace MD.Scoreboard
                 m_CodeResizing = value;
                 CodeResizingChanged?.Invoke(this, value);
             }
+        }
+
+        /// <summary>
+        /// The padding (the unregistered notice's band) takes room from the contents as a resize
+        /// does, so the screen lays them out again as after a resize.
+        /// </summary>
+        protected override void OnPaddingChanged(EventArgs e)
+        {
+            base.OnPaddingChanged(e);
+            OnSizeChanged(e);
         }
 
         /// <summary>

@@ -10,11 +10,12 @@ using Microsoft.VisualBasic.PowerPacks;
 namespace MD.Stretch
 {
     /// <summary>
-    /// Stretches the contents of a container with it. On creation it records the container's
-    /// size and, for every control inside it, its bounds, font size (and a content display's
-    /// message font), LED geometry and the shapes of shape containers; StretchProps sets them
-    /// all in proportion to the container's current size (bounds by the width and height
-    /// ratios, sizes of text and digits by the smaller of the two).
+    /// Stretches the contents of a container with it. On creation it records the size of the
+    /// container's display rectangle (its client area less its padding) and, for every control
+    /// inside it, its bounds, font size (and a content display's message font), LED geometry and
+    /// the shapes of shape containers; StretchProps sets them all in proportion to the current
+    /// size of that rectangle (bounds by the width and height ratios, sizes of text and digits by
+    /// the smaller of the two).
     /// </summary>
     public class Stretch
     {
@@ -41,18 +42,19 @@ namespace MD.Stretch
         public Stretch(Control Container)
         {
             m_oContainer = Container;
-            m_OriginalSize = Container.ClientSize;
+            m_OriginalSize = Container.DisplayRectangle.Size;
             Record(Container);
         }
 
         /// <summary>
         /// Sets every recorded control (except those in SkippedControls and what is inside them)
-        /// in proportion to the container's current size. Null skips nothing.
+        /// in proportion to the current size of the container's display rectangle. Null skips
+        /// nothing.
         /// </summary>
         public void StretchProps(ref Collection SkippedControls)
         {
-            float FactorX = m_OriginalSize.Width > 0 ? (float)m_oContainer.ClientSize.Width / m_OriginalSize.Width : 1f;
-            float FactorY = m_OriginalSize.Height > 0 ? (float)m_oContainer.ClientSize.Height / m_OriginalSize.Height : 1f;
+            float FactorX = m_OriginalSize.Width > 0 ? (float)m_oContainer.DisplayRectangle.Width / m_OriginalSize.Width : 1f;
+            float FactorY = m_OriginalSize.Height > 0 ? (float)m_oContainer.DisplayRectangle.Height / m_OriginalSize.Height : 1f;
             float Factor = Math.Min(FactorX, FactorY);
             if (FactorX <= 0 || FactorY <= 0)
             {
