@@ -194,6 +194,17 @@ namespace Football_Scoreboard_Pro
             m_oToGo = new NumberContainer();
             m_oBallOn = new NumberContainer();
             m_oPeriod = new NumberContainer();
+
+            // The limits of the screens' LEDs and of the Correction screen; the period's top
+            // follows the options (ScoreboardOptionsChanged).
+            m_oTeam1Score.Max = 199;
+            m_oTeam2Score.Max = 199;
+            m_oTeam1Tol.Max = 9;
+            m_oTeam2Tol.Max = 9;
+            m_oDown.Min = 1;
+            m_oDown.Max = 9;
+            m_oPeriod.Min = 1;
+
             m_oTeam1Tol.Value = m_oOptions.TimeoutsPerGame.Value;
             m_oTeam2Tol.Value = m_oOptions.TimeoutsPerGame.Value;
             m_oPeriod.Value = 1;

@@ -39,11 +39,11 @@ namespace Football_Scoreboard_Pro.Tests
         }
 
         /// <summary>
-        /// A key pressed (Down) or released on the form, as Windows Forms raises it.
+        /// A key pressed (Down) or released on the form or control, as Windows Forms raises it.
         /// </summary>
-        private static void Key(Form TheForm, Keys TheKey, bool Down)
+        private static void Key(Control TheControl, Keys TheKey, bool Down)
         {
-            typeof(Control).GetMethod(Down ? "OnKeyDown" : "OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TheForm, new object[] { new KeyEventArgs(TheKey) });
+            typeof(Control).GetMethod(Down ? "OnKeyDown" : "OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TheControl, new object[] { new KeyEventArgs(TheKey) });
         }
 
         /// <summary>
@@ -183,6 +183,44 @@ namespace Football_Scoreboard_Pro.Tests
                 Assert.Equal(sb.Options.ColorPossessionOn.Value, ds.tsPossessionRight.BackColor);
                 cs.btnPossessionRight.PerformClick();
                 Assert.Equal(Possession.PossessionEnum.None, sb.GamePossession.Data);
+            });
+        }
+
+        [Fact]
+        public void ScoresTimeoutsDownPeriodAndTypedSecondsStopAtTheLimitsOfTheScreens()
+        {
+            WithScoreboard((sb, cs, ds) =>
+            {
+                for (int Index = 0; Index < 34; Index++)
+                {
+                    cs.btnLeftScorePlus6.PerformClick();
+                }
+                for (int Index = 0; Index < 10; Index++)
+                {
+                    cs.btnLeftTolPlus1.PerformClick();
+                    cs.btnDownPlus1.PerformClick();
+                }
+                Assert.Equal(199, sb.Team1ScoreController.Value);
+                Assert.Equal("199", ds.lednLeftScore.Text);
+                Assert.Equal(9, sb.Team1TolController.Value);
+                Assert.Equal(9, sb.DownController.Value);
+                Assert.Equal("9", ds.lednDown.Text);
+
+                for (int Index = 0; Index < 10; Index++)
+                {
+                    cs.btnDownMinus1.PerformClick();
+                }
+                cs.btnPeriodMinus1.PerformClick();
+                Assert.Equal(1, sb.DownController.Value);
+                Assert.Equal(1, sb.PeriodController.Value);
+
+                // Seconds typed above 59 into the period clock are kept to 59.
+                for (int Index = 0; Index < 4; Index++)
+                {
+                    Key(cs.ledtMainClock, Keys.D9, true);
+                }
+                Assert.Equal(new TimeSpan(0, 99, 59), sb.PeriodTime.CurrentTime);
+                Assert.Equal("99:59", ds.ledtMainClock.Text);
             });
         }
 

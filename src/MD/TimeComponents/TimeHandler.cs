@@ -52,11 +52,19 @@ namespace MD.TimeComponents
         }
 
         /// <summary>
-        /// Sets the clock to the typed minutes and seconds.
+        /// Sets the clock to the typed minutes and seconds. On an LED with places for minutes the
+        /// seconds are kept to 59; the play clock's two places take up to 99 seconds.
         /// </summary>
         protected override void ApplyTypedValue(long TheTypedValue)
         {
-            m_oController.SetTime(TimeSpan.FromMinutes(TheTypedValue / 100) + TimeSpan.FromSeconds(TheTypedValue % 100));
+            long aSeconds = TheTypedValue % 100;
+
+            if (MaxTypedValue > 99)
+            {
+                aSeconds = Math.Min(aSeconds, 59);
+            }
+
+            m_oController.SetTime(TimeSpan.FromMinutes(TheTypedValue / 100) + TimeSpan.FromSeconds(aSeconds));
         }
 
         /// <summary>
