@@ -6,9 +6,8 @@ namespace MD.ScoreBanner
 {
     /// <summary>
     /// Edits the score banner's colours in a ScoreBannerOption: one named button per colour that
-    /// Config lists, showing the colour and choosing a new one with the colour dialog. Reset puts
-    /// every colour back to its default after asking. Nothing is shown until both Options and
-    /// Config are set.
+    /// Config lists, showing the colour and choosing a new one with the colour dialog. Nothing is
+    /// shown until both Options and Config are set.
     /// </summary>
     public class ColorSettings : ScoreBannerSettingsControl
     {
@@ -17,19 +16,14 @@ namespace MD.ScoreBanner
         private const int COLUMN_WIDTH = 400;
 
         private readonly Panel m_oColors;
-        private readonly Button m_oReset;
 
         /// <summary>
-        /// Builds the (empty) colour area and the reset button.
+        /// Builds the (empty) colour area.
         /// </summary>
         public ColorSettings()
         {
             m_oColors = new Panel { Name = "pnlColors", Location = new Point(0, 0), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-            m_oReset = new Button { Name = "btnReset", Text = "Reset", Size = new Size(90, 25) };
-            m_oReset.Click += m_oReset_Click;
             Controls.Add(m_oColors);
-            Controls.Add(m_oReset);
-            PlaceReset();
         }
 
         /// <summary>
@@ -62,13 +56,6 @@ namespace MD.ScoreBanner
                     m_oColors.Controls.Add(oButton);
                 }
             }
-
-            PlaceReset();
-        }
-
-        private void PlaceReset()
-        {
-            m_oReset.Location = new Point(0, m_oColors.Bottom + 10);
         }
 
         private void ColorButton_Click(object sender, EventArgs e)
@@ -86,21 +73,6 @@ namespace MD.ScoreBanner
                 oEntry.Option(Options).Value = oDialog.Color;
                 oButton.BackColor = oDialog.Color;
             }
-        }
-
-        private void m_oReset_Click(object sender, EventArgs e)
-        {
-            if (!ConfirmReset("Are you sure you want to reset the score banner colors?"))
-            {
-                return;
-            }
-
-            foreach (ScoreBannerConfig.ColorEntry oEntry in Config.Colors)
-            {
-                oEntry.Option(Options).ResetToDefault();
-            }
-
-            LoadFromOptions();
         }
     }
 }

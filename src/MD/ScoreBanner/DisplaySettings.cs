@@ -9,8 +9,8 @@ namespace MD.ScoreBanner
     /// Edits the score banner's layout in a ScoreBannerOption: the order of a team's fields and
     /// of the banner's fields (moved up and down in two lists; positions are written from 1),
     /// whether the title and the timeouts are shown, whether the teams are mirrored, and whether
-    /// the banner stays on top. Reset puts these back to their defaults after asking. The lists
-    /// come from Config; nothing is shown until both Options and Config are set.
+    /// the banner stays on top. The lists come from Config; nothing is shown until both Options
+    /// and Config are set.
     /// </summary>
     public class DisplaySettings : ScoreBannerSettingsControl
     {
@@ -22,7 +22,6 @@ namespace MD.ScoreBanner
         private readonly CheckBox m_oShowTimeouts;
         private readonly CheckBox m_oMirror;
         private readonly CheckBox m_oAlwaysOnTop;
-        private readonly Button m_oReset;
 
         /// <summary>
         /// Builds the control's lists, buttons and check boxes.
@@ -47,12 +46,9 @@ namespace MD.ScoreBanner
             m_oMirror = NewCheckBox("chkMirrorTeamDisplayOrder", "Mirror team display order", 191);
             m_oAlwaysOnTop = NewCheckBox("chkAlwaysOnTop", "Always on top", 214);
 
-            m_oReset = new Button { Name = "btnReset", Text = "Reset", Location = new Point(290, 200), Size = new Size(90, 25) };
-            m_oReset.Click += m_oReset_Click;
-
             Controls.Add(oTeamGroup);
             Controls.Add(oMainGroup);
-            Controls.AddRange(new Control[] { m_oShowTitle, m_oShowTimeouts, m_oMirror, m_oAlwaysOnTop, m_oReset });
+            Controls.AddRange(new Control[] { m_oShowTitle, m_oShowTimeouts, m_oMirror, m_oAlwaysOnTop });
             Size = new Size(628, 266);
         }
 
@@ -136,30 +132,6 @@ namespace MD.ScoreBanner
             Options.ShownFieldsTimeouts.Value = m_oShowTimeouts.Checked;
             Options.MirrorTeamDisplayOrder.Value = m_oMirror.Checked;
             Options.AlwaysOnTop.Value = m_oAlwaysOnTop.Checked;
-        }
-
-        private void m_oReset_Click(object sender, EventArgs e)
-        {
-            if (!ConfirmReset("Are you sure you want to reset the score banner display settings?"))
-            {
-                return;
-            }
-
-            foreach (ScoreBannerConfig.Field oField in Config.TeamFields)
-            {
-                oField.IndexOption(Options).ResetToDefault();
-            }
-
-            foreach (ScoreBannerConfig.Field oField in Config.MainFields)
-            {
-                oField.IndexOption(Options).ResetToDefault();
-            }
-
-            Options.ShownFieldsTitle.ResetToDefault();
-            Options.ShownFieldsTimeouts.ResetToDefault();
-            Options.MirrorTeamDisplayOrder.ResetToDefault();
-            Options.AlwaysOnTop.ResetToDefault();
-            LoadFromOptions();
         }
     }
 }

@@ -4,8 +4,8 @@ namespace MD.ScoreBanner
 {
     /// <summary>
     /// What ColorSettings and DisplaySettings share: the ScoreBannerOption edited and the
-    /// ScoreBannerConfig that lists what is offered (setting either shows them again), and the
-    /// question asked before Reset, captioned with ProgramName.
+    /// ScoreBannerConfig that lists what is offered (setting either shows them again), and
+    /// ProgramName.
     /// </summary>
     public abstract class ScoreBannerSettingsControl : UserControl
     {
@@ -40,7 +40,7 @@ namespace MD.ScoreBanner
         }
 
         /// <summary>
-        /// The program's name, the caption of the reset question.
+        /// The program's name, as the options screen gives it.
         /// </summary>
         public string ProgramName
         {
@@ -52,13 +52,5 @@ namespace MD.ScoreBanner
         /// Shows Options as Config lists them; nothing is shown until both are set.
         /// </summary>
         protected abstract void LoadFromOptions();
-
-        /// <summary>
-        /// Asks TheQuestion (Yes/No, No the default); true where the user answers Yes.
-        /// </summary>
-        protected bool ConfirmReset(string TheQuestion)
-        {
-            return MessageBox.Show(this, TheQuestion, m_sProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
-        }
     }
 }
