@@ -34,7 +34,7 @@ namespace Football_Scoreboard_Pro.Tests
         /// <summary>
         /// Answers every message box shown while it runs, and keeps their captions.
         /// </summary>
-        private static Timer AnswerMessageBoxes(DialogResult Answer, List<string> Shown)
+        internal static Timer AnswerMessageBoxes(DialogResult Answer, List<string> Shown)
         {
             var Poll = new Timer { Interval = 50 };
             Poll.Tick += (sender, e) =>

@@ -119,32 +119,35 @@ namespace Football_Scoreboard_Pro.Tests
             var oCan = new TestUpgrader { PreviousVersionProgramName = "Old v2", CanUpgrade = true };
             var oPrompt = new OptionsUpgradePrompt(oCannot, oCan);
             var oAsked = new List<string>();
-            DialogResult Answer = DialogResult.Yes;
-            oPrompt.ShowMessage = (owner, Text, Caption, Buttons) => { oAsked.Add(Text); return Answer; };
 
             Assert.True(oPrompt.CanUpgradeFromPreviousVersion());
-            Assert.Same(oCan, oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, null));
-            Assert.Empty(oAsked);                                 // the user chose: not asked again
-
-            Assert.Same(oCan, oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
-            Assert.Contains("Old v2", Assert.Single(oAsked));
-
-            Answer = DialogResult.No;
-            Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
+            using (OptionsScreenTests.AnswerMessageBoxes(DialogResult.Yes, oAsked))
+            {
+                Assert.Same(oCan, oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, null));
+                Assert.Empty(oAsked);                             // the user chose: not asked again
+                Assert.Same(oCan, oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
+                Assert.Equal("Import Options", Assert.Single(oAsked));
+            }
+            using (OptionsScreenTests.AnswerMessageBoxes(DialogResult.No, oAsked))
+            {
+                Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
+            }
         }
 
         [Fact]
         public void PromptWithNothingToImportReturnsNullAndTellsOnlyAUserWhoAsked()
         {
             var oPrompt = new OptionsUpgradePrompt(new TestUpgrader { PreviousVersionProgramName = "Old v2" });
-            var oShown = new List<MessageBoxButtons>();
-            oPrompt.ShowMessage = (owner, Text, Caption, Buttons) => { oShown.Add(Buttons); return DialogResult.Yes; };
+            var oShown = new List<string>();
 
             Assert.False(oPrompt.CanUpgradeFromPreviousVersion());
-            Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
-            Assert.Empty(oShown);
-            Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, null));
-            Assert.Equal(MessageBoxButtons.OK, Assert.Single(oShown));
+            using (OptionsScreenTests.AnswerMessageBoxes(DialogResult.OK, oShown))
+            {
+                Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.FirstRun, null));
+                Assert.Empty(oShown);
+                Assert.Null(oPrompt.PromptToUpgrade(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, null));
+            }
+            Assert.Equal("Import Options", Assert.Single(oShown));
         }
     }
 }

@@ -22,14 +22,6 @@ namespace MD.Common
 
         private const string MESSAGE_CAPTION = "Import Options";
 
-        /// <summary>
-        /// Shows a message (text, caption, buttons) to the user and returns the answer. Tests
-        /// answer here in place of a person.
-        /// </summary>
-        internal delegate DialogResult ShowMessageHandler(IWin32Window owner, string Text, string Caption, MessageBoxButtons Buttons);
-
-        internal ShowMessageHandler ShowMessage = ShowMessageBox;
-
         private readonly IOptionsUpgraderBase[] m_oUpgraders;
 
         /// <summary>
@@ -62,8 +54,8 @@ namespace MD.Common
             {
                 if (UpgradeMode == UpgradeModeEnum.UserChoseToUpgrade && m_oUpgraders.Length > 0)
                 {
-                    ShowMessage(owner, "No options from " + m_oUpgraders[0].PreviousVersionProgramName + " were found on this computer.",
-                                MESSAGE_CAPTION, MessageBoxButtons.OK);
+                    ShowMessageBox(owner, "No options from " + m_oUpgraders[0].PreviousVersionProgramName + " were found on this computer.",
+                                   MESSAGE_CAPTION, MessageBoxButtons.OK);
                 }
 
                 return null;
@@ -74,8 +66,8 @@ namespace MD.Common
                 return oUpgrader;
             }
 
-            DialogResult Answer = ShowMessage(owner, "Options from " + oUpgrader.PreviousVersionProgramName + " were found on this computer." +
-                                              "\r\n\r\nDo you want to import them?", MESSAGE_CAPTION, MessageBoxButtons.YesNo);
+            DialogResult Answer = ShowMessageBox(owner, "Options from " + oUpgrader.PreviousVersionProgramName + " were found on this computer." +
+                                                 "\r\n\r\nDo you want to import them?", MESSAGE_CAPTION, MessageBoxButtons.YesNo);
 
             return Answer == DialogResult.Yes ? oUpgrader : null;
         }
