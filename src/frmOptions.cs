@@ -314,7 +314,7 @@ namespace Football_Scoreboard_Pro
         }
 
         /// <summary>
-        /// A key used by two actions is refused, and its control shown.
+        /// A key used by two actions is refused, with a message that names it.
         /// </summary>
         private bool CheckOptionsValid()
         {
