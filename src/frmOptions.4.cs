@@ -850,7 +850,14 @@ namespace Football_Scoreboard_Pro
     private void btnKeysPrint_Click(object sender, EventArgs e)
     {
 
-      global::MD.Common.CommonFunctions.PrintControl(this, this.tabKeys, true);
+      try
+      {
+        global::MD.Common.CommonFunctions.PrintControl(this, this.tabKeys, true);
+      }
+      catch (System.Drawing.Printing.InvalidPrinterException ex)
+      {
+        MessageBox.Show(this, "The keys could not be printed: " + ex.Message, SCREEN_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      }
 
     }
 
