@@ -97,6 +97,12 @@ namespace MD.OptionsModularUI
                     case PictureBoxPropertyEnum.ImageLocation:
                         {
                             ThePictureBox.ImageLocation = UseFilePath;
+                            if (UseFilePath == "")
+                            {
+                                // Mono keeps the image already loaded when ImageLocation is emptied.
+                                ThePictureBox.Image = null;
+                            }
+
                             break;
                         }
 
