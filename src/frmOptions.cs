@@ -417,7 +417,22 @@ namespace Football_Scoreboard_Pro
                 return;
             }
 
-            TeamFile oTeamFile = JsonConvert.DeserializeObject<TeamFile>(File.ReadAllText(ofdTeam.FileName));
+            TeamFile oTeamFile = null;
+            try
+            {
+                oTeamFile = JsonConvert.DeserializeObject<TeamFile>(File.ReadAllText(ofdTeam.FileName));
+            }
+            catch (JsonException)
+            {
+                // Not a team file; told below.
+            }
+
+            if (oTeamFile == null)
+            {
+                MessageBox.Show(this, ofdTeam.FileName + " is not a team file.", SCREEN_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
             string sLogoPath = "";
             if (oTeamFile.Logo != null)
             {
