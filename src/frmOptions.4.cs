@@ -1079,6 +1079,7 @@ namespace Football_Scoreboard_Pro
       // Assigning the same object back runs the setter again so the control can reload values that
       // the import changed in place.
       ctlScoreBannerDisplaySettings.Options = ctlScoreBannerDisplaySettings.Options;
+      ctlScoreBannerColorSettings.Options = ctlScoreBannerColorSettings.Options;
       vpsVideoPlayer.Options = vpsVideoPlayer.Options;
 
       if ((m_oWebRemoteSelectManager != null))
