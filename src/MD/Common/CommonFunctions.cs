@@ -51,11 +51,13 @@ namespace MD.Common
         }
 
         /// <summary>
-        /// Places the form in the middle of the given bounds.
+        /// Places the form in the middle of the given bounds, moved inside the working area of
+        /// their screen where it would reach past it (its top left kept inside first).
         /// </summary>
         public static void CenterFormInParentBounds(Form TheForm, Rectangle ParentBounds)
         {
-            TheForm.Location = new Point(ParentBounds.X + (ParentBounds.Width - TheForm.Width) / 2, ParentBounds.Y + (ParentBounds.Height - TheForm.Height) / 2);
+            Rectangle Area = Screen.FromRectangle(ParentBounds).WorkingArea;
+            TheForm.Location = new Point(Math.Max(Area.X, Math.Min(ParentBounds.X + (ParentBounds.Width - TheForm.Width) / 2, Area.Right - TheForm.Width)), Math.Max(Area.Y, Math.Min(ParentBounds.Y + (ParentBounds.Height - TheForm.Height) / 2, Area.Bottom - TheForm.Height)));
         }
 
         /// <summary>
