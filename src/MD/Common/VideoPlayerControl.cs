@@ -148,6 +148,12 @@ namespace MD.Common
         }
 
         /// <summary>
+        /// The link and the buttons are placed from the control's own size, which the form's
+        /// scaling has already scaled, so that scaling leaves them alone.
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
+        /// <summary>
         /// Keeps the link at the top right and the buttons below the title.
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)

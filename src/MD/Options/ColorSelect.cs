@@ -80,6 +80,12 @@ namespace MD.Options
             set { btnChange.Text = value; }
         }
 
+        /// <summary>
+        /// The parts are laid out from the control's own size, which the form's scaling has
+        /// already scaled, so that scaling leaves the parts alone.
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
