@@ -28,7 +28,7 @@ namespace Football_Scoreboard_Pro.Tests
             }
         }
 
-        private static void PumpUntil(Func<bool> Done)
+        internal static void PumpUntil(Func<bool> Done)
         {
             var Deadline = DateTime.Now.AddSeconds(5);
             while (!Done() && DateTime.Now < Deadline)

@@ -32,14 +32,15 @@ namespace Football_Scoreboard_Pro.Tests
         }
 
         /// <summary>
-        /// Answers every message box shown while it runs, and keeps their captions.
+        /// Answers every message box (or other dialog of that form type) shown while it runs, and
+        /// keeps their captions.
         /// </summary>
-        private static Timer AnswerMessageBoxes(DialogResult Answer, List<string> Shown)
+        private static Timer AnswerMessageBoxes(DialogResult Answer, List<string> Shown, string FormTypeName = "MessageBoxForm")
         {
             var Poll = new Timer { Interval = 50 };
             Poll.Tick += (sender, e) =>
             {
-                Form Box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                Form Box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == FormTypeName);
                 if (Box != null)
                 {
                     Shown.Add(Box.Text);
@@ -165,10 +166,11 @@ namespace Football_Scoreboard_Pro.Tests
         [Fact]
         public void ATeamExportedAndImportedBackHasTheSameNameAndLogo()
         {
-            string Folder = Path.Combine(Path.GetTempPath(), "OptionsScreenTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            string LogoPath = Path.Combine(Folder, "logo.png");
-            string TeamPath = Path.Combine(Folder, "eagles.team");
+            // Not in a folder of its own: the options remember the folder, and a later import's
+            // dialog fails in a folder that is gone.
+            string Name = Path.Combine(Path.GetTempPath(), "OptionsScreenTests-" + Guid.NewGuid().ToString("N"));
+            string LogoPath = Name + ".png";
+            string TeamPath = Name + ".team";
             using (var Logo = new Bitmap(8, 8))
             {
                 Logo.SetPixel(3, 3, Color.Red);
@@ -208,7 +210,95 @@ namespace Football_Scoreboard_Pro.Tests
             finally
             {
                 RunningScoreboard.Close(Scoreboard);
-                Directory.Delete(Folder, true);
+                File.Delete(LogoPath);
+                File.Delete(TeamPath);
+            }
+        }
+
+        [Fact]
+        public void PrintKeysWithNoPrinterSaysWhyAndTheOptionsStayOpen()
+        {
+            var Scoreboard = RunningScoreboard.Start();
+            var Shown = new List<string>();
+            try
+            {
+                var Options = OpenOptions(Scoreboard);
+                Options.tcTabs.SelectTab(Options.tabKeys);
+                using (AnswerMessageBoxes(DialogResult.OK, Shown, "DialogForm"))
+                using (AnswerMessageBoxes(DialogResult.OK, Shown))
+                {
+                    Options.btnKeysPrint.PerformClick();
+                }
+                Assert.Equal(new[] { "Print", "Options" }, Shown);
+                Assert.Same(Options, Application.OpenForms.OfType<frmOptions>().Single());
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNotATeamFileIsRefusedAndTheTeamStays()
+        {
+            string TeamPath = Path.GetTempFileName();
+            var Scoreboard = RunningScoreboard.Start();
+            var Shown = new List<string>();
+            try
+            {
+                var Options = OpenOptions(Scoreboard);
+                string Before = Options.Options.Team2.Name.Value;
+                Options.SwitchToTab(frmOptions.OptionsTabEnum.Teams);
+                foreach (string Text in new[] { "plain text", "null" })
+                {
+                    File.WriteAllText(TeamPath, Text);
+                    using (AnswerFileDialog(Options.ofdTeam, TeamPath))
+                    using (AnswerMessageBoxes(DialogResult.OK, Shown))
+                    {
+                        Options.btnTeam2Import.PerformClick();
+                    }
+                }
+                Assert.Equal(new[] { "Options", "Options" }, Shown);
+                Assert.Equal(Before, Options.Options.Team2.Name.Value);
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+                File.Delete(TeamPath);
+            }
+        }
+
+        [Fact]
+        public void AClearedLogoLeavesTheScreens()
+        {
+            string LogoPath = Path.GetTempFileName();
+            using (var Logo = new Bitmap(8, 8))
+            {
+                Logo.Save(LogoPath, ImageFormat.Png);
+            }
+
+            var Scoreboard = RunningScoreboard.Start();
+            try
+            {
+                PictureBox OnDisplay = RunningScoreboard.Screen<frmDisplayScreen>().picTeamLogoRight;
+                PictureBox OnControl = RunningScoreboard.Screen<frmControlScreen>().picTeamLogoRight;
+                var Options = OpenOptions(Scoreboard);
+                Options.Options.Team2.Logo.Value = LogoPath;
+                Options.btnApply.PerformClick();
+                // Loaded, not the placeholder shown while loading.
+                Func<PictureBox, bool> Loaded = Box => Box.Image != null && Box.Image != Box.InitialImage;
+                ControlScreenTests.PumpUntil(() => Loaded(OnDisplay) && Loaded(OnControl));
+                Assert.True(Loaded(OnDisplay) && Loaded(OnControl));
+
+                Options.Options.Team2.Logo.Value = "";
+                Options.btnOk.PerformClick();
+                Assert.Null(OnDisplay.Image);
+                Assert.Null(OnControl.Image);
+            }
+            finally
+            {
+                RunningScoreboard.Close(Scoreboard);
+                File.Delete(LogoPath);
             }
         }
     }
