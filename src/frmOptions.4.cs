@@ -850,7 +850,14 @@ namespace Football_Scoreboard_Pro
     private void btnKeysPrint_Click(object sender, EventArgs e)
     {
 
-      global::MD.Common.CommonFunctions.PrintControl(this, this.tabKeys, true);
+      try
+      {
+        global::MD.Common.CommonFunctions.PrintControl(this, this.tabKeys, true);
+      }
+      catch (System.Drawing.Printing.InvalidPrinterException ex)
+      {
+        MessageBox.Show(this, "The keys could not be printed: " + ex.Message, SCREEN_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      }
 
     }
 
@@ -1072,6 +1079,7 @@ namespace Football_Scoreboard_Pro
       // Assigning the same object back runs the setter again so the control can reload values that
       // the import changed in place.
       ctlScoreBannerDisplaySettings.Options = ctlScoreBannerDisplaySettings.Options;
+      ctlScoreBannerColorSettings.Options = ctlScoreBannerColorSettings.Options;
       vpsVideoPlayer.Options = vpsVideoPlayer.Options;
 
       if ((m_oWebRemoteSelectManager != null))
