@@ -3602,7 +3602,7 @@ namespace Football_Scoreboard_Pro
 
             {
                 bool Cancel = e.Cancel;
-                FormClosing(ref Cancel, m_oOptions.ConfirmCloseScoreboard.Value);
+                FormClosing(ref Cancel, m_oOptions.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
                 e.Cancel = Cancel;
             }
         }

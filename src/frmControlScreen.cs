@@ -640,8 +640,8 @@ namespace Football_Scoreboard_Pro
 
         /// <summary>
         /// A close started by the application or by the owner form always goes through. Any other
-        /// close, such as the user closing the window, is passed to the scoreboard. It may ask for
-        /// confirmation and cancel the close.
+        /// close, such as the user closing the window, is passed to the scoreboard. When the user
+        /// closes the window it may ask for confirmation and cancel the close.
         /// </summary>
         private void frmControlScreen_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -667,7 +667,7 @@ namespace Football_Scoreboard_Pro
                 // The scoreboard takes the flag by reference, so it goes through a local and is
                 // copied back into e.Cancel. If it is left unchanged, the close keeps whatever
                 // cancel state earlier handlers set.
-                this.m_oScoreboard.FormClosing(ref aCancel, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+                this.m_oScoreboard.FormClosing(ref aCancel, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
                 e.Cancel = aCancel;
             }
         }
@@ -767,7 +767,7 @@ namespace Football_Scoreboard_Pro
         {
             if ((this.ActiveControl != null) && !this.ActiveControl.CanFocus)
             {
-                this.SelectNextControl(this.ActiveControl, true, true, false, true);
+                this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
         }
 

@@ -1845,12 +1845,12 @@ namespace Football_Scoreboard_Pro
                     return;
                 }
 
-                // The scoreboard decides whether to ask and may cancel. Cancel goes through a
-                // local because a property cannot be passed by ref.
+                // When the user closes the form, the scoreboard may ask and cancel. Cancel goes
+                // through a local because a property cannot be passed by ref.
                 FootballScoreboardPro TheScoreboard = m_oScoreboard;
                 FormClosingEventArgs TheEvent = e;
                 bool TheCancel = TheEvent.Cancel;
-                TheScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+                TheScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
                 TheEvent.Cancel = TheCancel;
             }
         }
@@ -2001,7 +2001,7 @@ namespace Football_Scoreboard_Pro
             // nothing happens.
             if (ActiveControl != null && !ActiveControl.CanFocus)
             {
-                SelectNextControl(ActiveControl, true, true, false, true);
+                SelectNextControl(ActiveControl, true, true, true, true);
             }
         }
 

@@ -228,7 +228,7 @@ namespace Football_Scoreboard_Pro
                 // written back so the scoreboard's decision takes effect.
                 var withBlock = e;
                 bool cancel = withBlock.Cancel;
-                m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+                m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
                 withBlock.Cancel = cancel;
             }
         }

@@ -141,7 +141,7 @@ namespace Football_Scoreboard_Pro
 				// the scoreboard, and written back so its decision to keep the form open takes
 				// effect.
 				bool tempRefArg2 = e.Cancel;
-				this.m_oScoreboard.FormClosing(ref tempRefArg2, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+				this.m_oScoreboard.FormClosing(ref tempRefArg2, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
 				e.Cancel = tempRefArg2;
 			}
 		}
