@@ -20,11 +20,11 @@ namespace Football_Scoreboard_Pro
 			InitializeComponent();
 
 			// Add any initialization after the InitializeComponent() call.
-            this.Disposed += frmCorrection_Disposed;
+            this.Disposed += frmToGoBallOn_Disposed;
             // FormClosed runs on both Set and Cancel, so interactive options are saved however the
             // dialog ends.
-            this.FormClosed += frmCorrection_FormClosed;
-            this.Load += frmCorrection_Load;
+            this.FormClosed += frmToGoBallOn_FormClosed;
+            this.Load += frmToGoBallOn_Load;
 		}
 
 		private void btnSet_Click(System.Object sender, System.EventArgs e)
@@ -87,12 +87,12 @@ namespace Football_Scoreboard_Pro
 		/// <summary>
 		/// Clearing the scoreboard here also unhooks OptionsChanged through the property setter.
 		/// </summary>
-		private void frmCorrection_Disposed(object sender, EventArgs e)
+		private void frmToGoBallOn_Disposed(object sender, EventArgs e)
 		{
 			this.m_oScoreboard = null;
 		}
 
-		private void frmCorrection_FormClosed(object sender, FormClosedEventArgs e)
+		private void frmToGoBallOn_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			if (this.m_oScoreboard != null) {
 				this.m_oScoreboard.InteractiveOptionsSave();
@@ -103,7 +103,7 @@ namespace Football_Scoreboard_Pro
         /// The boxes start from the scoreboard's values; at a first down the to go starts at the
         /// amount the options set.
         /// </summary>
-        private void frmCorrection_Load(object sender, EventArgs e)
+        private void frmToGoBallOn_Load(object sender, EventArgs e)
         {
             ApplyOptions();
 
