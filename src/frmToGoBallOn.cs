@@ -143,7 +143,7 @@ namespace Football_Scoreboard_Pro
         }
 
         /// <summary>
-        /// This is reached only through OptionsChanged, so m_oScoreboard is set whenever it runs.
+        /// This runs at load and on OptionsChanged, so m_oScoreboard is set whenever it runs.
         /// </summary>
         private void ApplyOptions()
 		{
