@@ -201,7 +201,7 @@ namespace Football_Scoreboard_Pro
             this.MinimizeBox = false;
             this.Name = "frmToGoBallOn";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Enter To Go / Ball On";
+            this.Text = SCREEN_NAME;
             ((System.ComponentModel.ISupportInitialize)(this.nsBallOn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nsToGo)).EndInit();
             this.ResumeLayout(false);
