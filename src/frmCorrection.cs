@@ -328,10 +328,7 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            var argoShapeContainer = ShapeContainer1;
-            CommonFunctions.ScaleShapes(ref argoShapeContainer, factor, specified);
-            // The container is written back in case the by-ref call replaced it.
-            ShapeContainer1 = argoShapeContainer;
+            CommonFunctions.ScaleShapes(ref ShapeContainer1, factor, specified);
             base.ScaleControl(factor, specified);
         }
     }
