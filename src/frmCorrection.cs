@@ -165,7 +165,7 @@ namespace Football_Scoreboard_Pro
 
         private void NumberContainerControllerToNumberSelect(NumberContainer.ExternalController TheNumberContainerController, NumberSelect TheNumberSelect)
         {
-            TheNumberSelect.Value = (decimal)TheNumberContainerController.Value;
+            TheNumberSelect.Value = TheNumberContainerController.Value;
             TheNumberSelect.IsEmpty = TheNumberContainerController.IsEmpty;
         }
 
