@@ -1330,18 +1330,16 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateStartButton(Button TheButton, bool CanUse)
         {
-            Button aButton = TheButton;
             if (CanUse)
             {
-                aButton.Enabled = true;
-                aButton.BackColor = System.Drawing.Color.Lime;
+                TheButton.Enabled = true;
+                TheButton.BackColor = System.Drawing.Color.Lime;
             }
             else
             {
-                aButton.Enabled = false;
-                aButton.BackColor = Color.Transparent;
+                TheButton.Enabled = false;
+                TheButton.BackColor = Color.Transparent;
             }
-            aButton = null;
         }
 
         /// <summary>
@@ -1349,18 +1347,16 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateStopButton(Button TheButton, bool CanUse)
         {
-            Button aButton = TheButton;
             if (CanUse)
             {
-                aButton.Enabled = true;
-                aButton.BackColor = Color.FromArgb(255, 75, 75);
+                TheButton.Enabled = true;
+                TheButton.BackColor = Color.FromArgb(255, 75, 75);
             }
             else
             {
-                aButton.Enabled = false;
-                aButton.BackColor = Color.Transparent;
+                TheButton.Enabled = false;
+                TheButton.BackColor = Color.Transparent;
             }
-            aButton = null;
         }
 
         private void m_oTimeoutTypeWatcher_DataChanged(MD.ScoreboardComponentsGeneric.SourceGenericWatcher<FootballScoreboardPro.TimeoutTypeEnum> sender, FootballScoreboardPro.TimeoutTypeEnum NewData)
