@@ -165,7 +165,7 @@ namespace Football_Scoreboard_Pro
 
         private void NumberContainerControllerToNumberSelect(NumberContainer.ExternalController TheNumberContainerController, NumberSelect TheNumberSelect)
         {
-            TheNumberSelect.Value = (decimal)TheNumberContainerController.Value;
+            TheNumberSelect.Value = TheNumberContainerController.Value;
             TheNumberSelect.IsEmpty = TheNumberContainerController.IsEmpty;
         }
 
@@ -328,10 +328,7 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            var argoShapeContainer = ShapeContainer1;
-            CommonFunctions.ScaleShapes(ref argoShapeContainer, factor, specified);
-            // The container is written back in case the by-ref call replaced it.
-            ShapeContainer1 = argoShapeContainer;
+            CommonFunctions.ScaleShapes(ref ShapeContainer1, factor, specified);
             base.ScaleControl(factor, specified);
         }
     }
