@@ -39,11 +39,7 @@ namespace MD.HttpRemote2
             {
                 string sContent = TheMatch.Value;
 
-                var EventHandler = TokenContentRequested;
-                if (EventHandler != null)
-                {
-                    EventHandler(TheMatch.Groups[1].Value, ref sContent);
-                }
+                TokenContentRequested?.Invoke(TheMatch.Groups[1].Value, ref sContent);
 
                 return sContent;
             });
