@@ -45,22 +45,22 @@ namespace Football_Scoreboard_Pro.Tests
         [Fact]
         public void ImportFillsTheOptionsFromV2Settings()
         {
-            string P = OptionsUpgraderFootballProV2.cProgramName;
-            Interaction.SaveSetting(P, "Key", "StartStopClock", ((int)Keys.G).ToString());
-            Interaction.SaveSetting(P, "Key", "ResetDown", ((int)Keys.F).ToString());
-            Interaction.SaveSetting(P, "Key", "Video1", ((int)Keys.G).ToString());       // takes G from the clock
-            Interaction.SaveSetting(P, "Color", "Text", Color.FromArgb(255, 1, 2, 3).ToArgb().ToString());
-            Interaction.SaveSetting(P, "Color", "FormBackground", Color.FromArgb(255, 4, 5, 6).ToArgb().ToString());
-            Interaction.SaveSetting(P, "Text", "TeamNameHome", "Eagles");
-            Interaction.SaveSetting(P, "Text", "Title", "North Field");
-            Interaction.SaveSetting(P, "Text", "SelectedThicknes", "1.6");
-            Interaction.SaveSetting(P, "Text", "TOLsPerGame", "4");
-            Interaction.SaveSetting(P, "Text", "ShowControlScreen", "0");
-            Interaction.SaveSetting(P, "Text", "ShowScoreBannerScreen", "0");
-            Interaction.SaveSetting(P, "Text", "SaveWindowState", "0");
-            Interaction.SaveSetting(P, "Text", "RemotePort", "8080");
-            Interaction.SaveSetting(P, "Time", "PeriodLength", "00:15:00");
-            Interaction.SaveSetting(P, "Media", "Video1", @"C:\td.wmv");
+            string sProgramName = OptionsUpgraderFootballProV2.cProgramName;
+            Interaction.SaveSetting(sProgramName, "Key", "StartStopClock", ((int)Keys.G).ToString());
+            Interaction.SaveSetting(sProgramName, "Key", "ResetDown", ((int)Keys.F).ToString());
+            Interaction.SaveSetting(sProgramName, "Key", "Video1", ((int)Keys.G).ToString());       // takes G from the clock
+            Interaction.SaveSetting(sProgramName, "Color", "Text", Color.FromArgb(255, 1, 2, 3).ToArgb().ToString());
+            Interaction.SaveSetting(sProgramName, "Color", "FormBackground", Color.FromArgb(255, 4, 5, 6).ToArgb().ToString());
+            Interaction.SaveSetting(sProgramName, "Text", "TeamNameHome", "Eagles");
+            Interaction.SaveSetting(sProgramName, "Text", "Title", "North Field");
+            Interaction.SaveSetting(sProgramName, "Text", "SelectedThicknes", "1.6");
+            Interaction.SaveSetting(sProgramName, "Text", "TOLsPerGame", "4");
+            Interaction.SaveSetting(sProgramName, "Text", "ShowControlScreen", "0");
+            Interaction.SaveSetting(sProgramName, "Text", "ShowScoreBannerScreen", "0");
+            Interaction.SaveSetting(sProgramName, "Text", "SaveWindowState", "0");
+            Interaction.SaveSetting(sProgramName, "Text", "RemotePort", "8080");
+            Interaction.SaveSetting(sProgramName, "Time", "PeriodLength", "00:15:00");
+            Interaction.SaveSetting(sProgramName, "Media", "Video1", @"C:\td.wmv");
             Interaction.SaveSetting(OptionsUpgraderFootballProV2.cProgramNameScoreBannerDisplayOrder, "Text", "MainIndexPeriod", "6");
             Interaction.SaveSetting(OptionsUpgraderFootballProV2.cProgramNameScoreBannerColors, "Color", "Background", Color.FromArgb(255, 7, 8, 9).ToArgb().ToString());
 
