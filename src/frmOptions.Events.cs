@@ -24,6 +24,9 @@ namespace Football_Scoreboard_Pro
 {
   partial class frmOptions
   {
+    /// <summary>
+    /// None is the first member, so an unset OptionsTabEnum reads as None.
+    /// </summary>
     public enum OptionsTabEnum
     {
       None,

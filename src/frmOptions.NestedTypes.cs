@@ -27,9 +27,6 @@ namespace Football_Scoreboard_Pro
 			protected override ScoreboardOptions.TimeoutsDisplayModeEnum DefaultComponentValue => ScoreboardOptions.TimeoutsDisplayModeEnum.TimeoutsLeft;
 		}
 		public delegate void ExecuteDelegate();
-		/// <summary>
-		/// None is the first member, so an unset OptionsTabEnum reads as None.
-		/// </summary>
 
 
 		/// <summary>
