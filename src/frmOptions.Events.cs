@@ -105,13 +105,13 @@ namespace Football_Scoreboard_Pro
       /// <summary>
       /// This explicit implementation exposes the option as the non-generic interface, so settings
       /// of different types can be handled together, as in the reset buttons. The type constraint
-      /// makes the cast always succeed.
+      /// lets the option be returned as that interface.
       /// </summary>
       global::MD.OptionsModular.IBaseOptionHasDefault IBindingSetting.Option
       {
         get
         {
-          return (IBaseOptionHasDefault)m_oOption;
+          return m_oOption;
         }
       }
     }
