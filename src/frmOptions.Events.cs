@@ -1046,22 +1046,22 @@ namespace Football_Scoreboard_Pro
     {
       global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum oUpgradeMode = global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade;
 
-      IOptionsUpgrader IOptionsUpgrader = default(IOptionsUpgrader);
+      IOptionsUpgrader oOptionsUpgrader = default(IOptionsUpgrader);
 
       ShowOptionsInfo oShowOptionsInfo = default(ShowOptionsInfo);
       oShowOptionsInfo = new ShowOptionsInfo();
 
-      IOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(oUpgradeMode, this);
+      oOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(oUpgradeMode, this);
 
       // A null upgrader means there is nothing to import, and the options are left untouched.
-      if (IOptionsUpgrader == null)
+      if (oOptionsUpgrader == null)
         return;
 
       // m_Loading is raised while previous-version values are inserted so that the change handlers
       // skip licence prompts for every imported value.
       m_Loading = true;
 
-      IOptionsUpgrader.InsertPreviousVersionOptions(this.m_oOptions, this.m_oScoreboard, this);
+      oOptionsUpgrader.InsertPreviousVersionOptions(this.m_oOptions, this.m_oScoreboard, this);
 
       RefreshAfterImport();
 
@@ -1070,7 +1070,7 @@ namespace Football_Scoreboard_Pro
       // Activate brings this window back to the front after the upgrade prompts.
       Activate();
 
-      oShowOptionsInfo.ShowImportCompletedMessageProgramName = IOptionsUpgrader.PreviousVersionProgramName;
+      oShowOptionsInfo.ShowImportCompletedMessageProgramName = oOptionsUpgrader.PreviousVersionProgramName;
       oShowOptionsInfo.ShowImportReviewMessage = true;
 
       ShowMessages(oShowOptionsInfo);
