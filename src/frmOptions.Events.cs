@@ -1044,14 +1044,11 @@ namespace Football_Scoreboard_Pro
     }
     private void DoUpgradeOptions()
     {
-      global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum oUpgradeMode = global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade;
-
       IOptionsUpgrader oOptionsUpgrader = default(IOptionsUpgrader);
 
-      ShowOptionsInfo oShowOptionsInfo = default(ShowOptionsInfo);
-      oShowOptionsInfo = new ShowOptionsInfo();
+      ShowOptionsInfo oShowOptionsInfo = new ShowOptionsInfo();
 
-      oOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(oUpgradeMode, this);
+      oOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, this);
 
       // A null upgrader means there is nothing to import, and the options are left untouched.
       if (oOptionsUpgrader == null)
