@@ -193,17 +193,17 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set { _hrssWebRemote = value; }
             }
-            internal virtual Label Label4
+            internal virtual Label lblSeconds
             {
-                get { return _Label4; }
+                get { return _lblSeconds; }
                 [MethodImpl(MethodImplOptions.Synchronized)]
-                set { _Label4 = value; }
+                set { _lblSeconds = value; }
             }
-            internal virtual Label Label3
+            internal virtual Label lblMinutes
             {
-                get { return _Label3; }
+                get { return _lblMinutes; }
                 [MethodImpl(MethodImplOptions.Synchronized)]
-                set { _Label3 = value; }
+                set { _lblMinutes = value; }
             }
         #endregion HttpRemote
 

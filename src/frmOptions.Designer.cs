@@ -50,8 +50,8 @@ namespace Football_Scoreboard_Pro
             this.cboOvertimePeriodIndicator = new System.Windows.Forms.ComboBox();
             this.lblOvertimePeriodIndicator = new System.Windows.Forms.Label();
             this.lblNumberOfRegularPeriodsInGame = new System.Windows.Forms.Label();
-            this.Label3 = new System.Windows.Forms.Label();
-            this.Label4 = new System.Windows.Forms.Label();
+            this.lblMinutes = new System.Windows.Forms.Label();
+            this.lblSeconds = new System.Windows.Forms.Label();
             this.lblTimeoutsPerGame = new System.Windows.Forms.Label();
             this.tabTeams = new System.Windows.Forms.TabPage();
             this.Button2 = new System.Windows.Forms.Button();
@@ -343,8 +343,8 @@ namespace Football_Scoreboard_Pro
             this.tabGameSetup.Controls.Add(this.cboOvertimePeriodIndicator);
             this.tabGameSetup.Controls.Add(this.lblOvertimePeriodIndicator);
             this.tabGameSetup.Controls.Add(this.lblNumberOfRegularPeriodsInGame);
-            this.tabGameSetup.Controls.Add(this.Label3);
-            this.tabGameSetup.Controls.Add(this.Label4);
+            this.tabGameSetup.Controls.Add(this.lblMinutes);
+            this.tabGameSetup.Controls.Add(this.lblSeconds);
             this.tabGameSetup.Controls.Add(this.lblTimeoutsPerGame);
             this.tabGameSetup.Location = new Point(4, 22);
             this.tabGameSetup.Name = "tabGameSetup";
@@ -777,25 +777,25 @@ namespace Football_Scoreboard_Pro
             this.lblNumberOfRegularPeriodsInGame.TabIndex = 8;
             this.lblNumberOfRegularPeriodsInGame.Text = "Number of regular periods in a game:";
             // 
-            // Label3
+            // lblMinutes
             // 
-            this.Label3.AutoSize = true;
-            this.Label3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.Label3.Location = new Point(251, 39);
-            this.Label3.Name = "Label3";
-            this.Label3.Size = new Size(51, 13);
-            this.Label3.TabIndex = 0;
-            this.Label3.Text = "Minutes";
+            this.lblMinutes.AutoSize = true;
+            this.lblMinutes.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblMinutes.Location = new Point(251, 39);
+            this.lblMinutes.Name = "lblMinutes";
+            this.lblMinutes.Size = new Size(51, 13);
+            this.lblMinutes.TabIndex = 0;
+            this.lblMinutes.Text = "Minutes";
             // 
-            // Label4
+            // lblSeconds
             // 
-            this.Label4.AutoSize = true;
-            this.Label4.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.Label4.Location = new Point(324, 39);
-            this.Label4.Name = "Label4";
-            this.Label4.Size = new Size(56, 13);
-            this.Label4.TabIndex = 1;
-            this.Label4.Text = "Seconds";
+            this.lblSeconds.AutoSize = true;
+            this.lblSeconds.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblSeconds.Location = new Point(324, 39);
+            this.lblSeconds.Name = "lblSeconds";
+            this.lblSeconds.Size = new Size(56, 13);
+            this.lblSeconds.TabIndex = 1;
+            this.lblSeconds.Text = "Seconds";
             // 
             // lblTimeoutsPerGame
             // 

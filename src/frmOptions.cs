@@ -478,8 +478,8 @@ namespace Football_Scoreboard_Pro
         private NoticeLog.LogDisplay _ldNotices;
         private TabPage _tabWebRemote;
         private MD.HttpRemote2.HttpRemoteServerSelect _hrssWebRemote;
-        private Label _Label4;
-        private Label _Label3;
+        private Label _lblSeconds;
+        private Label _lblMinutes;
         private TabPage _tabSounds;
         private MD.Options.SoundSelect _ssBuzzer;
         private MD.Options.SoundSelect _ssEndOfTimeout;
