@@ -462,7 +462,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        // The fields behind the control and option properties of the pieces.
+        // The fields behind the control and option properties.
         private Button _btnOk;
         private Button _btnCancel;
         private MD.Options.KeySelect _ksPeriodClockReset;
