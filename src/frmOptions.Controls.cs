@@ -127,8 +127,8 @@ namespace Football_Scoreboard_Pro
 
         #region General
             /// <summary>
-            /// From here the properties only store the control and take the instance lock. No event
-            /// wiring happens on assignment.
+            /// This property only stores the control and takes the instance lock. No event wiring
+            /// happens on assignment.
             /// </summary>
             internal virtual CheckBox chkShowIntroScreenAtStartup
             {

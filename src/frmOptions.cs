@@ -30,7 +30,7 @@ namespace Football_Scoreboard_Pro
             m_oStringBindings = new StringBindingList();
             m_oOtherBindings = new GenericBindingList<object>();
             m_TopLeftRightPicturesPrevEnabled = false;
-            // Stays true from construction onward, marking the form as still loading.
+            // Stays true from construction until the end of Load, marking the form as still loading.
             m_Loading = true;
             m_oOptionsSyncingFromMainScoreboard = new DisposableList();
 
