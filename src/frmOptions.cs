@@ -30,7 +30,7 @@ namespace Football_Scoreboard_Pro
             m_oStringBindings = new StringBindingList();
             m_oOtherBindings = new GenericBindingList<object>();
             m_TopLeftRightPicturesPrevEnabled = false;
-            // Stays true from construction onward, marking the form as still loading.
+            // Stays true from construction until the end of Load, marking the form as still loading.
             m_Loading = true;
             m_oOptionsSyncingFromMainScoreboard = new DisposableList();
 
@@ -462,7 +462,7 @@ namespace Football_Scoreboard_Pro
             }
         }
 
-        // The fields behind the control and option properties of the pieces.
+        // The fields behind the control and option properties.
         private Button _btnOk;
         private Button _btnCancel;
         private MD.Options.KeySelect _ksPeriodClockReset;
@@ -478,8 +478,8 @@ namespace Football_Scoreboard_Pro
         private NoticeLog.LogDisplay _ldNotices;
         private TabPage _tabWebRemote;
         private MD.HttpRemote2.HttpRemoteServerSelect _hrssWebRemote;
-        private Label _Label4;
-        private Label _Label3;
+        private Label _lblSeconds;
+        private Label _lblMinutes;
         private TabPage _tabSounds;
         private MD.Options.SoundSelect _ssBuzzer;
         private MD.Options.SoundSelect _ssEndOfTimeout;

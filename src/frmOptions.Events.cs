@@ -24,6 +24,9 @@ namespace Football_Scoreboard_Pro
 {
   partial class frmOptions
   {
+    /// <summary>
+    /// None is the first member, so an unset OptionsTabEnum reads as None.
+    /// </summary>
     public enum OptionsTabEnum
     {
       None,
@@ -102,13 +105,13 @@ namespace Football_Scoreboard_Pro
       /// <summary>
       /// This explicit implementation exposes the option as the non-generic interface, so settings
       /// of different types can be handled together, as in the reset buttons. The type constraint
-      /// makes the cast always succeed.
+      /// lets the option be returned as that interface.
       /// </summary>
       global::MD.OptionsModular.IBaseOptionHasDefault IBindingSetting.Option
       {
         get
         {
-          return (IBaseOptionHasDefault)m_oOption;
+          return m_oOption;
         }
       }
     }
@@ -1041,24 +1044,21 @@ namespace Football_Scoreboard_Pro
     }
     private void DoUpgradeOptions()
     {
-      global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum oUpgradeMode = global::MD.Common.OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade;
+      IOptionsUpgrader oOptionsUpgrader = default(IOptionsUpgrader);
 
-      IOptionsUpgrader IOptionsUpgrader = default(IOptionsUpgrader);
+      ShowOptionsInfo oShowOptionsInfo = new ShowOptionsInfo();
 
-      ShowOptionsInfo oShowOptionsInfo = default(ShowOptionsInfo);
-      oShowOptionsInfo = new ShowOptionsInfo();
-
-      IOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(oUpgradeMode, this);
+      oOptionsUpgrader = m_oScoreboard.PromptToUpgradeOptions(OptionsUpgradePrompt.UpgradeModeEnum.UserChoseToUpgrade, this);
 
       // A null upgrader means there is nothing to import, and the options are left untouched.
-      if (IOptionsUpgrader == null)
+      if (oOptionsUpgrader == null)
         return;
 
       // m_Loading is raised while previous-version values are inserted so that the change handlers
       // skip licence prompts for every imported value.
       m_Loading = true;
 
-      IOptionsUpgrader.InsertPreviousVersionOptions(this.m_oOptions, this.m_oScoreboard, this);
+      oOptionsUpgrader.InsertPreviousVersionOptions(this.m_oOptions, this.m_oScoreboard, this);
 
       RefreshAfterImport();
 
@@ -1067,7 +1067,7 @@ namespace Football_Scoreboard_Pro
       // Activate brings this window back to the front after the upgrade prompts.
       Activate();
 
-      oShowOptionsInfo.ShowImportCompletedMessageProgramName = IOptionsUpgrader.PreviousVersionProgramName;
+      oShowOptionsInfo.ShowImportCompletedMessageProgramName = oOptionsUpgrader.PreviousVersionProgramName;
       oShowOptionsInfo.ShowImportReviewMessage = true;
 
       ShowMessages(oShowOptionsInfo);

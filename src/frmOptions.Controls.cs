@@ -127,8 +127,8 @@ namespace Football_Scoreboard_Pro
 
         #region General
             /// <summary>
-            /// From here the properties only store the control and take the instance lock. No event
-            /// wiring happens on assignment.
+            /// This property only stores the control and takes the instance lock. No event wiring
+            /// happens on assignment.
             /// </summary>
             internal virtual CheckBox chkShowIntroScreenAtStartup
             {
@@ -193,17 +193,17 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set { _hrssWebRemote = value; }
             }
-            internal virtual Label Label4
+            internal virtual Label lblSeconds
             {
-                get { return _Label4; }
+                get { return _lblSeconds; }
                 [MethodImpl(MethodImplOptions.Synchronized)]
-                set { _Label4 = value; }
+                set { _lblSeconds = value; }
             }
-            internal virtual Label Label3
+            internal virtual Label lblMinutes
             {
-                get { return _Label3; }
+                get { return _lblMinutes; }
                 [MethodImpl(MethodImplOptions.Synchronized)]
-                set { _Label3 = value; }
+                set { _lblMinutes = value; }
             }
         #endregion HttpRemote
 
