@@ -149,7 +149,7 @@ namespace Football_Scoreboard_Pro
 
         /// <summary>
         /// Which clock the main display area is set to show. It reaches the screen through
-        /// SceenShowMode.
+        /// ScreenShowMode.
         /// </summary>
         enum ShowModeEnum
         {
@@ -196,7 +196,7 @@ namespace Football_Scoreboard_Pro
         /// Reads and writes the display mode while taking the shown panel into account. Callers
         /// should use this instead of ShowMode directly so the screen stays in step.
         /// </summary>
-        ShowModeEnum SceenShowMode
+        ShowModeEnum ScreenShowMode
         {
             get
             {
