@@ -77,8 +77,7 @@ namespace Football_Scoreboard_Pro
 			ledtPeriodTime.PaddingHoriz = 8;
 			ledtPeriodTime.PaddingSeparator = 10;
 			ledtPeriodTime.PaddingVertical = 8;
-			long[] tempArray9 = { 99L, 99L };
-			ledtPeriodTime.Parts = tempArray9;
+			ledtPeriodTime.Parts = new long[] { 99L, 99L };
 			ledtPeriodTime.SeparatorColor = System.Drawing.Color.White;
 			ledtPeriodTime.ShowSeparators = true;
 			ledtPeriodTime.Size = new System.Drawing.Size(286, 108);
