@@ -1847,11 +1847,9 @@ namespace Football_Scoreboard_Pro
 
                 // When the user closes the form, the scoreboard may ask and cancel. Cancel goes
                 // through a local because a property cannot be passed by ref.
-                FootballScoreboardPro TheScoreboard = m_oScoreboard;
-                FormClosingEventArgs TheEvent = e;
-                bool TheCancel = TheEvent.Cancel;
-                TheScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-                TheEvent.Cancel = TheCancel;
+                bool TheCancel = e.Cancel;
+                m_oScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
+                e.Cancel = TheCancel;
             }
         }
 
