@@ -144,16 +144,14 @@ namespace Football_Scoreboard_Pro
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Leave = HighlightElement_Leave;
-				System.EventHandler value_Enter = HighlightElement_Enter;
 				if (_ledtPlayClock != null) {
-					_ledtPlayClock.Leave -= value_Leave;
-					_ledtPlayClock.Enter -= value_Enter;
+					_ledtPlayClock.Leave -= HighlightElement_Leave;
+					_ledtPlayClock.Enter -= HighlightElement_Enter;
 				}
 				_ledtPlayClock = value;
 				if (_ledtPlayClock != null) {
-					_ledtPlayClock.Leave += value_Leave;
-					_ledtPlayClock.Enter += value_Enter;
+					_ledtPlayClock.Leave += HighlightElement_Leave;
+					_ledtPlayClock.Enter += HighlightElement_Enter;
 				}
 			}
 		}
@@ -178,16 +176,14 @@ namespace Football_Scoreboard_Pro
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Leave = HighlightElement_Leave;
-				System.EventHandler value_Enter = HighlightElement_Enter;
 				if (_ledtMainClock != null) {
-					_ledtMainClock.Leave -= value_Leave;
-					_ledtMainClock.Enter -= value_Enter;
+					_ledtMainClock.Leave -= HighlightElement_Leave;
+					_ledtMainClock.Enter -= HighlightElement_Enter;
 				}
 				_ledtMainClock = value;
 				if (_ledtMainClock != null) {
-					_ledtMainClock.Leave += value_Leave;
-					_ledtMainClock.Enter += value_Enter;
+					_ledtMainClock.Leave += HighlightElement_Leave;
+					_ledtMainClock.Enter += HighlightElement_Enter;
 				}
 			}
 		}

@@ -32,15 +32,14 @@ namespace Football_Scoreboard_Pro
                 // The setter moves the OptionsChanged handler from the old scoreboard to the new
                 // one, so assigning null detaches it and a reassignment never leaves two
                 // subscriptions.
-                FootballScoreboardPro.OptionsChangedEventHandler valuem_OptionsChanged = m_oScoreboard_OptionsChanged;
                 if (!(_m_oScoreboard == null))
                 {
-                    _m_oScoreboard.OptionsChanged -= valuem_OptionsChanged;
+                    _m_oScoreboard.OptionsChanged -= m_oScoreboard_OptionsChanged;
                 }
                 _m_oScoreboard = value;
                 if (!(_m_oScoreboard == null))
                 {
-                    _m_oScoreboard.OptionsChanged += valuem_OptionsChanged;
+                    _m_oScoreboard.OptionsChanged += m_oScoreboard_OptionsChanged;
                 }
             }
         }
@@ -88,15 +87,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<string>.DataChangedEventHandler valuem_DataChanged = m_oCreatedByWatcher_DataChanged;
                 if (!(_m_oCreatedByWatcher == null))
                 {
-                    _m_oCreatedByWatcher.DataChanged -= valuem_DataChanged;
+                    _m_oCreatedByWatcher.DataChanged -= m_oCreatedByWatcher_DataChanged;
                 }
                 _m_oCreatedByWatcher = value;
                 if (!(_m_oCreatedByWatcher == null))
                 {
-                    _m_oCreatedByWatcher.DataChanged += valuem_DataChanged;
+                    _m_oCreatedByWatcher.DataChanged += m_oCreatedByWatcher_DataChanged;
                 }
             }
         }
@@ -118,15 +116,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                KeyDebounce.DebouncedKeyDownEventHandler valuem_DebouncedKeyDown = m_oKeyDebounce_DebouncedKeyDown;
                 if (!(_m_oKeyDebounce == null))
                 {
-                    _m_oKeyDebounce.DebouncedKeyDown -= valuem_DebouncedKeyDown;
+                    _m_oKeyDebounce.DebouncedKeyDown -= m_oKeyDebounce_DebouncedKeyDown;
                 }
                 _m_oKeyDebounce = value;
                 if (!(_m_oKeyDebounce == null))
                 {
-                    _m_oKeyDebounce.DebouncedKeyDown += valuem_DebouncedKeyDown;
+                    _m_oKeyDebounce.DebouncedKeyDown += m_oKeyDebounce_DebouncedKeyDown;
                 }
             }
         }
