@@ -116,16 +116,14 @@ namespace Football_Scoreboard_Pro
 			get { return _ledtPlayClock; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler eventHandler = HighlightElement_Leave;
-				System.EventHandler eventHandler1 = HighlightElement_Enter;
 				if (_ledtPlayClock != null) {
-					_ledtPlayClock.Leave -= eventHandler;
-					_ledtPlayClock.Enter -= eventHandler1;
+					_ledtPlayClock.Leave -= HighlightElement_Leave;
+					_ledtPlayClock.Enter -= HighlightElement_Enter;
 				}
 				_ledtPlayClock = value;
 				if (_ledtPlayClock != null) {
-					_ledtPlayClock.Leave += eventHandler;
-					_ledtPlayClock.Enter += eventHandler1;
+					_ledtPlayClock.Leave += HighlightElement_Leave;
+					_ledtPlayClock.Enter += HighlightElement_Enter;
 				}
 			}
 		}

@@ -75,13 +75,12 @@ namespace Football_Scoreboard_Pro
 			set {
 				// The handler is detached from the old scoreboard before the new one is attached,
 				// so options events never arrive twice or from a replaced scoreboard.
-				FootballScoreboardPro.OptionsChangedEventHandler eventHandler = m_oScoreboard_OptionsChanged;
 				if (_m_oScoreboard != null) {
-					_m_oScoreboard.OptionsChanged -= eventHandler;
+					_m_oScoreboard.OptionsChanged -= m_oScoreboard_OptionsChanged;
 				}
 				_m_oScoreboard = value;
 				if (_m_oScoreboard != null) {
-					_m_oScoreboard.OptionsChanged += eventHandler;
+					_m_oScoreboard.OptionsChanged += m_oScoreboard_OptionsChanged;
 				}
 			}
 		}
@@ -100,13 +99,12 @@ namespace Football_Scoreboard_Pro
 			get { return _m_oCreatedByWatcher; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				SourceGenericWatcher<string>.DataChangedEventHandler eventHandler = m_oCreatedByWatcher_DataChanged;
 				if (_m_oCreatedByWatcher != null) {
-					_m_oCreatedByWatcher.DataChanged -= eventHandler;
+					_m_oCreatedByWatcher.DataChanged -= m_oCreatedByWatcher_DataChanged;
 				}
 				_m_oCreatedByWatcher = value;
 				if (_m_oCreatedByWatcher != null) {
-					_m_oCreatedByWatcher.DataChanged += eventHandler;
+					_m_oCreatedByWatcher.DataChanged += m_oCreatedByWatcher_DataChanged;
 				}
 			}
 		}
@@ -256,13 +254,12 @@ namespace Football_Scoreboard_Pro
 			get { return _m_oKeyDebounce; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				KeyDebounce.DebouncedKeyDownEventHandler eventHandler = m_oKeyDebounce_DebouncedKeyDown;
 				if (_m_oKeyDebounce != null) {
-					_m_oKeyDebounce.DebouncedKeyDown -= eventHandler;
+					_m_oKeyDebounce.DebouncedKeyDown -= m_oKeyDebounce_DebouncedKeyDown;
 				}
 				_m_oKeyDebounce = value;
 				if (_m_oKeyDebounce != null) {
-					_m_oKeyDebounce.DebouncedKeyDown += eventHandler;
+					_m_oKeyDebounce.DebouncedKeyDown += m_oKeyDebounce_DebouncedKeyDown;
 				}
 			}
 		}
