@@ -223,10 +223,9 @@ namespace Football_Scoreboard_Pro
             {
                 // Cancel is copied into a local because FormClosing takes it by reference, then
                 // written back so the scoreboard's decision takes effect.
-                var withBlock = e;
-                bool cancel = withBlock.Cancel;
+                bool cancel = e.Cancel;
                 m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-                withBlock.Cancel = cancel;
+                e.Cancel = cancel;
             }
         }
 
@@ -290,9 +289,8 @@ namespace Football_Scoreboard_Pro
 
                 m_oPlayClockTimeHandler.ClearKey = withBlock.KeyClearValue.Value;
                 {
-                    var withBlock4 = ctlHighlight;
-                    withBlock4.BackColor = withBlock.SelectedElementDisplayScreenColor.Value;
-                    withBlock4.Thickness = withBlock.SelectedElementDisplayScreenThickness.Value;
+                    ctlHighlight.BackColor = withBlock.SelectedElementDisplayScreenColor.Value;
+                    ctlHighlight.Thickness = withBlock.SelectedElementDisplayScreenThickness.Value;
                     UpdateHighlightVisible();
                     m_oKeyDebounce.Options = withBlock.KeyDebounce;
                 }
@@ -316,9 +314,8 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateHighlightVisible()
         {
-            var withBlock = ctlHighlight;
-            withBlock.HideHighlight = m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value == false | IsFormActive == false;
-            withBlock.SelectedElement(null, false);
+            ctlHighlight.HideHighlight = m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value == false | IsFormActive == false;
+            ctlHighlight.SelectedElement(null, false);
         }
 
         /// <summary>
@@ -379,9 +376,8 @@ namespace Football_Scoreboard_Pro
             {
                 m_oCover.Cover();
                 {
-                    var withBlock = m_oStretch;
                     Microsoft.VisualBasic.Collection errors = null;
-                    withBlock.StretchProps(ref errors);
+                    m_oStretch.StretchProps(ref errors);
                 }
 
                 // The controls have moved, so the highlight is placed again on the current
