@@ -242,57 +242,57 @@ namespace Football_Scoreboard_Pro
         {
             m_oCover.Cover();
             {
-                var withBlock = m_oScoreboard.Options;
-                BackColor = withBlock.ColorBackground.Value;
+                var options = m_oScoreboard.Options;
+                BackColor = options.ColorBackground.Value;
                 {
-                    var withBlock1 = withBlock.ColorNumberBackground;
+                    var backColorOption = options.ColorNumberBackground;
                     // Sets BackColor on every LEDTime on the form in one call. The possibly
                     // updated value comes back by reference and is stored into the option again,
                     // with null becoming the default colour.
                     Control target = this;
                     Type controlType = typeof(LEDTime);
                     string propertyName = "BackColor";
-                    object propertyValue = withBlock1.Value;
+                    object propertyValue = backColorOption.Value;
                     Microsoft.VisualBasic.Collection errors = null;
                     CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
-                    withBlock1.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                    backColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
                 {
-                    var withBlock2 = withBlock.ColorTextAndBorders;
+                    var foreColorOption = options.ColorTextAndBorders;
                     // Same pattern for ForeColor on every Label.
                     Control target = this;
                     Type controlType = typeof(Label);
                     string propertyName = "ForeColor";
-                    object propertyValue = withBlock2.Value;
+                    object propertyValue = foreColorOption.Value;
                     Microsoft.VisualBasic.Collection errors = null;
                     CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
-                    withBlock2.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                    foreColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
-                ledtMainClock.ForeColor = withBlock.ColorPeriodClock.Value;
+                ledtMainClock.ForeColor = options.ColorPeriodClock.Value;
                 // The separator takes the same colour as the digits, so the colon never shows in
                 // the designer's white once options are applied.
-                ledtMainClock.SeparatorColor = withBlock.ColorPeriodClock.Value;
-                ledtPlayClock.ForeColor = withBlock.ColorPlayClock.Value;
-                ledtPlayClock.SeparatorColor = withBlock.ColorPlayClock.Value;
+                ledtMainClock.SeparatorColor = options.ColorPeriodClock.Value;
+                ledtPlayClock.ForeColor = options.ColorPlayClock.Value;
+                ledtPlayClock.SeparatorColor = options.ColorPlayClock.Value;
 
                 // The play clock and the logo sit on the same bounds, so exactly one of them is
                 // visible.
-                var UsePlayClock = withBlock.UsePlayClock.Value;
+                var UsePlayClock = options.UsePlayClock.Value;
                 ledtPlayClock.Visible = UsePlayClock;
                 picScoreboardLogo.Visible = !UsePlayClock;
                 {
                     Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetDigitType(this, withBlock.DigitType.Value, ref errors);
+                    CommonFunctions.SetDigitType(this, options.DigitType.Value, ref errors);
                 }
 
-                m_oPlayClockTimeHandler.ClearKey = withBlock.KeyClearValue.Value;
+                m_oPlayClockTimeHandler.ClearKey = options.KeyClearValue.Value;
                 {
-                    ctlHighlight.BackColor = withBlock.SelectedElementDisplayScreenColor.Value;
-                    ctlHighlight.Thickness = withBlock.SelectedElementDisplayScreenThickness.Value;
+                    ctlHighlight.BackColor = options.SelectedElementDisplayScreenColor.Value;
+                    ctlHighlight.Thickness = options.SelectedElementDisplayScreenThickness.Value;
                     UpdateHighlightVisible();
-                    m_oKeyDebounce.Options = withBlock.KeyDebounce;
+                    m_oKeyDebounce.Options = options.KeyDebounce;
                 }
             }
 
