@@ -253,8 +253,8 @@ namespace Football_Scoreboard_Pro
                     Type controlType = typeof(LEDTime);
                     string propertyName = "BackColor";
                     object propertyValue = backColorOption.Value;
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref skippedControls);
                     backColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
@@ -265,8 +265,8 @@ namespace Football_Scoreboard_Pro
                     Type controlType = typeof(Label);
                     string propertyName = "ForeColor";
                     object propertyValue = foreColorOption.Value;
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref skippedControls);
                     foreColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
@@ -283,8 +283,8 @@ namespace Football_Scoreboard_Pro
                 ledtPlayClock.Visible = UsePlayClock;
                 picScoreboardLogo.Visible = !UsePlayClock;
                 {
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetDigitType(this, options.DigitType.Value, ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetDigitType(this, options.DigitType.Value, ref skippedControls);
                 }
 
                 m_oPlayClockTimeHandler.ClearKey = options.KeyClearValue.Value;
@@ -376,8 +376,8 @@ namespace Football_Scoreboard_Pro
             {
                 m_oCover.Cover();
                 {
-                    Microsoft.VisualBasic.Collection errors = null;
-                    m_oStretch.StretchProps(ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    m_oStretch.StretchProps(ref skippedControls);
                 }
 
                 // The controls have moved, so the highlight is placed again on the current
