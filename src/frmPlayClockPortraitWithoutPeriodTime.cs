@@ -158,7 +158,6 @@ namespace Football_Scoreboard_Pro
 
 			this.BackColor = oOptions.ColorBackground.Value;
 			{
-				var withBlock = ledtPlayClock;
 				Control oControl = this;
 				Type oType = typeof(MD.LED.LEDTime);
 				string sPropertyName = "BackColor";
@@ -177,8 +176,8 @@ namespace Football_Scoreboard_Pro
 				oCollection = null;
 				MD.Common.CommonFunctions.SetProperty(ref oControl, ref oType, ref sPropertyName, ref oValue, ref oCollection);
 				oColorOption.Value = oValue == null ? default(Color) : (Color)oValue;
-				withBlock.ForeColor = oOptions.ColorPlayClock.Value;
-				withBlock.SeparatorColor = oOptions.ColorPlayClock.Value;
+				ledtPlayClock.ForeColor = oOptions.ColorPlayClock.Value;
+				ledtPlayClock.SeparatorColor = oOptions.ColorPlayClock.Value;
 			}
 			bool hasPlayclock = oOptions.UsePlayClock.Value;
 			// The play clock and the logo share the same bounds, so exactly one of them is shown.
