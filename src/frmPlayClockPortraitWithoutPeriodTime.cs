@@ -138,9 +138,9 @@ namespace Football_Scoreboard_Pro
 				// A property cannot be passed by ref, so Cancel is copied into a local, handed to
 				// the scoreboard, and written back so its decision to keep the form open takes
 				// effect.
-				bool tempRefArg2 = e.Cancel;
-				this.m_oScoreboard.FormClosing(ref tempRefArg2, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-				e.Cancel = tempRefArg2;
+				bool bCancel = e.Cancel;
+				this.m_oScoreboard.FormClosing(ref bCancel, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
+				e.Cancel = bCancel;
 			}
 		}
 
