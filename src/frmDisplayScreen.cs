@@ -1985,7 +1985,6 @@ namespace Football_Scoreboard_Pro
             ctlHighlight.Thickness = TheOptions.SelectedElementDisplayScreenThickness.Value;
             UpdateHighlightVisible();
             m_oKeyDebounce.Options = TheOptions.KeyDebounce;
-            TheOptions = null;
             // Runs after visibility and highlight are settled, because options may have hidden the
             // focused control.
             UpdateActiveControl();

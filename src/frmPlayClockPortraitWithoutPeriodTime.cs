@@ -194,7 +194,6 @@ namespace Football_Scoreboard_Pro
 			UpdateHighlightVisible();
 
 			m_oKeyDebounce.Options = oOptions.KeyDebounce;
-			oOptions = null;
 
 			// Hiding the play clock can leave focus on a control that can no longer take it, so
 			// this must run after the visibility changes.
