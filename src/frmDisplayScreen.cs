@@ -1860,7 +1860,7 @@ namespace Football_Scoreboard_Pro
 
         private void ApplyOptions()
         {
-            var TempCollection = new Collection();
+            var TheForeColorExceptions = new Collection();
             // Cover is paired with the Uncover on the last line, so the screen is not redrawn
             // while each option is applied.
             m_oCover.Cover();
@@ -1898,10 +1898,10 @@ namespace Football_Scoreboard_Pro
             pnlRightIndicatorsPoss.BackColor = TheOptions.ColorNumberBackground.Value;
             lblTeamNameLeft.ForeColor = TheOptions.ColorTeam1Name.Value;
             lblTeamNameRight.ForeColor = TheOptions.ColorTeam2Name.Value;
-            TempCollection.Clear();
-            TempCollection.Add(cdTopDisplayContent);
-            TempCollection.Add(lblTeamNameLeft);
-            TempCollection.Add(lblTeamNameRight);
+            TheForeColorExceptions.Clear();
+            TheForeColorExceptions.Add(cdTopDisplayContent);
+            TheForeColorExceptions.Add(lblTeamNameLeft);
+            TheForeColorExceptions.Add(lblTeamNameRight);
             TheContainer = this;
             TheType = typeof(Label);
             ThePropertyName = "ForeColor";
@@ -1909,7 +1909,7 @@ namespace Football_Scoreboard_Pro
             // The collection is passed as the exceptions argument. It holds the top content and
             // the two team name labels, which keep their own colours: the team names were set just
             // above, and the top content is set just below.
-            CommonFunctions.SetProperty(ref TheContainer, ref TheType, ref ThePropertyName, ref TheValue, ref TempCollection);
+            CommonFunctions.SetProperty(ref TheContainer, ref TheType, ref ThePropertyName, ref TheValue, ref TheForeColorExceptions);
             TheOptions.ColorTextAndBorders.Value = TheValue == null ? default(Color) : (Color)TheValue;
             cdTopDisplayContent.ForeColor = TheOptions.ColorTextAndBorders.Value;
             shpMainClockBorder.BorderColor = TheOptions.ColorTextAndBorders.Value;
