@@ -1847,11 +1847,9 @@ namespace Football_Scoreboard_Pro
 
                 // When the user closes the form, the scoreboard may ask and cancel. Cancel goes
                 // through a local because a property cannot be passed by ref.
-                FootballScoreboardPro TheScoreboard = m_oScoreboard;
-                FormClosingEventArgs TheEvent = e;
-                bool TheCancel = TheEvent.Cancel;
-                TheScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-                TheEvent.Cancel = TheCancel;
+                bool TheCancel = e.Cancel;
+                m_oScoreboard.FormClosing(ref TheCancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
+                e.Cancel = TheCancel;
             }
         }
 
@@ -1862,7 +1860,7 @@ namespace Football_Scoreboard_Pro
 
         private void ApplyOptions()
         {
-            var TempCollection = new Collection();
+            var TheForeColorExceptions = new Collection();
             // Cover is paired with the Uncover on the last line, so the screen is not redrawn
             // while each option is applied.
             m_oCover.Cover();
@@ -1900,10 +1898,10 @@ namespace Football_Scoreboard_Pro
             pnlRightIndicatorsPoss.BackColor = TheOptions.ColorNumberBackground.Value;
             lblTeamNameLeft.ForeColor = TheOptions.ColorTeam1Name.Value;
             lblTeamNameRight.ForeColor = TheOptions.ColorTeam2Name.Value;
-            TempCollection.Clear();
-            TempCollection.Add(cdTopDisplayContent);
-            TempCollection.Add(lblTeamNameLeft);
-            TempCollection.Add(lblTeamNameRight);
+            TheForeColorExceptions.Clear();
+            TheForeColorExceptions.Add(cdTopDisplayContent);
+            TheForeColorExceptions.Add(lblTeamNameLeft);
+            TheForeColorExceptions.Add(lblTeamNameRight);
             TheContainer = this;
             TheType = typeof(Label);
             ThePropertyName = "ForeColor";
@@ -1911,7 +1909,7 @@ namespace Football_Scoreboard_Pro
             // The collection is passed as the exceptions argument. It holds the top content and
             // the two team name labels, which keep their own colours: the team names were set just
             // above, and the top content is set just below.
-            CommonFunctions.SetProperty(ref TheContainer, ref TheType, ref ThePropertyName, ref TheValue, ref TempCollection);
+            CommonFunctions.SetProperty(ref TheContainer, ref TheType, ref ThePropertyName, ref TheValue, ref TheForeColorExceptions);
             TheOptions.ColorTextAndBorders.Value = TheValue == null ? default(Color) : (Color)TheValue;
             cdTopDisplayContent.ForeColor = TheOptions.ColorTextAndBorders.Value;
             shpMainClockBorder.BorderColor = TheOptions.ColorTextAndBorders.Value;
@@ -1987,7 +1985,6 @@ namespace Football_Scoreboard_Pro
             ctlHighlight.Thickness = TheOptions.SelectedElementDisplayScreenThickness.Value;
             UpdateHighlightVisible();
             m_oKeyDebounce.Options = TheOptions.KeyDebounce;
-            TheOptions = null;
             // Runs after visibility and highlight are settled, because options may have hidden the
             // focused control.
             UpdateActiveControl();

@@ -32,15 +32,14 @@ namespace Football_Scoreboard_Pro
                 // The setter moves the OptionsChanged handler from the old scoreboard to the new
                 // one, so assigning null detaches it and a reassignment never leaves two
                 // subscriptions.
-                FootballScoreboardPro.OptionsChangedEventHandler valuem_OptionsChanged = m_oScoreboard_OptionsChanged;
                 if (!(_m_oScoreboard == null))
                 {
-                    _m_oScoreboard.OptionsChanged -= valuem_OptionsChanged;
+                    _m_oScoreboard.OptionsChanged -= m_oScoreboard_OptionsChanged;
                 }
                 _m_oScoreboard = value;
                 if (!(_m_oScoreboard == null))
                 {
-                    _m_oScoreboard.OptionsChanged += valuem_OptionsChanged;
+                    _m_oScoreboard.OptionsChanged += m_oScoreboard_OptionsChanged;
                 }
             }
         }
@@ -88,15 +87,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<string>.DataChangedEventHandler valuem_DataChanged = m_oCreatedByWatcher_DataChanged;
                 if (!(_m_oCreatedByWatcher == null))
                 {
-                    _m_oCreatedByWatcher.DataChanged -= valuem_DataChanged;
+                    _m_oCreatedByWatcher.DataChanged -= m_oCreatedByWatcher_DataChanged;
                 }
                 _m_oCreatedByWatcher = value;
                 if (!(_m_oCreatedByWatcher == null))
                 {
-                    _m_oCreatedByWatcher.DataChanged += valuem_DataChanged;
+                    _m_oCreatedByWatcher.DataChanged += m_oCreatedByWatcher_DataChanged;
                 }
             }
         }
@@ -118,15 +116,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                KeyDebounce.DebouncedKeyDownEventHandler valuem_DebouncedKeyDown = m_oKeyDebounce_DebouncedKeyDown;
                 if (!(_m_oKeyDebounce == null))
                 {
-                    _m_oKeyDebounce.DebouncedKeyDown -= valuem_DebouncedKeyDown;
+                    _m_oKeyDebounce.DebouncedKeyDown -= m_oKeyDebounce_DebouncedKeyDown;
                 }
                 _m_oKeyDebounce = value;
                 if (!(_m_oKeyDebounce == null))
                 {
-                    _m_oKeyDebounce.DebouncedKeyDown += valuem_DebouncedKeyDown;
+                    _m_oKeyDebounce.DebouncedKeyDown += m_oKeyDebounce_DebouncedKeyDown;
                 }
             }
         }
@@ -226,10 +223,9 @@ namespace Football_Scoreboard_Pro
             {
                 // Cancel is copied into a local because FormClosing takes it by reference, then
                 // written back so the scoreboard's decision takes effect.
-                var withBlock = e;
-                bool cancel = withBlock.Cancel;
+                bool cancel = e.Cancel;
                 m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-                withBlock.Cancel = cancel;
+                e.Cancel = cancel;
             }
         }
 
@@ -246,58 +242,57 @@ namespace Football_Scoreboard_Pro
         {
             m_oCover.Cover();
             {
-                var withBlock = m_oScoreboard.Options;
-                BackColor = withBlock.ColorBackground.Value;
+                var options = m_oScoreboard.Options;
+                BackColor = options.ColorBackground.Value;
                 {
-                    var withBlock1 = withBlock.ColorNumberBackground;
+                    var backColorOption = options.ColorNumberBackground;
                     // Sets BackColor on every LEDTime on the form in one call. The possibly
                     // updated value comes back by reference and is stored into the option again,
                     // with null becoming the default colour.
                     Control target = this;
                     Type controlType = typeof(LEDTime);
                     string propertyName = "BackColor";
-                    object propertyValue = withBlock1.Value;
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
-                    withBlock1.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                    object propertyValue = backColorOption.Value;
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref skippedControls);
+                    backColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
                 {
-                    var withBlock2 = withBlock.ColorTextAndBorders;
+                    var foreColorOption = options.ColorTextAndBorders;
                     // Same pattern for ForeColor on every Label.
                     Control target = this;
                     Type controlType = typeof(Label);
                     string propertyName = "ForeColor";
-                    object propertyValue = withBlock2.Value;
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref errors);
-                    withBlock2.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
+                    object propertyValue = foreColorOption.Value;
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetProperty(ref target, ref controlType, ref propertyName, ref propertyValue, ref skippedControls);
+                    foreColorOption.Value = propertyValue == null ? default(Color) : (Color)propertyValue;
                 }
 
-                ledtMainClock.ForeColor = withBlock.ColorPeriodClock.Value;
+                ledtMainClock.ForeColor = options.ColorPeriodClock.Value;
                 // The separator takes the same colour as the digits, so the colon never shows in
                 // the designer's white once options are applied.
-                ledtMainClock.SeparatorColor = withBlock.ColorPeriodClock.Value;
-                ledtPlayClock.ForeColor = withBlock.ColorPlayClock.Value;
-                ledtPlayClock.SeparatorColor = withBlock.ColorPlayClock.Value;
+                ledtMainClock.SeparatorColor = options.ColorPeriodClock.Value;
+                ledtPlayClock.ForeColor = options.ColorPlayClock.Value;
+                ledtPlayClock.SeparatorColor = options.ColorPlayClock.Value;
 
                 // The play clock and the logo sit on the same bounds, so exactly one of them is
                 // visible.
-                var UsePlayClock = withBlock.UsePlayClock.Value;
+                var UsePlayClock = options.UsePlayClock.Value;
                 ledtPlayClock.Visible = UsePlayClock;
                 picScoreboardLogo.Visible = !UsePlayClock;
                 {
-                    Microsoft.VisualBasic.Collection errors = null;
-                    CommonFunctions.SetDigitType(this, withBlock.DigitType.Value, ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    CommonFunctions.SetDigitType(this, options.DigitType.Value, ref skippedControls);
                 }
 
-                m_oPlayClockTimeHandler.ClearKey = withBlock.KeyClearValue.Value;
+                m_oPlayClockTimeHandler.ClearKey = options.KeyClearValue.Value;
                 {
-                    var withBlock4 = ctlHighlight;
-                    withBlock4.BackColor = withBlock.SelectedElementDisplayScreenColor.Value;
-                    withBlock4.Thickness = withBlock.SelectedElementDisplayScreenThickness.Value;
+                    ctlHighlight.BackColor = options.SelectedElementDisplayScreenColor.Value;
+                    ctlHighlight.Thickness = options.SelectedElementDisplayScreenThickness.Value;
                     UpdateHighlightVisible();
-                    m_oKeyDebounce.Options = withBlock.KeyDebounce;
+                    m_oKeyDebounce.Options = options.KeyDebounce;
                 }
             }
 
@@ -319,9 +314,8 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateHighlightVisible()
         {
-            var withBlock = ctlHighlight;
-            withBlock.HideHighlight = m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value == false | IsFormActive == false;
-            withBlock.SelectedElement(null, false);
+            ctlHighlight.HideHighlight = m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value == false | IsFormActive == false;
+            ctlHighlight.SelectedElement(null, false);
         }
 
         /// <summary>
@@ -382,9 +376,8 @@ namespace Football_Scoreboard_Pro
             {
                 m_oCover.Cover();
                 {
-                    var withBlock = m_oStretch;
-                    Microsoft.VisualBasic.Collection errors = null;
-                    withBlock.StretchProps(ref errors);
+                    Microsoft.VisualBasic.Collection skippedControls = null;
+                    m_oStretch.StretchProps(ref skippedControls);
                 }
 
                 // The controls have moved, so the highlight is placed again on the current

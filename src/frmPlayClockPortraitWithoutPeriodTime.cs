@@ -75,13 +75,12 @@ namespace Football_Scoreboard_Pro
 			set {
 				// The handler is detached from the old scoreboard before the new one is attached,
 				// so options events never arrive twice or from a replaced scoreboard.
-				FootballScoreboardPro.OptionsChangedEventHandler eventHandler = m_oScoreboard_OptionsChanged;
 				if (_m_oScoreboard != null) {
-					_m_oScoreboard.OptionsChanged -= eventHandler;
+					_m_oScoreboard.OptionsChanged -= m_oScoreboard_OptionsChanged;
 				}
 				_m_oScoreboard = value;
 				if (_m_oScoreboard != null) {
-					_m_oScoreboard.OptionsChanged += eventHandler;
+					_m_oScoreboard.OptionsChanged += m_oScoreboard_OptionsChanged;
 				}
 			}
 		}
@@ -100,13 +99,12 @@ namespace Football_Scoreboard_Pro
 			get { return _m_oCreatedByWatcher; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				SourceGenericWatcher<string>.DataChangedEventHandler eventHandler = m_oCreatedByWatcher_DataChanged;
 				if (_m_oCreatedByWatcher != null) {
-					_m_oCreatedByWatcher.DataChanged -= eventHandler;
+					_m_oCreatedByWatcher.DataChanged -= m_oCreatedByWatcher_DataChanged;
 				}
 				_m_oCreatedByWatcher = value;
 				if (_m_oCreatedByWatcher != null) {
-					_m_oCreatedByWatcher.DataChanged += eventHandler;
+					_m_oCreatedByWatcher.DataChanged += m_oCreatedByWatcher_DataChanged;
 				}
 			}
 		}
@@ -140,9 +138,9 @@ namespace Football_Scoreboard_Pro
 				// A property cannot be passed by ref, so Cancel is copied into a local, handed to
 				// the scoreboard, and written back so its decision to keep the form open takes
 				// effect.
-				bool tempRefArg2 = e.Cancel;
-				this.m_oScoreboard.FormClosing(ref tempRefArg2, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
-				e.Cancel = tempRefArg2;
+				bool bCancel = e.Cancel;
+				this.m_oScoreboard.FormClosing(ref bCancel, this.m_oScoreboard.Options.ConfirmCloseScoreboard.Value && e.CloseReason == CloseReason.UserClosing);
+				e.Cancel = bCancel;
 			}
 		}
 
@@ -160,7 +158,6 @@ namespace Football_Scoreboard_Pro
 
 			this.BackColor = oOptions.ColorBackground.Value;
 			{
-				var withBlock = ledtPlayClock;
 				Control oControl = this;
 				Type oType = typeof(MD.LED.LEDTime);
 				string sPropertyName = "BackColor";
@@ -179,8 +176,8 @@ namespace Football_Scoreboard_Pro
 				oCollection = null;
 				MD.Common.CommonFunctions.SetProperty(ref oControl, ref oType, ref sPropertyName, ref oValue, ref oCollection);
 				oColorOption.Value = oValue == null ? default(Color) : (Color)oValue;
-				withBlock.ForeColor = oOptions.ColorPlayClock.Value;
-				withBlock.SeparatorColor = oOptions.ColorPlayClock.Value;
+				ledtPlayClock.ForeColor = oOptions.ColorPlayClock.Value;
+				ledtPlayClock.SeparatorColor = oOptions.ColorPlayClock.Value;
 			}
 			bool hasPlayclock = oOptions.UsePlayClock.Value;
 			// The play clock and the logo share the same bounds, so exactly one of them is shown.
@@ -197,7 +194,6 @@ namespace Football_Scoreboard_Pro
 			UpdateHighlightVisible();
 
 			m_oKeyDebounce.Options = oOptions.KeyDebounce;
-			oOptions = null;
 
 			// Hiding the play clock can leave focus on a control that can no longer take it, so
 			// this must run after the visibility changes.
@@ -256,13 +252,12 @@ namespace Football_Scoreboard_Pro
 			get { return _m_oKeyDebounce; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				KeyDebounce.DebouncedKeyDownEventHandler eventHandler = m_oKeyDebounce_DebouncedKeyDown;
 				if (_m_oKeyDebounce != null) {
-					_m_oKeyDebounce.DebouncedKeyDown -= eventHandler;
+					_m_oKeyDebounce.DebouncedKeyDown -= m_oKeyDebounce_DebouncedKeyDown;
 				}
 				_m_oKeyDebounce = value;
 				if (_m_oKeyDebounce != null) {
-					_m_oKeyDebounce.DebouncedKeyDown += eventHandler;
+					_m_oKeyDebounce.DebouncedKeyDown += m_oKeyDebounce_DebouncedKeyDown;
 				}
 			}
 		}
