@@ -38,14 +38,10 @@ namespace Football_Scoreboard_Pro
             Running,
             Paused
         }
-        /// <summary>
-        /// The state is stored boxed as an object. The getter converts it to an integer and back to
-        /// the enum, e.g. Paused → 2 → Paused.
-        /// </summary>
-        private object m_lConstantRunningState;
+        private ConstantRunningStateEnum m_lConstantRunningState;
         public ConstantRunningStateEnum ConstantRunningState
         {
-            get { return (ConstantRunningStateEnum)Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.m_lConstantRunningState); }
+            get { return this.m_lConstantRunningState; }
         }
 
         /// <summary>
