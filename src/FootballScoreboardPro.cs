@@ -28,7 +28,6 @@ using MD.StringComponents;
 using MD.TimeComponents;
 using MD.Timing;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using NoticeLog;
@@ -3218,9 +3217,9 @@ namespace Football_Scoreboard_Pro
         /// <summary>
         /// Returns the lowercase literals "true" or "false", suitable for inserting into script.
         /// </summary>
-        private string BooleanToJavascript(object TheBoolean)
+        private string BooleanToJavascript(bool TheBoolean)
         {
-            return Interaction.IIf(Conversions.ToBoolean(TheBoolean), "true", "false").ToString();
+            return TheBoolean ? "true" : "false";
         }
 
         /// <summary>
