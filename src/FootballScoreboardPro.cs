@@ -1452,9 +1452,7 @@ namespace Football_Scoreboard_Pro
                     }
             }
 
-            var oSuccess = PostIntroLaunch();
-
-            if (!oSuccess)
+            if (!PostIntroLaunch())
             {
                 DoCloseScoreboardProcess();
             }
@@ -1614,10 +1612,7 @@ namespace Football_Scoreboard_Pro
                 return;
             }
 
-            var optionsForm = m_oOptionsForm;
-            {
-                optionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
-            }
+            m_oOptionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
         }
 
         private NonSavedOptions BuildNonSavedOptions()
