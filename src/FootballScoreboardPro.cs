@@ -1751,7 +1751,7 @@ namespace Football_Scoreboard_Pro
             }
 
             // Loop backwards because we're removing items.
-            for (var ListIndex = m_oInteractiveOptions.ImportedFiles.Count - 1; ListIndex >= 0; ListIndex += -1)
+            for (var ListIndex = m_oInteractiveOptions.ImportedFiles.Count - 1; ListIndex >= 0; ListIndex--)
             {
                 string ThePath = m_oInteractiveOptions.ImportedFiles[ListIndex].Value;
                 if (oDeletedFiles.ContainsKey(ThePath))
