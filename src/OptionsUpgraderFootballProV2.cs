@@ -412,13 +412,12 @@ namespace Football_Scoreboard_Pro
             // N" queues.
             RemoveVideoQueueWithName(VideoPlayer, VideoName);
 
-            var newOptions = NewVideoQueue;
-            newOptions.Name.Value = VideoName;
+            NewVideoQueue.Name.Value = VideoName;
             VideoPlayer.VideoQueues.Add(NewVideoQueue);
-            InsertKey(newOptions.TriggerKey, V2ScoreboardOptions[KeyName]);
-            newOptions.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
-            newOptions.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
-            newOptions.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
+            InsertKey(NewVideoQueue.TriggerKey, V2ScoreboardOptions[KeyName]);
+            NewVideoQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
+            NewVideoQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
+            NewVideoQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
 
             // Only a non-empty v2 media path adds a video and marks HaveVideoSelected. The ref
             // flag is only ever set to true here, so across three calls it stays true once any
@@ -426,7 +425,7 @@ namespace Football_Scoreboard_Pro
             if (!string.IsNullOrEmpty(V2ScoreboardOptions.get_Media(MediaName)))
             {
                 NewVideo.VideoFile.Value = V2ScoreboardOptions.get_Media(MediaName);
-                newOptions.Videos.Add(NewVideo);
+                NewVideoQueue.Videos.Add(NewVideo);
                 HaveVideoSelected = true;
             }
         }
@@ -671,18 +670,17 @@ namespace Football_Scoreboard_Pro
                 OldWindowState = Common.WindowState.GetWindowStateNormalForm(OptionsUpgraderFootballProV2.cProgramName, WindowName);
             }
 
-            var newOptions = NewReplaceProfileScreen;
-            newOptions.Enabled = ScreenEnabled;
-            newOptions.ScreenTypeId = ScreenTypeId;
-            newOptions.FormStateMode = FormState.FormStateModeEnum.Interactive;
+            NewReplaceProfileScreen.Enabled = ScreenEnabled;
+            NewReplaceProfileScreen.ScreenTypeId = ScreenTypeId;
+            NewReplaceProfileScreen.FormStateMode = FormState.FormStateModeEnum.Interactive;
 
             // Without saved v2 state, the maximize, full-screen and bounds values are left at
             // their defaults on the new entry.
             if (OldWindowState != null)
             {
-                newOptions.IsMaximized = OldWindowState.Maximized.Value;
-                newOptions.IsFullScreen = OldWindowState.FullScreen.Value;
-                newOptions.CurrentBounds = new Rectangle(OldWindowState.WindowLeft.Value, OldWindowState.WindowTop.Value,
+                NewReplaceProfileScreen.IsMaximized = OldWindowState.Maximized.Value;
+                NewReplaceProfileScreen.IsFullScreen = OldWindowState.FullScreen.Value;
+                NewReplaceProfileScreen.CurrentBounds = new Rectangle(OldWindowState.WindowLeft.Value, OldWindowState.WindowTop.Value,
                                                    OldWindowState.WindowWidth.Value, OldWindowState.WindowHeight.Value);
             }
 
