@@ -634,7 +634,7 @@ namespace Football_Scoreboard_Pro
             // text, so such text means "don't save".
             var SaveSizeAndPosition = Conversion.Val(V2ScoreboardOptions.get_Text(cTSaveWindowState)) != 0;
 
-            var MainScreen = InsertV2ScoreboardNormalScreen("Scoreboard", "display", Conversion.Val(V2ScoreboardOptions.get_Text(cTShowDisplayScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            var MainScreen = InsertV2ScoreboardNormalScreen("Scoreboard", FootballScoreboardPro.SCREEN_TYPE_ID_DISPLAY, Conversion.Val(V2ScoreboardOptions.get_Text(cTShowDisplayScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
             // The control screen is enabled only if v2 showed it and it is either already enabled
             // in v3 or licensed now. As with the other checks, the licence call is skipped when v2
             // had it off.
@@ -642,8 +642,8 @@ namespace Football_Scoreboard_Pro
                                       V3Scoreboard.IsControlScreenEnabled() ||
                                       V3Scoreboard.RegistrationFeatureEnable(FootballScoreboardPro.LicensedFeatureTypeEnum.ControlScreen, owner) == Registration.RegMain.FeatureStateReturn.Enable);
 
-            InsertV2ScoreboardNormalScreen("Control", "control2", ControlScreenEnable, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
-            InsertV2ScoreboardNormalScreen("Shot Clock", "play-clock-1-portrait-with-period-time", Conversion.Val(V2ScoreboardOptions.get_Text(cTShowShotClockScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            InsertV2ScoreboardNormalScreen("Control", FootballScoreboardPro.SCREEN_TYPE_ID_CONTROL, ControlScreenEnable, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            InsertV2ScoreboardNormalScreen("Shot Clock", FootballScoreboardPro.SCREEN_TYPE_ID_PLAY_CLOCK_1_PORTRAIT_WITH_PERIOD_TIME, Conversion.Val(V2ScoreboardOptions.get_Text(cTShowShotClockScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
 
             // If every migrated screen ended up disabled, the main display screen is forced on so
             // at least one window is shown.
