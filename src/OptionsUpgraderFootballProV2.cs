@@ -836,11 +836,11 @@ namespace Football_Scoreboard_Pro
             newOptions.Password.Value = OldOptions.get_Text(cTRemotePassword);
             // v2 stored these flags as Boolean text ("True"/"False"). If the text does not parse,
             // auto port falls back to true, matching the v2 default.
-            if (!bool.TryParse(OldOptions.get_Text(cTRemotePortAuto), out bool output))
+            if (!bool.TryParse(OldOptions.get_Text(cTRemotePortAuto), out bool PortAuto))
             {
-                    output = true;
+                    PortAuto = true;
             }
-            newOptions.PortAuto.Value = output;
+            newOptions.PortAuto.Value = PortAuto;
 
             // Ports are read as numbers. Non-numeric text gives port 0.
             newOptions.PortAutoPreferred.Value = (int)Math.Round(Conversion.Val(OldOptions.get_Text(cTRemotePortAutoPreferred)));
