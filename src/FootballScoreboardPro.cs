@@ -3688,30 +3688,30 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateScoreBannerDownAndDistance(string Down, string ToGo)
         {
-            string DownCardinal = "";
+            string DownOrdinalSuffix = "";
             {
                 switch (Down)
                 {
                     case "1":
                         {
-                            DownCardinal = "st";
+                            DownOrdinalSuffix = "st";
                             break;
                         }
                     case "2":
                         {
-                            DownCardinal = "nd";
+                            DownOrdinalSuffix = "nd";
                             break;
                         }
                     case "3":
                         {
-                            DownCardinal = "rd";
+                            DownOrdinalSuffix = "rd";
                             break;
                         }
                     // Every down other than 1, 2 or 3 gets "th", including an empty value. That
                     // suffix is dropped anyway when Down is empty.
                     default:
                         {
-                            DownCardinal = "th";
+                            DownOrdinalSuffix = "th";
                             break;
                         }
                 }
@@ -3721,7 +3721,7 @@ namespace Football_Scoreboard_Pro
             {
                 if (string.Compare(Down, "", false) != 0)
                 {
-                    DownAndDistance = DownAndDistance + Down + DownCardinal;
+                    DownAndDistance = DownAndDistance + Down + DownOrdinalSuffix;
                 }
 
                 if (string.Compare(Down, "", false) != 0
