@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -28,7 +27,6 @@ using MD.StringComponents;
 using MD.TimeComponents;
 using MD.Timing;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using NoticeLog;
@@ -1454,9 +1452,7 @@ namespace Football_Scoreboard_Pro
                     }
             }
 
-            var oSuccess = PostIntroLaunch();
-
-            if (!oSuccess)
+            if (!PostIntroLaunch())
             {
                 DoCloseScoreboardProcess();
             }
@@ -1616,10 +1612,7 @@ namespace Football_Scoreboard_Pro
                 return;
             }
 
-            var optionsForm = m_oOptionsForm;
-            {
-                optionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
-            }
+            m_oOptionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
         }
 
         private NonSavedOptions BuildNonSavedOptions()
@@ -1758,7 +1751,7 @@ namespace Football_Scoreboard_Pro
             }
 
             // Loop backwards because we're removing items.
-            for (var ListIndex = m_oInteractiveOptions.ImportedFiles.Count - 1; ListIndex >= 0; ListIndex += -1)
+            for (var ListIndex = m_oInteractiveOptions.ImportedFiles.Count - 1; ListIndex >= 0; ListIndex--)
             {
                 string ThePath = m_oInteractiveOptions.ImportedFiles[ListIndex].Value;
                 if (oDeletedFiles.ContainsKey(ThePath))
@@ -3218,9 +3211,9 @@ namespace Football_Scoreboard_Pro
         /// <summary>
         /// Returns the lowercase literals "true" or "false", suitable for inserting into script.
         /// </summary>
-        private string BooleanToJavascript(object TheBoolean)
+        private string BooleanToJavascript(bool TheBoolean)
         {
-            return Interaction.IIf(Conversions.ToBoolean(TheBoolean), "true", "false").ToString();
+            return TheBoolean ? "true" : "false";
         }
 
         /// <summary>
@@ -3695,30 +3688,30 @@ namespace Football_Scoreboard_Pro
         /// </summary>
         private void UpdateScoreBannerDownAndDistance(string Down, string ToGo)
         {
-            string DownCardinal = "";
+            string DownOrdinalSuffix = "";
             {
                 switch (Down)
                 {
                     case "1":
                         {
-                            DownCardinal = "st";
+                            DownOrdinalSuffix = "st";
                             break;
                         }
                     case "2":
                         {
-                            DownCardinal = "nd";
+                            DownOrdinalSuffix = "nd";
                             break;
                         }
                     case "3":
                         {
-                            DownCardinal = "rd";
+                            DownOrdinalSuffix = "rd";
                             break;
                         }
                     // Every down other than 1, 2 or 3 gets "th", including an empty value. That
                     // suffix is dropped anyway when Down is empty.
                     default:
                         {
-                            DownCardinal = "th";
+                            DownOrdinalSuffix = "th";
                             break;
                         }
                 }
@@ -3728,7 +3721,7 @@ namespace Football_Scoreboard_Pro
             {
                 if (string.Compare(Down, "", false) != 0)
                 {
-                    DownAndDistance = DownAndDistance + Down + DownCardinal;
+                    DownAndDistance = DownAndDistance + Down + DownOrdinalSuffix;
                 }
 
                 if (string.Compare(Down, "", false) != 0

@@ -412,13 +412,12 @@ namespace Football_Scoreboard_Pro
             // N" queues.
             RemoveVideoQueueWithName(VideoPlayer, VideoName);
 
-            var newOptions = NewVideoQueue;
-            newOptions.Name.Value = VideoName;
+            NewVideoQueue.Name.Value = VideoName;
             VideoPlayer.VideoQueues.Add(NewVideoQueue);
-            InsertKey(newOptions.TriggerKey, V2ScoreboardOptions[KeyName]);
-            newOptions.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
-            newOptions.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
-            newOptions.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
+            InsertKey(NewVideoQueue.TriggerKey, V2ScoreboardOptions[KeyName]);
+            NewVideoQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
+            NewVideoQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
+            NewVideoQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
 
             // Only a non-empty v2 media path adds a video and marks HaveVideoSelected. The ref
             // flag is only ever set to true here, so across three calls it stays true once any
@@ -426,7 +425,7 @@ namespace Football_Scoreboard_Pro
             if (!string.IsNullOrEmpty(V2ScoreboardOptions.get_Media(MediaName)))
             {
                 NewVideo.VideoFile.Value = V2ScoreboardOptions.get_Media(MediaName);
-                newOptions.Videos.Add(NewVideo);
+                NewVideoQueue.Videos.Add(NewVideo);
                 HaveVideoSelected = true;
             }
         }
@@ -635,7 +634,7 @@ namespace Football_Scoreboard_Pro
             // text, so such text means "don't save".
             var SaveSizeAndPosition = Conversion.Val(V2ScoreboardOptions.get_Text(cTSaveWindowState)) != 0;
 
-            var MainScreen = InsertV2ScoreboardNormalScreen("Scoreboard", "display", Conversion.Val(V2ScoreboardOptions.get_Text(cTShowDisplayScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            var MainScreen = InsertV2ScoreboardNormalScreen("Scoreboard", FootballScoreboardPro.SCREEN_TYPE_ID_DISPLAY, Conversion.Val(V2ScoreboardOptions.get_Text(cTShowDisplayScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
             // The control screen is enabled only if v2 showed it and it is either already enabled
             // in v3 or licensed now. As with the other checks, the licence call is skipped when v2
             // had it off.
@@ -643,8 +642,8 @@ namespace Football_Scoreboard_Pro
                                       V3Scoreboard.IsControlScreenEnabled() ||
                                       V3Scoreboard.RegistrationFeatureEnable(FootballScoreboardPro.LicensedFeatureTypeEnum.ControlScreen, owner) == Registration.RegMain.FeatureStateReturn.Enable);
 
-            InsertV2ScoreboardNormalScreen("Control", "control2", ControlScreenEnable, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
-            InsertV2ScoreboardNormalScreen("Shot Clock", "play-clock-1-portrait-with-period-time", Conversion.Val(V2ScoreboardOptions.get_Text(cTShowShotClockScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            InsertV2ScoreboardNormalScreen("Control", FootballScoreboardPro.SCREEN_TYPE_ID_CONTROL, ControlScreenEnable, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
+            InsertV2ScoreboardNormalScreen("Shot Clock", FootballScoreboardPro.SCREEN_TYPE_ID_PLAY_CLOCK_1_PORTRAIT_WITH_PERIOD_TIME, Conversion.Val(V2ScoreboardOptions.get_Text(cTShowShotClockScreen)) == 1, SaveSizeAndPosition, ReplaceProfileScreens, ref HaveScreenEnabled);
 
             // If every migrated screen ended up disabled, the main display screen is forced on so
             // at least one window is shown.
@@ -671,18 +670,17 @@ namespace Football_Scoreboard_Pro
                 OldWindowState = Common.WindowState.GetWindowStateNormalForm(OptionsUpgraderFootballProV2.cProgramName, WindowName);
             }
 
-            var newOptions = NewReplaceProfileScreen;
-            newOptions.Enabled = ScreenEnabled;
-            newOptions.ScreenTypeId = ScreenTypeId;
-            newOptions.FormStateMode = FormState.FormStateModeEnum.Interactive;
+            NewReplaceProfileScreen.Enabled = ScreenEnabled;
+            NewReplaceProfileScreen.ScreenTypeId = ScreenTypeId;
+            NewReplaceProfileScreen.FormStateMode = FormState.FormStateModeEnum.Interactive;
 
             // Without saved v2 state, the maximize, full-screen and bounds values are left at
             // their defaults on the new entry.
             if (OldWindowState != null)
             {
-                newOptions.IsMaximized = OldWindowState.Maximized.Value;
-                newOptions.IsFullScreen = OldWindowState.FullScreen.Value;
-                newOptions.CurrentBounds = new Rectangle(OldWindowState.WindowLeft.Value, OldWindowState.WindowTop.Value,
+                NewReplaceProfileScreen.IsMaximized = OldWindowState.Maximized.Value;
+                NewReplaceProfileScreen.IsFullScreen = OldWindowState.FullScreen.Value;
+                NewReplaceProfileScreen.CurrentBounds = new Rectangle(OldWindowState.WindowLeft.Value, OldWindowState.WindowTop.Value,
                                                    OldWindowState.WindowWidth.Value, OldWindowState.WindowHeight.Value);
             }
 
@@ -838,11 +836,11 @@ namespace Football_Scoreboard_Pro
             newOptions.Password.Value = OldOptions.get_Text(cTRemotePassword);
             // v2 stored these flags as Boolean text ("True"/"False"). If the text does not parse,
             // auto port falls back to true, matching the v2 default.
-            if (!bool.TryParse(OldOptions.get_Text(cTRemotePortAuto), out bool output))
+            if (!bool.TryParse(OldOptions.get_Text(cTRemotePortAuto), out bool PortAuto))
             {
-                    output = true;
+                    PortAuto = true;
             }
-            newOptions.PortAuto.Value = output;
+            newOptions.PortAuto.Value = PortAuto;
 
             // Ports are read as numbers. Non-numeric text gives port 0.
             newOptions.PortAutoPreferred.Value = (int)Math.Round(Conversion.Val(OldOptions.get_Text(cTRemotePortAutoPreferred)));
