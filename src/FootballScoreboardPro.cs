@@ -61,16 +61,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new HttpRemoteServer.RequestReceivedEventHandler(m_oWebRemoteServer_RequestReceived);
                 if (_m_oWebRemoteServer != null)
                 {
-                    _m_oWebRemoteServer.RequestReceived -= eventHandler;
+                    _m_oWebRemoteServer.RequestReceived -= m_oWebRemoteServer_RequestReceived;
                 }
 
                 _m_oWebRemoteServer = value;
                 if (_m_oWebRemoteServer != null)
                 {
-                    _m_oWebRemoteServer.RequestReceived += eventHandler;
+                    _m_oWebRemoteServer.RequestReceived += m_oWebRemoteServer_RequestReceived;
                 }
             }
         }
@@ -83,16 +82,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new ContentTokenHandler.TokenContentRequestedEventHandler(m_oContentTokenHandler_TokenContentRequested);
                 if (_m_oContentTokenHandler != null)
                 {
-                    _m_oContentTokenHandler.TokenContentRequested -= eventHandler;
+                    _m_oContentTokenHandler.TokenContentRequested -= m_oContentTokenHandler_TokenContentRequested;
                 }
 
                 _m_oContentTokenHandler = value;
                 if (_m_oContentTokenHandler != null)
                 {
-                    _m_oContentTokenHandler.TokenContentRequested += eventHandler;
+                    _m_oContentTokenHandler.TokenContentRequested += m_oContentTokenHandler_TokenContentRequested;
                 }
             }
         }
@@ -105,17 +103,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new HttpRemoteServerManager.SaveOptionsEventHandler(m_oWebRemoteServerManager_SaveOptions);
-
                 if (_m_oWebRemoteServerManager != null)
                 {
-                    _m_oWebRemoteServerManager.SaveOptions -= eventHandler;
+                    _m_oWebRemoteServerManager.SaveOptions -= m_oWebRemoteServerManager_SaveOptions;
                 }
 
                 _m_oWebRemoteServerManager = value;
                 if (_m_oWebRemoteServerManager != null)
                 {
-                    _m_oWebRemoteServerManager.SaveOptions += eventHandler;
+                    _m_oWebRemoteServerManager.SaveOptions += m_oWebRemoteServerManager_SaveOptions;
                 }
             }
         }
@@ -133,17 +129,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NetworkTimer.TickEventHandler(m_oSaveStateTimer_Tick);
-
                 if (_m_oSaveStateTimer != null)
                 {
-                    _m_oSaveStateTimer.Tick -= eventHandler;
+                    _m_oSaveStateTimer.Tick -= m_oSaveStateTimer_Tick;
                 }
 
                 _m_oSaveStateTimer = value;
                 if (_m_oSaveStateTimer != null)
                 {
-                    _m_oSaveStateTimer.Tick += eventHandler;
+                    _m_oSaveStateTimer.Tick += m_oSaveStateTimer_Tick;
                 }
             }
         }
@@ -160,17 +154,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DataOutput.SportzcastDataNeededEventHandler(m_oDataOutput_SportzcastDataNeeded);
-
                 if (_m_oDataOutput != null)
                 {
-                    _m_oDataOutput.SportzcastDataNeeded -= eventHandler;
+                    _m_oDataOutput.SportzcastDataNeeded -= m_oDataOutput_SportzcastDataNeeded;
                 }
 
                 _m_oDataOutput = value;
                 if (_m_oDataOutput != null)
                 {
-                    _m_oDataOutput.SportzcastDataNeeded += eventHandler;
+                    _m_oDataOutput.SportzcastDataNeeded += m_oDataOutput_SportzcastDataNeeded;
                 }
             }
         }
@@ -183,17 +175,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NetworkTimer.TickEventHandler(m_oClockTimer_Tick);
-
                 if (_m_oClockTimer != null)
                 {
-                    _m_oClockTimer.Tick -= eventHandler;
+                    _m_oClockTimer.Tick -= m_oClockTimer_Tick;
                 }
 
                 _m_oClockTimer = value;
                 if (_m_oClockTimer != null)
                 {
-                    _m_oClockTimer.Tick += eventHandler;
+                    _m_oClockTimer.Tick += m_oClockTimer_Tick;
                 }
             }
         }
@@ -207,38 +197,30 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler1 = new Clock.RunningChangedEventHandler(m_oPeriodTime_RunningChanged);
-                var eventHandler2 = new Clock.ExternalToggleRunningEventHandler(m_oPeriodTime_ExternalToggleRunning);
-                var eventHandler3 = new Clock.ExternalSetTimeEventHandler(m_oPeriodTime_ExternalSetTime);
-                var eventHandler4 = new Clock.ExternalChangeTimeEventHandler(m_oPeriodTime_ExternalChangeTime);
-                var eventHandler5 = new Clock.ExternalClearTimeEventHandler(m_oPeriodTime_ExternalClearTime);
-                var eventHandler6 = new IClockSource.TimeTickedEventHandler(m_oPeriodTime_TimeTicked);
-                var eventHandler7 = new Clock.CountToTimeReachedEventHandler(m_oPeriodTime_CountToTimeReached);
-                var eventHandler8 = new Clock.CanChangeRunningChangedEventHandler(m_oPeriodTime_CanChangeRunningChanged);
 
                 if (_m_oPeriodTime != null)
                 {
-                    _m_oPeriodTime.RunningChanged -= eventHandler1;
-                    _m_oPeriodTime.ExternalToggleRunning -= eventHandler2;
-                    _m_oPeriodTime.ExternalSetTime -= eventHandler3;
-                    _m_oPeriodTime.ExternalChangeTime -= eventHandler4;
-                    _m_oPeriodTime.ExternalClearTime -= eventHandler5;
-                    _m_oPeriodTime.TimeTicked -= eventHandler6;
-                    _m_oPeriodTime.CountToTimeReached -= eventHandler7;
-                    _m_oPeriodTime.CanChangeRunningChanged -= eventHandler8;
+                    _m_oPeriodTime.RunningChanged -= m_oPeriodTime_RunningChanged;
+                    _m_oPeriodTime.ExternalToggleRunning -= m_oPeriodTime_ExternalToggleRunning;
+                    _m_oPeriodTime.ExternalSetTime -= m_oPeriodTime_ExternalSetTime;
+                    _m_oPeriodTime.ExternalChangeTime -= m_oPeriodTime_ExternalChangeTime;
+                    _m_oPeriodTime.ExternalClearTime -= m_oPeriodTime_ExternalClearTime;
+                    _m_oPeriodTime.TimeTicked -= m_oPeriodTime_TimeTicked;
+                    _m_oPeriodTime.CountToTimeReached -= m_oPeriodTime_CountToTimeReached;
+                    _m_oPeriodTime.CanChangeRunningChanged -= m_oPeriodTime_CanChangeRunningChanged;
                 }
 
                 _m_oPeriodTime = value;
                 if (_m_oPeriodTime != null)
                 {
-                    _m_oPeriodTime.RunningChanged += eventHandler1;
-                    _m_oPeriodTime.ExternalToggleRunning += eventHandler2;
-                    _m_oPeriodTime.ExternalSetTime += eventHandler3;
-                    _m_oPeriodTime.ExternalChangeTime += eventHandler4;
-                    _m_oPeriodTime.ExternalClearTime += eventHandler5;
-                    _m_oPeriodTime.TimeTicked += eventHandler6;
-                    _m_oPeriodTime.CountToTimeReached += eventHandler7;
-                    _m_oPeriodTime.CanChangeRunningChanged += eventHandler8;
+                    _m_oPeriodTime.RunningChanged += m_oPeriodTime_RunningChanged;
+                    _m_oPeriodTime.ExternalToggleRunning += m_oPeriodTime_ExternalToggleRunning;
+                    _m_oPeriodTime.ExternalSetTime += m_oPeriodTime_ExternalSetTime;
+                    _m_oPeriodTime.ExternalChangeTime += m_oPeriodTime_ExternalChangeTime;
+                    _m_oPeriodTime.ExternalClearTime += m_oPeriodTime_ExternalClearTime;
+                    _m_oPeriodTime.TimeTicked += m_oPeriodTime_TimeTicked;
+                    _m_oPeriodTime.CountToTimeReached += m_oPeriodTime_CountToTimeReached;
+                    _m_oPeriodTime.CanChangeRunningChanged += m_oPeriodTime_CanChangeRunningChanged;
                 }
             }
         }
@@ -269,17 +251,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new Clock.CountToTimeReachedEventHandler(m_oTimeoutTime_CountToTimeReached);
-
                 if (_m_oTimeoutTime != null)
                 {
-                    _m_oTimeoutTime.CountToTimeReached -= eventHandler;
+                    _m_oTimeoutTime.CountToTimeReached -= m_oTimeoutTime_CountToTimeReached;
                 }
 
                 _m_oTimeoutTime = value;
                 if (_m_oTimeoutTime != null)
                 {
-                    _m_oTimeoutTime.CountToTimeReached += eventHandler;
+                    _m_oTimeoutTime.CountToTimeReached += m_oTimeoutTime_CountToTimeReached;
                 }
             }
         }
@@ -328,17 +308,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new ISourceGeneric<MainClockSourceEnum>.DataChangedEventHandler(m_oMainClockSource_DataChanged);
-
                 if (_m_oMainClockSource != null)
                 {
-                    _m_oMainClockSource.DataChanged -= eventHandler;
+                    _m_oMainClockSource.DataChanged -= m_oMainClockSource_DataChanged;
                 }
 
                 _m_oMainClockSource = value;
                 if (_m_oMainClockSource != null)
                 {
-                    _m_oMainClockSource.DataChanged += eventHandler;
+                    _m_oMainClockSource.DataChanged += m_oMainClockSource_DataChanged;
                 }
             }
         }
@@ -361,17 +339,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oMainClockWatcher_DataChanged);
-
                 if (_m_oMainClockWatcher != null)
                 {
-                    _m_oMainClockWatcher.DataChanged -= eventHandler;
+                    _m_oMainClockWatcher.DataChanged -= m_oMainClockWatcher_DataChanged;
                 }
 
                 _m_oMainClockWatcher = value;
                 if (_m_oMainClockWatcher != null)
                 {
-                    _m_oMainClockWatcher.DataChanged += eventHandler;
+                    _m_oMainClockWatcher.DataChanged += m_oMainClockWatcher_DataChanged;
                 }
             }
         }
@@ -391,38 +367,30 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler1 = new Clock.ExternalToggleRunningEventHandler(m_oPlayClockTime_ExternalToggleRunning);
-                var eventHandler2 = new Clock.ExternalSetTimeEventHandler(m_oPlayClockTime_ExternalSetTime);
-                var eventHandler3 = new Clock.ExternalChangeTimeEventHandler(m_oPlayClockTime_ExternalChangeTime);
-                var eventHandler4 = new Clock.ExternalClearTimeEventHandler(m_oPlayClockTime_ExternalClearTime);
-                var eventHandler5 = new Clock.RunningChangedEventHandler(m_oPlayClockTime_RunningChanged);
-                var eventHandler6 = new IClockSource.TimeTickedEventHandler(m_oPlayClockTime_TimeTicked);
-                var eventHandler7 = new Clock.CountToTimeReachedEventHandler(m_oPlayClockTime_CountToTimeReached);
-                var eventHandler8 = new Clock.CanChangeRunningChangedEventHandler(m_oPlayClockTime_CanChangeRunningChanged);
 
                 if (_m_oPlayClockTime != null)
                 {
-                    _m_oPlayClockTime.ExternalToggleRunning -= eventHandler1;
-                    _m_oPlayClockTime.ExternalSetTime -= eventHandler2;
-                    _m_oPlayClockTime.ExternalChangeTime -= eventHandler3;
-                    _m_oPlayClockTime.ExternalClearTime -= eventHandler4;
-                    _m_oPlayClockTime.RunningChanged -= eventHandler5;
-                    _m_oPlayClockTime.TimeTicked -= eventHandler6;
-                    _m_oPlayClockTime.CountToTimeReached -= eventHandler7;
-                    _m_oPlayClockTime.CanChangeRunningChanged -= eventHandler8;
+                    _m_oPlayClockTime.ExternalToggleRunning -= m_oPlayClockTime_ExternalToggleRunning;
+                    _m_oPlayClockTime.ExternalSetTime -= m_oPlayClockTime_ExternalSetTime;
+                    _m_oPlayClockTime.ExternalChangeTime -= m_oPlayClockTime_ExternalChangeTime;
+                    _m_oPlayClockTime.ExternalClearTime -= m_oPlayClockTime_ExternalClearTime;
+                    _m_oPlayClockTime.RunningChanged -= m_oPlayClockTime_RunningChanged;
+                    _m_oPlayClockTime.TimeTicked -= m_oPlayClockTime_TimeTicked;
+                    _m_oPlayClockTime.CountToTimeReached -= m_oPlayClockTime_CountToTimeReached;
+                    _m_oPlayClockTime.CanChangeRunningChanged -= m_oPlayClockTime_CanChangeRunningChanged;
                 }
 
                 _m_oPlayClockTime = value;
                 if (_m_oPlayClockTime != null)
                 {
-                    _m_oPlayClockTime.ExternalToggleRunning += eventHandler1;
-                    _m_oPlayClockTime.ExternalSetTime += eventHandler2;
-                    _m_oPlayClockTime.ExternalChangeTime += eventHandler3;
-                    _m_oPlayClockTime.ExternalClearTime += eventHandler4;
-                    _m_oPlayClockTime.RunningChanged += eventHandler5;
-                    _m_oPlayClockTime.TimeTicked += eventHandler6;
-                    _m_oPlayClockTime.CountToTimeReached += eventHandler7;
-                    _m_oPlayClockTime.CanChangeRunningChanged += eventHandler8;
+                    _m_oPlayClockTime.ExternalToggleRunning += m_oPlayClockTime_ExternalToggleRunning;
+                    _m_oPlayClockTime.ExternalSetTime += m_oPlayClockTime_ExternalSetTime;
+                    _m_oPlayClockTime.ExternalChangeTime += m_oPlayClockTime_ExternalChangeTime;
+                    _m_oPlayClockTime.ExternalClearTime += m_oPlayClockTime_ExternalClearTime;
+                    _m_oPlayClockTime.RunningChanged += m_oPlayClockTime_RunningChanged;
+                    _m_oPlayClockTime.TimeTicked += m_oPlayClockTime_TimeTicked;
+                    _m_oPlayClockTime.CountToTimeReached += m_oPlayClockTime_CountToTimeReached;
+                    _m_oPlayClockTime.CanChangeRunningChanged += m_oPlayClockTime_CanChangeRunningChanged;
                 }
             }
         }
@@ -436,17 +404,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oPlayClockTimeWatcher_DataChanged);
-
                 if (_m_oPlayClockTimeWatcher != null)
                 {
-                    _m_oPlayClockTimeWatcher.DataChanged -= eventHandler;
+                    _m_oPlayClockTimeWatcher.DataChanged -= m_oPlayClockTimeWatcher_DataChanged;
                 }
 
                 _m_oPlayClockTimeWatcher = value;
                 if (_m_oPlayClockTimeWatcher != null)
                 {
-                    _m_oPlayClockTimeWatcher.DataChanged += eventHandler;
+                    _m_oPlayClockTimeWatcher.DataChanged += m_oPlayClockTimeWatcher_DataChanged;
                 }
             }
         }
@@ -479,17 +445,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStartStopMainClock_UpdateNeeded);
-
                 if (_m_oCanStartStopMainClock != null)
                 {
-                    _m_oCanStartStopMainClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStartStopMainClock.UpdateNeeded -= m_oCanStartStopMainClock_UpdateNeeded;
                 }
 
                 _m_oCanStartStopMainClock = value;
                 if (_m_oCanStartStopMainClock != null)
                 {
-                    _m_oCanStartStopMainClock.UpdateNeeded += eventHandler;
+                    _m_oCanStartStopMainClock.UpdateNeeded += m_oCanStartStopMainClock_UpdateNeeded;
                 }
             }
         }
@@ -507,17 +471,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStartMainClock_UpdateNeeded);
-
                 if (_m_oCanStartMainClock != null)
                 {
-                    _m_oCanStartMainClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStartMainClock.UpdateNeeded -= m_oCanStartMainClock_UpdateNeeded;
                 }
 
                 _m_oCanStartMainClock = value;
                 if (_m_oCanStartMainClock != null)
                 {
-                    _m_oCanStartMainClock.UpdateNeeded += eventHandler;
+                    _m_oCanStartMainClock.UpdateNeeded += m_oCanStartMainClock_UpdateNeeded;
                 }
             }
         }
@@ -535,17 +497,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStopMainClock_UpdateNeeded);
-
                 if (_m_oCanStopMainClock != null)
                 {
-                    _m_oCanStopMainClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStopMainClock.UpdateNeeded -= m_oCanStopMainClock_UpdateNeeded;
                 }
 
                 _m_oCanStopMainClock = value;
                 if (_m_oCanStopMainClock != null)
                 {
-                    _m_oCanStopMainClock.UpdateNeeded += eventHandler;
+                    _m_oCanStopMainClock.UpdateNeeded += m_oCanStopMainClock_UpdateNeeded;
                 }
             }
         }
@@ -563,17 +523,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanSetMainClock_UpdateNeeded);
-
                 if (_m_oCanSetMainClock != null)
                 {
-                    _m_oCanSetMainClock.UpdateNeeded -= eventHandler;
+                    _m_oCanSetMainClock.UpdateNeeded -= m_oCanSetMainClock_UpdateNeeded;
                 }
 
                 _m_oCanSetMainClock = value;
                 if (_m_oCanSetMainClock != null)
                 {
-                    _m_oCanSetMainClock.UpdateNeeded += eventHandler;
+                    _m_oCanSetMainClock.UpdateNeeded += m_oCanSetMainClock_UpdateNeeded;
                 }
             }
         }
@@ -591,17 +549,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanResetMainClock_UpdateNeeded);
-
                 if (_m_oCanResetMainClock != null)
                 {
-                    _m_oCanResetMainClock.UpdateNeeded -= eventHandler;
+                    _m_oCanResetMainClock.UpdateNeeded -= m_oCanResetMainClock_UpdateNeeded;
                 }
 
                 _m_oCanResetMainClock = value;
                 if (_m_oCanResetMainClock != null)
                 {
-                    _m_oCanResetMainClock.UpdateNeeded += eventHandler;
+                    _m_oCanResetMainClock.UpdateNeeded += m_oCanResetMainClock_UpdateNeeded;
                 }
             }
         }
@@ -619,17 +575,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanToggleTimeOfDay_UpdateNeeded);
-
                 if (_m_oCanToggleTimeOfDay != null)
                 {
-                    _m_oCanToggleTimeOfDay.UpdateNeeded -= eventHandler;
+                    _m_oCanToggleTimeOfDay.UpdateNeeded -= m_oCanToggleTimeOfDay_UpdateNeeded;
                 }
 
                 _m_oCanToggleTimeOfDay = value;
                 if (_m_oCanToggleTimeOfDay != null)
                 {
-                    _m_oCanToggleTimeOfDay.UpdateNeeded += eventHandler;
+                    _m_oCanToggleTimeOfDay.UpdateNeeded += m_oCanToggleTimeOfDay_UpdateNeeded;
                 }
             }
         }
@@ -643,17 +597,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStartStopPlayClock_UpdateNeeded);
-
                 if (_m_oCanStartStopPlayClock != null)
                 {
-                    _m_oCanStartStopPlayClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStartStopPlayClock.UpdateNeeded -= m_oCanStartStopPlayClock_UpdateNeeded;
                 }
 
                 _m_oCanStartStopPlayClock = value;
                 if (_m_oCanStartStopPlayClock != null)
                 {
-                    _m_oCanStartStopPlayClock.UpdateNeeded += eventHandler;
+                    _m_oCanStartStopPlayClock.UpdateNeeded += m_oCanStartStopPlayClock_UpdateNeeded;
                 }
             }
         }
@@ -671,17 +623,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStartPlayClock_UpdateNeeded);
-
                 if (_m_oCanStartPlayClock != null)
                 {
-                    _m_oCanStartPlayClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStartPlayClock.UpdateNeeded -= m_oCanStartPlayClock_UpdateNeeded;
                 }
 
                 _m_oCanStartPlayClock = value;
                 if (_m_oCanStartPlayClock != null)
                 {
-                    _m_oCanStartPlayClock.UpdateNeeded += eventHandler;
+                    _m_oCanStartPlayClock.UpdateNeeded += m_oCanStartPlayClock_UpdateNeeded;
                 }
             }
         }
@@ -699,17 +649,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanStopPlayClock_UpdateNeeded);
-
                 if (_m_oCanStopPlayClock != null)
                 {
-                    _m_oCanStopPlayClock.UpdateNeeded -= eventHandler;
+                    _m_oCanStopPlayClock.UpdateNeeded -= m_oCanStopPlayClock_UpdateNeeded;
                 }
 
                 _m_oCanStopPlayClock = value;
                 if (_m_oCanStopPlayClock != null)
                 {
-                    _m_oCanStopPlayClock.UpdateNeeded += eventHandler;
+                    _m_oCanStopPlayClock.UpdateNeeded += m_oCanStopPlayClock_UpdateNeeded;
                 }
             }
         }
@@ -727,17 +675,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanSetPlayClock_UpdateNeeded);
-
                 if (_m_oCanSetPlayClock != null)
                 {
-                    _m_oCanSetPlayClock.UpdateNeeded -= eventHandler;
+                    _m_oCanSetPlayClock.UpdateNeeded -= m_oCanSetPlayClock_UpdateNeeded;
                 }
 
                 _m_oCanSetPlayClock = value;
                 if (_m_oCanSetPlayClock != null)
                 {
-                    _m_oCanSetPlayClock.UpdateNeeded += eventHandler;
+                    _m_oCanSetPlayClock.UpdateNeeded += m_oCanSetPlayClock_UpdateNeeded;
                 }
             }
         }
@@ -755,17 +701,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanResetPlayClock_UpdateNeeded);
-
                 if (_m_oCanResetPlayClock != null)
                 {
-                    _m_oCanResetPlayClock.UpdateNeeded -= eventHandler;
+                    _m_oCanResetPlayClock.UpdateNeeded -= m_oCanResetPlayClock_UpdateNeeded;
                 }
 
                 _m_oCanResetPlayClock = value;
                 if (_m_oCanResetPlayClock != null)
                 {
-                    _m_oCanResetPlayClock.UpdateNeeded += eventHandler;
+                    _m_oCanResetPlayClock.UpdateNeeded += m_oCanResetPlayClock_UpdateNeeded;
                 }
             }
         }
@@ -783,17 +727,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new DependentSingleValueGeneric<bool>.UpdateNeededEventHandler(m_oCanShowScoreboard_UpdateNeeded);
-
                 if (_m_oCanShowScoreboard != null)
                 {
-                    _m_oCanShowScoreboard.UpdateNeeded -= eventHandler;
+                    _m_oCanShowScoreboard.UpdateNeeded -= m_oCanShowScoreboard_UpdateNeeded;
                 }
 
                 _m_oCanShowScoreboard = value;
                 if (_m_oCanShowScoreboard != null)
                 {
-                    _m_oCanShowScoreboard.UpdateNeeded += eventHandler;
+                    _m_oCanShowScoreboard.UpdateNeeded += m_oCanShowScoreboard_UpdateNeeded;
                 }
             }
         }
@@ -858,17 +800,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oTeam1ScoreWatcher_DataChanged);
-
                 if (_m_oTeam1ScoreWatcher != null)
                 {
-                    _m_oTeam1ScoreWatcher.DataChanged -= eventHandler;
+                    _m_oTeam1ScoreWatcher.DataChanged -= m_oTeam1ScoreWatcher_DataChanged;
                 }
 
                 _m_oTeam1ScoreWatcher = value;
                 if (_m_oTeam1ScoreWatcher != null)
                 {
-                    _m_oTeam1ScoreWatcher.DataChanged += eventHandler;
+                    _m_oTeam1ScoreWatcher.DataChanged += m_oTeam1ScoreWatcher_DataChanged;
                 }
             }
         }
@@ -895,17 +835,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NumberWatcher.DataChangedEventHandler(m_oTeam1TolWatcher_DataChanged);
-
                 if (_m_oTeam1TolWatcher != null)
                 {
-                    _m_oTeam1TolWatcher.DataChanged -= eventHandler;
+                    _m_oTeam1TolWatcher.DataChanged -= m_oTeam1TolWatcher_DataChanged;
                 }
 
                 _m_oTeam1TolWatcher = value;
                 if (_m_oTeam1TolWatcher != null)
                 {
-                    _m_oTeam1TolWatcher.DataChanged += eventHandler;
+                    _m_oTeam1TolWatcher.DataChanged += m_oTeam1TolWatcher_DataChanged;
                 }
             }
         }
@@ -932,17 +870,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oTeam2ScoreWatcher_DataChanged);
-
                 if (_m_oTeam2ScoreWatcher != null)
                 {
-                    _m_oTeam2ScoreWatcher.DataChanged -= eventHandler;
+                    _m_oTeam2ScoreWatcher.DataChanged -= m_oTeam2ScoreWatcher_DataChanged;
                 }
 
                 _m_oTeam2ScoreWatcher = value;
                 if (_m_oTeam2ScoreWatcher != null)
                 {
-                    _m_oTeam2ScoreWatcher.DataChanged += eventHandler;
+                    _m_oTeam2ScoreWatcher.DataChanged += m_oTeam2ScoreWatcher_DataChanged;
                 }
             }
         }
@@ -969,17 +905,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NumberWatcher.DataChangedEventHandler(m_oTeam2TolWatcher_DataChanged);
-
                 if (_m_oTeam2TolWatcher != null)
                 {
-                    _m_oTeam2TolWatcher.DataChanged -= eventHandler;
+                    _m_oTeam2TolWatcher.DataChanged -= m_oTeam2TolWatcher_DataChanged;
                 }
 
                 _m_oTeam2TolWatcher = value;
                 if (_m_oTeam2TolWatcher != null)
                 {
-                    _m_oTeam2TolWatcher.DataChanged += eventHandler;
+                    _m_oTeam2TolWatcher.DataChanged += m_oTeam2TolWatcher_DataChanged;
                 }
             }
         }
@@ -1007,17 +941,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oDownWatcher_DataChanged);
-
                 if (_m_oDownWatcher != null)
                 {
-                    _m_oDownWatcher.DataChanged -= eventHandler;
+                    _m_oDownWatcher.DataChanged -= m_oDownWatcher_DataChanged;
                 }
 
                 _m_oDownWatcher = value;
                 if (_m_oDownWatcher != null)
                 {
-                    _m_oDownWatcher.DataChanged += eventHandler;
+                    _m_oDownWatcher.DataChanged += m_oDownWatcher_DataChanged;
                 }
             }
         }
@@ -1047,17 +979,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oToGoWatcher_DataChanged);
-
                 if (_m_oToGoWatcher != null)
                 {
-                    _m_oToGoWatcher.DataChanged -= eventHandler;
+                    _m_oToGoWatcher.DataChanged -= m_oToGoWatcher_DataChanged;
                 }
 
                 _m_oToGoWatcher = value;
                 if (_m_oToGoWatcher != null)
                 {
-                    _m_oToGoWatcher.DataChanged += eventHandler;
+                    _m_oToGoWatcher.DataChanged += m_oToGoWatcher_DataChanged;
                 }
             }
         }
@@ -1102,17 +1032,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new SourceGenericWatcher<string>.DataChangedEventHandler(m_oPeriodWatcher_DataChanged);
-
                 if (_m_oPeriodWatcher != null)
                 {
-                    _m_oPeriodWatcher.DataChanged -= eventHandler;
+                    _m_oPeriodWatcher.DataChanged -= m_oPeriodWatcher_DataChanged;
                 }
 
                 _m_oPeriodWatcher = value;
                 if (_m_oPeriodWatcher != null)
                 {
-                    _m_oPeriodWatcher.DataChanged += eventHandler;
+                    _m_oPeriodWatcher.DataChanged += m_oPeriodWatcher_DataChanged;
                 }
             }
         }
@@ -1144,23 +1072,20 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler1 = new VideoPlayer.PlaybackStartedEventHandler(m_oVideoPlayer_PlaybackStarted);
-                var eventHandler2 = new VideoPlayer.PlaybackEndedEventHandler(m_oVideoPlayer_PlaybackEnded);
-                var eventHandler3 = new VideoPlayer.ExternalTriggerQueueEventHandler(m_oVideoPlayer_ExternalTriggerQueue);
 
                 if (_m_oVideoPlayer != null)
                 {
-                    _m_oVideoPlayer.PlaybackStarted -= eventHandler1;
-                    _m_oVideoPlayer.PlaybackEnded -= eventHandler2;
-                    _m_oVideoPlayer.ExternalTriggerQueue -= eventHandler3;
+                    _m_oVideoPlayer.PlaybackStarted -= m_oVideoPlayer_PlaybackStarted;
+                    _m_oVideoPlayer.PlaybackEnded -= m_oVideoPlayer_PlaybackEnded;
+                    _m_oVideoPlayer.ExternalTriggerQueue -= m_oVideoPlayer_ExternalTriggerQueue;
                 }
 
                 _m_oVideoPlayer = value;
                 if (_m_oVideoPlayer != null)
                 {
-                    _m_oVideoPlayer.PlaybackStarted += eventHandler1;
-                    _m_oVideoPlayer.PlaybackEnded += eventHandler2;
-                    _m_oVideoPlayer.ExternalTriggerQueue += eventHandler3;
+                    _m_oVideoPlayer.PlaybackStarted += m_oVideoPlayer_PlaybackStarted;
+                    _m_oVideoPlayer.PlaybackEnded += m_oVideoPlayer_PlaybackEnded;
+                    _m_oVideoPlayer.ExternalTriggerQueue += m_oVideoPlayer_ExternalTriggerQueue;
                 }
             }
         }
@@ -1218,17 +1143,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new HelpFile.PurchaseInformationClickedEventHandler(m_oHelp_PurchaseInformationClicked);
-
                 if (_m_oHelp != null)
                 {
-                    _m_oHelp.PurchaseInformationClicked -= eventHandler;
+                    _m_oHelp.PurchaseInformationClicked -= m_oHelp_PurchaseInformationClicked;
                 }
 
                 _m_oHelp = value;
                 if (_m_oHelp != null)
                 {
-                    _m_oHelp.PurchaseInformationClicked += eventHandler;
+                    _m_oHelp.PurchaseInformationClicked += m_oHelp_PurchaseInformationClicked;
                 }
             }
         }
@@ -1245,32 +1168,26 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler1 = new ScoreBannerScreen.KeyUpEventHandler(m_oScoreBannerScreen_KeyUp);
-                var eventHandler2 = new ScoreBannerScreen.KeyDownEventHandler(m_oScoreBannerScreen_KeyDown);
-                var eventHandler3 = new ScoreBannerScreen.FormClosingEventHandler(m_oScoreBannerScreen_FormClosing);
-                var eventHandler4 = new ScoreBannerScreen.FormClosedEventHandler(m_oScoreBannerScreen_FormClosed);
-                var eventHandler5 = new ScoreBannerScreen.ShownEventHandler(m_oScoreBannerScreen_Shown);
-                var eventHandler6 = new ScoreBannerScreen.DeactivateEventHandler(m_oScoreBannerScreen_Deactivate);
 
                 if (_m_oScoreBannerScreen != null)
                 {
-                    _m_oScoreBannerScreen.KeyUp -= eventHandler1;
-                    _m_oScoreBannerScreen.KeyDown -= eventHandler2;
-                    _m_oScoreBannerScreen.FormClosing -= eventHandler3;
-                    _m_oScoreBannerScreen.FormClosed -= eventHandler4;
-                    _m_oScoreBannerScreen.Shown -= eventHandler5;
-                    _m_oScoreBannerScreen.Deactivate -= eventHandler6;
+                    _m_oScoreBannerScreen.KeyUp -= m_oScoreBannerScreen_KeyUp;
+                    _m_oScoreBannerScreen.KeyDown -= m_oScoreBannerScreen_KeyDown;
+                    _m_oScoreBannerScreen.FormClosing -= m_oScoreBannerScreen_FormClosing;
+                    _m_oScoreBannerScreen.FormClosed -= m_oScoreBannerScreen_FormClosed;
+                    _m_oScoreBannerScreen.Shown -= m_oScoreBannerScreen_Shown;
+                    _m_oScoreBannerScreen.Deactivate -= m_oScoreBannerScreen_Deactivate;
                 }
 
                 _m_oScoreBannerScreen = value;
                 if (_m_oScoreBannerScreen != null)
                 {
-                    _m_oScoreBannerScreen.KeyUp += eventHandler1;
-                    _m_oScoreBannerScreen.KeyDown += eventHandler2;
-                    _m_oScoreBannerScreen.FormClosing += eventHandler3;
-                    _m_oScoreBannerScreen.FormClosed += eventHandler4;
-                    _m_oScoreBannerScreen.Shown += eventHandler5;
-                    _m_oScoreBannerScreen.Deactivate += eventHandler6;
+                    _m_oScoreBannerScreen.KeyUp += m_oScoreBannerScreen_KeyUp;
+                    _m_oScoreBannerScreen.KeyDown += m_oScoreBannerScreen_KeyDown;
+                    _m_oScoreBannerScreen.FormClosing += m_oScoreBannerScreen_FormClosing;
+                    _m_oScoreBannerScreen.FormClosed += m_oScoreBannerScreen_FormClosed;
+                    _m_oScoreBannerScreen.Shown += m_oScoreBannerScreen_Shown;
+                    _m_oScoreBannerScreen.Deactivate += m_oScoreBannerScreen_Deactivate;
                 }
             }
         }
@@ -1284,17 +1201,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new KeyDebounce.DebouncedKeyDownEventHandler(m_oScoreBannerKeyDebounce_DebouncedKeyDown);
-
                 if (_m_oScoreBannerKeyDebounce != null)
                 {
-                    _m_oScoreBannerKeyDebounce.DebouncedKeyDown -= eventHandler;
+                    _m_oScoreBannerKeyDebounce.DebouncedKeyDown -= m_oScoreBannerKeyDebounce_DebouncedKeyDown;
                 }
 
                 _m_oScoreBannerKeyDebounce = value;
                 if (_m_oScoreBannerKeyDebounce != null)
                 {
-                    _m_oScoreBannerKeyDebounce.DebouncedKeyDown += eventHandler;
+                    _m_oScoreBannerKeyDebounce.DebouncedKeyDown += m_oScoreBannerKeyDebounce_DebouncedKeyDown;
                 }
             }
         }
@@ -1323,17 +1238,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new RegMain.VerifyRegDuringRunVisibleChangedEventHandler(m_oRegistrationMain_VerifyRegDuringRunVisibleChanged);
-
                 if (_m_oRegistrationMain != null)
                 {
-                    _m_oRegistrationMain.VerifyRegDuringRunVisibleChanged -= eventHandler;
+                    _m_oRegistrationMain.VerifyRegDuringRunVisibleChanged -= m_oRegistrationMain_VerifyRegDuringRunVisibleChanged;
                 }
 
                 _m_oRegistrationMain = value;
                 if (_m_oRegistrationMain != null)
                 {
-                    _m_oRegistrationMain.VerifyRegDuringRunVisibleChanged += eventHandler;
+                    _m_oRegistrationMain.VerifyRegDuringRunVisibleChanged += m_oRegistrationMain_VerifyRegDuringRunVisibleChanged;
                 }
             }
         }
@@ -1346,17 +1259,15 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NetworkTimer.TickEventHandler(m_oRegistrationDuringRunTimer_Tick);
-
                 if (_m_oRegistrationDuringRunTimer != null)
                 {
-                    _m_oRegistrationDuringRunTimer.Tick -= eventHandler;
+                    _m_oRegistrationDuringRunTimer.Tick -= m_oRegistrationDuringRunTimer_Tick;
                 }
 
                 _m_oRegistrationDuringRunTimer = value;
                 if (_m_oRegistrationDuringRunTimer != null)
                 {
-                    _m_oRegistrationDuringRunTimer.Tick += eventHandler;
+                    _m_oRegistrationDuringRunTimer.Tick += m_oRegistrationDuringRunTimer_Tick;
                 }
             }
         }
