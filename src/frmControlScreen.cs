@@ -32,15 +32,14 @@ namespace Football_Scoreboard_Pro
             {
                 // Every assignment moves the OptionsChanged subscription from the old scoreboard
                 // to the new one. That keeps exactly one subscription live, and null leaves none.
-                FootballScoreboardPro.OptionsChangedEventHandler eventHandler = this.m_oScoreboard_OptionsChanged;
                 if (this._m_oScoreboard != null)
                 {
-                    this._m_oScoreboard.OptionsChanged -= eventHandler;
+                    this._m_oScoreboard.OptionsChanged -= this.m_oScoreboard_OptionsChanged;
                 }
                 this._m_oScoreboard = value;
                 if (this._m_oScoreboard != null)
                 {
-                    this._m_oScoreboard.OptionsChanged += eventHandler;
+                    this._m_oScoreboard.OptionsChanged += this.m_oScoreboard_OptionsChanged;
                 }
             }
         }
@@ -59,15 +58,14 @@ namespace Football_Scoreboard_Pro
             {
                 // The running-state clock changes whenever the main clock source changes.
                 // Re-subscribing here keeps the running label bound only to the clock in use now.
-                IClockSource.RunningChangedEventHandler eventHandler = this.m_oMainClockRunningStateClock_RunningChanged;
                 if (this._m_oMainClockRunningStateClock != null)
                 {
-                    this._m_oMainClockRunningStateClock.RunningChanged -= eventHandler;
+                    this._m_oMainClockRunningStateClock.RunningChanged -= this.m_oMainClockRunningStateClock_RunningChanged;
                 }
                 this._m_oMainClockRunningStateClock = value;
                 if (this._m_oMainClockRunningStateClock != null)
                 {
-                    this._m_oMainClockRunningStateClock.RunningChanged += eventHandler;
+                    this._m_oMainClockRunningStateClock.RunningChanged += this.m_oMainClockRunningStateClock_RunningChanged;
                 }
             }
         }
@@ -107,15 +105,14 @@ namespace Football_Scoreboard_Pro
             {
                 // The same unhook-then-hook pattern as the other event-wired properties. Handlers
                 // from a replaced clock never reach this form.
-                IClockSource.RunningChangedEventHandler eventHandler = this.m_oPlayClockTime_RunningChanged;
                 if (this._m_oPlayClockTime != null)
                 {
-                    this._m_oPlayClockTime.RunningChanged -= eventHandler;
+                    this._m_oPlayClockTime.RunningChanged -= this.m_oPlayClockTime_RunningChanged;
                 }
                 this._m_oPlayClockTime = value;
                 if (this._m_oPlayClockTime != null)
                 {
-                    this._m_oPlayClockTime.RunningChanged += eventHandler;
+                    this._m_oPlayClockTime.RunningChanged += this.m_oPlayClockTime_RunningChanged;
                 }
             }
         }
@@ -226,18 +223,16 @@ namespace Football_Scoreboard_Pro
             {
                 // Both possession events are moved together. UpdateDisplay redraws the arrows, and
                 // ValueChanged pushes the choice to the scoreboard.
-                MD.PossessionComponents.PossessionHandler.UpdateDisplayEventHandler updateDisplayEventHandler = this.m_oGamePossessionHandler_UpdateDisplay;
-                MD.PossessionComponents.PossessionHandler.ValueChangedEventHandler valueChangedEventHandler = this.m_oGamePossessionHandler_ValueChanged;
                 if (this._m_oGamePossessionHandler != null)
                 {
-                    this._m_oGamePossessionHandler.UpdateDisplay -= updateDisplayEventHandler;
-                    this._m_oGamePossessionHandler.ValueChanged -= valueChangedEventHandler;
+                    this._m_oGamePossessionHandler.UpdateDisplay -= this.m_oGamePossessionHandler_UpdateDisplay;
+                    this._m_oGamePossessionHandler.ValueChanged -= this.m_oGamePossessionHandler_ValueChanged;
                 }
                 this._m_oGamePossessionHandler = value;
                 if (this._m_oGamePossessionHandler != null)
                 {
-                    this._m_oGamePossessionHandler.UpdateDisplay += updateDisplayEventHandler;
-                    this._m_oGamePossessionHandler.ValueChanged += valueChangedEventHandler;
+                    this._m_oGamePossessionHandler.UpdateDisplay += this.m_oGamePossessionHandler_UpdateDisplay;
+                    this._m_oGamePossessionHandler.ValueChanged += this.m_oGamePossessionHandler_ValueChanged;
                 }
             }
         }
@@ -252,15 +247,14 @@ namespace Football_Scoreboard_Pro
             {
                 // The watcher setters below all follow this shape. The old source loses the
                 // handler before the field changes, and null means no handler stays attached.
-                SourceGenericWatcher<string>.DataChangedEventHandler eventHandler = this.m_oCreatedByWatcher_DataChanged;
                 if (this._m_oCreatedByWatcher != null)
                 {
-                    this._m_oCreatedByWatcher.DataChanged -= eventHandler;
+                    this._m_oCreatedByWatcher.DataChanged -= this.m_oCreatedByWatcher_DataChanged;
                 }
                 this._m_oCreatedByWatcher = value;
                 if (this._m_oCreatedByWatcher != null)
                 {
-                    this._m_oCreatedByWatcher.DataChanged += eventHandler;
+                    this._m_oCreatedByWatcher.DataChanged += this.m_oCreatedByWatcher_DataChanged;
                 }
             }
         }
@@ -281,15 +275,14 @@ namespace Football_Scoreboard_Pro
             {
                 // Debounced key presses reach this form only through this subscription. Replacing
                 // the debouncer without this setter would silence shortcut handling.
-                KeyDebounce.DebouncedKeyDownEventHandler eventHandler = this.m_oKeyDebounce_DebouncedKeyDown;
                 if (this._m_oKeyDebounce != null)
                 {
-                    this._m_oKeyDebounce.DebouncedKeyDown -= eventHandler;
+                    this._m_oKeyDebounce.DebouncedKeyDown -= this.m_oKeyDebounce_DebouncedKeyDown;
                 }
                 this._m_oKeyDebounce = value;
                 if (this._m_oKeyDebounce != null)
                 {
-                    this._m_oKeyDebounce.DebouncedKeyDown += eventHandler;
+                    this._m_oKeyDebounce.DebouncedKeyDown += this.m_oKeyDebounce_DebouncedKeyDown;
                 }
             }
         }
@@ -302,15 +295,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanStartMainClockWatcher_DataChanged;
                 if (this._m_oCanStartMainClockWatcher != null)
                 {
-                    this._m_oCanStartMainClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanStartMainClockWatcher.DataChanged -= this.m_oCanStartMainClockWatcher_DataChanged;
                 }
                 this._m_oCanStartMainClockWatcher = value;
                 if (this._m_oCanStartMainClockWatcher != null)
                 {
-                    this._m_oCanStartMainClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanStartMainClockWatcher.DataChanged += this.m_oCanStartMainClockWatcher_DataChanged;
                 }
             }
         }
@@ -323,15 +315,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanStopMainClockWatcher_DataChanged;
                 if (this._m_oCanStopMainClockWatcher != null)
                 {
-                    this._m_oCanStopMainClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanStopMainClockWatcher.DataChanged -= this.m_oCanStopMainClockWatcher_DataChanged;
                 }
                 this._m_oCanStopMainClockWatcher = value;
                 if (this._m_oCanStopMainClockWatcher != null)
                 {
-                    this._m_oCanStopMainClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanStopMainClockWatcher.DataChanged += this.m_oCanStopMainClockWatcher_DataChanged;
                 }
             }
         }
@@ -344,15 +335,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanResetMainClockWatcher_DataChanged;
                 if (this._m_oCanResetMainClockWatcher != null)
                 {
-                    this._m_oCanResetMainClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanResetMainClockWatcher.DataChanged -= this.m_oCanResetMainClockWatcher_DataChanged;
                 }
                 this._m_oCanResetMainClockWatcher = value;
                 if (this._m_oCanResetMainClockWatcher != null)
                 {
-                    this._m_oCanResetMainClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanResetMainClockWatcher.DataChanged += this.m_oCanResetMainClockWatcher_DataChanged;
                 }
             }
         }
@@ -365,15 +355,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<FootballScoreboardPro.TimeoutTypeEnum>.DataChangedEventHandler eventHandler = this.m_oTimeoutTypeWatcher_DataChanged;
                 if (this._m_oTimeoutTypeWatcher != null)
                 {
-                    this._m_oTimeoutTypeWatcher.DataChanged -= eventHandler;
+                    this._m_oTimeoutTypeWatcher.DataChanged -= this.m_oTimeoutTypeWatcher_DataChanged;
                 }
                 this._m_oTimeoutTypeWatcher = value;
                 if (this._m_oTimeoutTypeWatcher != null)
                 {
-                    this._m_oTimeoutTypeWatcher.DataChanged += eventHandler;
+                    this._m_oTimeoutTypeWatcher.DataChanged += this.m_oTimeoutTypeWatcher_DataChanged;
                 }
             }
         }
@@ -386,15 +375,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanToggleTimeOfDayWatcher_DataChanged;
                 if (this._m_oCanToggleTimeOfDayWatcher != null)
                 {
-                    this._m_oCanToggleTimeOfDayWatcher.DataChanged -= eventHandler;
+                    this._m_oCanToggleTimeOfDayWatcher.DataChanged -= this.m_oCanToggleTimeOfDayWatcher_DataChanged;
                 }
                 this._m_oCanToggleTimeOfDayWatcher = value;
                 if (this._m_oCanToggleTimeOfDayWatcher != null)
                 {
-                    this._m_oCanToggleTimeOfDayWatcher.DataChanged += eventHandler;
+                    this._m_oCanToggleTimeOfDayWatcher.DataChanged += this.m_oCanToggleTimeOfDayWatcher_DataChanged;
                 }
             }
         }
@@ -407,15 +395,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanStartPlayClockWatcher_DataChanged;
                 if (this._m_oCanStartPlayClockWatcher != null)
                 {
-                    this._m_oCanStartPlayClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanStartPlayClockWatcher.DataChanged -= this.m_oCanStartPlayClockWatcher_DataChanged;
                 }
                 this._m_oCanStartPlayClockWatcher = value;
                 if (this._m_oCanStartPlayClockWatcher != null)
                 {
-                    this._m_oCanStartPlayClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanStartPlayClockWatcher.DataChanged += this.m_oCanStartPlayClockWatcher_DataChanged;
                 }
             }
         }
@@ -428,15 +415,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanStopPlayClockWatcher_DataChanged;
                 if (this._m_oCanStopPlayClockWatcher != null)
                 {
-                    this._m_oCanStopPlayClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanStopPlayClockWatcher.DataChanged -= this.m_oCanStopPlayClockWatcher_DataChanged;
                 }
                 this._m_oCanStopPlayClockWatcher = value;
                 if (this._m_oCanStopPlayClockWatcher != null)
                 {
-                    this._m_oCanStopPlayClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanStopPlayClockWatcher.DataChanged += this.m_oCanStopPlayClockWatcher_DataChanged;
                 }
             }
         }
@@ -449,15 +435,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanResetPlayClockWatcher_DataChanged;
                 if (this._m_oCanResetPlayClockWatcher != null)
                 {
-                    this._m_oCanResetPlayClockWatcher.DataChanged -= eventHandler;
+                    this._m_oCanResetPlayClockWatcher.DataChanged -= this.m_oCanResetPlayClockWatcher_DataChanged;
                 }
                 this._m_oCanResetPlayClockWatcher = value;
                 if (this._m_oCanResetPlayClockWatcher != null)
                 {
-                    this._m_oCanResetPlayClockWatcher.DataChanged += eventHandler;
+                    this._m_oCanResetPlayClockWatcher.DataChanged += this.m_oCanResetPlayClockWatcher_DataChanged;
                 }
             }
         }
@@ -470,15 +455,14 @@ namespace Football_Scoreboard_Pro
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                SourceGenericWatcher<bool>.DataChangedEventHandler eventHandler = this.m_oCanShowScoreboardWatcher_DataChanged;
                 if (this._m_oCanShowScoreboardWatcher != null)
                 {
-                    this._m_oCanShowScoreboardWatcher.DataChanged -= eventHandler;
+                    this._m_oCanShowScoreboardWatcher.DataChanged -= this.m_oCanShowScoreboardWatcher_DataChanged;
                 }
                 this._m_oCanShowScoreboardWatcher = value;
                 if (this._m_oCanShowScoreboardWatcher != null)
                 {
-                    this._m_oCanShowScoreboardWatcher.DataChanged += eventHandler;
+                    this._m_oCanShowScoreboardWatcher.DataChanged += this.m_oCanShowScoreboardWatcher_DataChanged;
                 }
             }
         }
