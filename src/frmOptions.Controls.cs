@@ -25,16 +25,15 @@ namespace Football_Scoreboard_Pro
                     // A new delegate is built on every call. Removal still works because delegates
                     // compare equal by target and method, so this instance matches the one added
                     // earlier.
-                    EventHandler handler = btnOk_Click;
                     // Detach before the field changes. Otherwise the old button would keep calling
                     // btnOk_Click after it has been replaced, and the form could act on a control
                     // it no longer holds.
-                    if (_btnOk != null) _btnOk.Click -= handler;
+                    if (_btnOk != null) _btnOk.Click -= btnOk_Click;
                     _btnOk = value;
                     // When value is null, nothing is attached and the form holds no Click
                     // subscription. Assigning the same button again runs remove and then add, so
                     // exactly one subscription remains and a click is never handled twice.
-                    if (_btnOk != null) _btnOk.Click += handler;
+                    if (_btnOk != null) _btnOk.Click += btnOk_Click;
                 }
             }
             /// <summary>
@@ -49,10 +48,9 @@ namespace Football_Scoreboard_Pro
                 {
                     // Equality by target and method lets this fresh delegate remove the one added
                     // on the previous assignment.
-                    EventHandler handler = btnCancel_Click;
-                    if (_btnCancel != null) _btnCancel.Click -= handler;
+                    if (_btnCancel != null) _btnCancel.Click -= btnCancel_Click;
                     _btnCancel = value;
-                    if (_btnCancel != null) _btnCancel.Click += handler;
+                    if (_btnCancel != null) _btnCancel.Click += btnCancel_Click;
                 }
             }
         #endregion Form
@@ -88,13 +86,6 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set
                 {
-                    // Each delegate uses the matching nested handler type declared on
-                    // ProfileScreenSelector. The handler method must fit that type's signature, or
-                    // this line fails to compile.
-                    var positionHandler = new MD.NetworkScoreboard.ProfileScreenSelector.PositionUsingCoordinatesSelectingEventHandler(pssScreens_PositionUsingCoordinatesSelecting);
-                    var wizardHandler = new MD.NetworkScoreboard.ProfileScreenSelector.SizePositionWizardVisibleChangedEventHandler(pssScreens_SizePositionWizardVisibleChanged);
-                    var groupEnabledHandler = new MD.NetworkScoreboard.ProfileScreenSelector.ProfileScreenTypeGroupEnabledChangingEventHandler(pssScreens_ProfileScreenTypeGroupEnabledChanging);
-                    var screenChangedHandler = new MD.NetworkScoreboard.ProfileScreenSelector.ProfileScreenChangedEventHandler(pssScreens_ProfileScreenChanged);
                     // The old selector is skipped when the field is null, which is the state
                     // before the first assignment.
                     if (_pssScreens != null)
@@ -102,10 +93,10 @@ namespace Football_Scoreboard_Pro
                         // Removing every handler here stops the outgoing selector from raising
                         // into this form. If one removal were dropped, that event would reach the
                         // form from both the old and the new selector.
-                        _pssScreens.PositionUsingCoordinatesSelecting -= positionHandler;
-                        _pssScreens.SizePositionWizardVisibleChanged -= wizardHandler;
-                        _pssScreens.ProfileScreenTypeGroupEnabledChanging -= groupEnabledHandler;
-                        _pssScreens.ProfileScreenChanged -= screenChangedHandler;
+                        _pssScreens.PositionUsingCoordinatesSelecting -= pssScreens_PositionUsingCoordinatesSelecting;
+                        _pssScreens.SizePositionWizardVisibleChanged -= pssScreens_SizePositionWizardVisibleChanged;
+                        _pssScreens.ProfileScreenTypeGroupEnabledChanging -= pssScreens_ProfileScreenTypeGroupEnabledChanging;
+                        _pssScreens.ProfileScreenChanged -= pssScreens_ProfileScreenChanged;
                     }
                     // The field changes only after all four detachments, so the removals above
                     // always act on the previous selector and never on value.
@@ -116,10 +107,10 @@ namespace Football_Scoreboard_Pro
                     {
                         // These are added in the same order as they were removed. Order does not
                         // affect which handler runs, since each event has its own handler.
-                        _pssScreens.PositionUsingCoordinatesSelecting += positionHandler;
-                        _pssScreens.SizePositionWizardVisibleChanged += wizardHandler;
-                        _pssScreens.ProfileScreenTypeGroupEnabledChanging += groupEnabledHandler;
-                        _pssScreens.ProfileScreenChanged += screenChangedHandler;
+                        _pssScreens.PositionUsingCoordinatesSelecting += pssScreens_PositionUsingCoordinatesSelecting;
+                        _pssScreens.SizePositionWizardVisibleChanged += pssScreens_SizePositionWizardVisibleChanged;
+                        _pssScreens.ProfileScreenTypeGroupEnabledChanging += pssScreens_ProfileScreenTypeGroupEnabledChanging;
+                        _pssScreens.ProfileScreenChanged += pssScreens_ProfileScreenChanged;
                     }
                 }
             }
@@ -308,10 +299,9 @@ namespace Football_Scoreboard_Pro
                 {
                     // A fresh delegate compares equal to the earlier one by target and method,
                     // which is what makes the removal on the next line effective.
-                    EventHandler handler = btnTeam1Export_Click;
-                    if (_btnTeam1Export != null) _btnTeam1Export.Click -= handler;
+                    if (_btnTeam1Export != null) _btnTeam1Export.Click -= btnTeam1Export_Click;
                     _btnTeam1Export = value;
-                    if (_btnTeam1Export != null) _btnTeam1Export.Click += handler;
+                    if (_btnTeam1Export != null) _btnTeam1Export.Click += btnTeam1Export_Click;
                 }
             }
             /// <summary>
@@ -324,10 +314,9 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set
                 {
-                    EventHandler handler = btnTeam1Import_Click;
-                    if (_btnTeam1Import != null) _btnTeam1Import.Click -= handler;
+                    if (_btnTeam1Import != null) _btnTeam1Import.Click -= btnTeam1Import_Click;
                     _btnTeam1Import = value;
-                    if (_btnTeam1Import != null) _btnTeam1Import.Click += handler;
+                    if (_btnTeam1Import != null) _btnTeam1Import.Click += btnTeam1Import_Click;
                 }
             }
             /// <summary>
@@ -365,10 +354,9 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set
                 {
-                    EventHandler handler = btnTeam2Import_Click;
-                    if (_btnTeam2Import != null) _btnTeam2Import.Click -= handler;
+                    if (_btnTeam2Import != null) _btnTeam2Import.Click -= btnTeam2Import_Click;
                     _btnTeam2Import = value;
-                    if (_btnTeam2Import != null) _btnTeam2Import.Click += handler;
+                    if (_btnTeam2Import != null) _btnTeam2Import.Click += btnTeam2Import_Click;
                 }
             }
             /// <summary>
@@ -381,10 +369,9 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set
                 {
-                    EventHandler handler = btnTeam2Export_Click;
-                    if (_btnTeam2Export != null) _btnTeam2Export.Click -= handler;
+                    if (_btnTeam2Export != null) _btnTeam2Export.Click -= btnTeam2Export_Click;
                     _btnTeam2Export = value;
-                    if (_btnTeam2Export != null) _btnTeam2Export.Click += handler;
+                    if (_btnTeam2Export != null) _btnTeam2Export.Click += btnTeam2Export_Click;
                 }
             }
             /// <summary>
@@ -556,10 +543,9 @@ namespace Football_Scoreboard_Pro
                 {
                     // This delegate is new on each call, but it equals the previously added one by
                     // target and method, so the removal below finds it.
-                    EventHandler handler = btnTextReset_Click;
-                    if (_btnTextReset != null) _btnTextReset.Click -= handler;
+                    if (_btnTextReset != null) _btnTextReset.Click -= btnTextReset_Click;
                     _btnTextReset = value;
-                    if (_btnTextReset != null) _btnTextReset.Click += handler;
+                    if (_btnTextReset != null) _btnTextReset.Click += btnTextReset_Click;
                 }
             }
         #endregion Text
@@ -647,10 +633,9 @@ namespace Football_Scoreboard_Pro
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 set
                 {
-                    EventHandler handler = btnColorsReset_Click;
-                    if (_btnColorsReset != null) _btnColorsReset.Click -= handler;
+                    if (_btnColorsReset != null) _btnColorsReset.Click -= btnColorsReset_Click;
                     _btnColorsReset = value;
-                    if (_btnColorsReset != null) _btnColorsReset.Click += handler;
+                    if (_btnColorsReset != null) _btnColorsReset.Click += btnColorsReset_Click;
                 }
             }
             internal virtual MD.Options.ColorSelect csColorPossessionOn
@@ -710,10 +695,9 @@ namespace Football_Scoreboard_Pro
                 {
                     // Delegate equality by target and method lets this instance remove the
                     // subscription made by an earlier assignment.
-                    EventHandler handler = btnFontReset_Click;
-                    if (_btnFontReset != null) _btnFontReset.Click -= handler;
+                    if (_btnFontReset != null) _btnFontReset.Click -= btnFontReset_Click;
                     _btnFontReset = value;
-                    if (_btnFontReset != null) _btnFontReset.Click += handler;
+                    if (_btnFontReset != null) _btnFontReset.Click += btnFontReset_Click;
                 }
             }
             internal virtual MD.OptionsModularUI.FontSelect fsFontScoreboardTitle

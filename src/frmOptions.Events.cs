@@ -196,18 +196,16 @@ namespace Football_Scoreboard_Pro
       // delegates of the same method and target compare equal. Setting null only detaches.
       set
       {
-        HttpRemoteServerSelectManager.RunningChangingEventHandler m_oWebRemoteSelectManager_RunningChangingEventHandler = new HttpRemoteServerSelectManager.RunningChangingEventHandler(m_oWebRemoteSelectManager_RunningChanging);
-
         if ((_m_oWebRemoteSelectManager != null))
         {
-          _m_oWebRemoteSelectManager.RunningChanging -= m_oWebRemoteSelectManager_RunningChangingEventHandler;
+          _m_oWebRemoteSelectManager.RunningChanging -= m_oWebRemoteSelectManager_RunningChanging;
         }
 
         _m_oWebRemoteSelectManager = value;
 
         if ((_m_oWebRemoteSelectManager != null))
         {
-          _m_oWebRemoteSelectManager.RunningChanging += m_oWebRemoteSelectManager_RunningChangingEventHandler;
+          _m_oWebRemoteSelectManager.RunningChanging += m_oWebRemoteSelectManager_RunningChanging;
         }
       }
     }
@@ -271,18 +269,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        BaseOptionValue<bool>.ValueChangedEventHandler m_oWhenDownIsResetSetToGo_ValueChangedEventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oWhenDownIsResetSetToGo_ValueChanged);
-
         if ((_m_oWhenDownIsResetSetToGo != null))
         {
-          _m_oWhenDownIsResetSetToGo.ValueChanged -= m_oWhenDownIsResetSetToGo_ValueChangedEventHandler;
+          _m_oWhenDownIsResetSetToGo.ValueChanged -= m_oWhenDownIsResetSetToGo_ValueChanged;
         }
 
         _m_oWhenDownIsResetSetToGo = value;
 
         if ((_m_oWhenDownIsResetSetToGo != null))
         {
-          _m_oWhenDownIsResetSetToGo.ValueChanged += m_oWhenDownIsResetSetToGo_ValueChangedEventHandler;
+          _m_oWhenDownIsResetSetToGo.ValueChanged += m_oWhenDownIsResetSetToGo_ValueChanged;
         }
       }
     }
@@ -295,18 +291,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        BaseOptionValue<bool>.ValueChangedEventHandler m_oWhenDownChangesPromptForToGoBallOn_ValueChangedEventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oWhenDownChangesPromptForToGoBallOn_ValueChanged);
-
         if ((_m_oWhenDownChangesPromptForToGoBallOn != null))
         {
-          _m_oWhenDownChangesPromptForToGoBallOn.ValueChanged -= m_oWhenDownChangesPromptForToGoBallOn_ValueChangedEventHandler;
+          _m_oWhenDownChangesPromptForToGoBallOn.ValueChanged -= m_oWhenDownChangesPromptForToGoBallOn_ValueChanged;
         }
 
         _m_oWhenDownChangesPromptForToGoBallOn = value;
 
         if ((_m_oWhenDownChangesPromptForToGoBallOn != null))
         {
-          _m_oWhenDownChangesPromptForToGoBallOn.ValueChanged += m_oWhenDownChangesPromptForToGoBallOn_ValueChangedEventHandler;
+          _m_oWhenDownChangesPromptForToGoBallOn.ValueChanged += m_oWhenDownChangesPromptForToGoBallOn_ValueChanged;
         }
       }
     }
@@ -320,18 +314,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        BaseOptionValue<bool>.ValueChangedEventHandler m_oDataOutputEnabled_ValueChangedEventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oDataOutputEnabled_ValueChanged);
-
         if ((_m_oDataOutputEnabled != null))
         {
-          _m_oDataOutputEnabled.ValueChanged -= m_oDataOutputEnabled_ValueChangedEventHandler;
+          _m_oDataOutputEnabled.ValueChanged -= m_oDataOutputEnabled_ValueChanged;
         }
 
         _m_oDataOutputEnabled = value;
 
         if ((_m_oDataOutputEnabled != null))
         {
-          _m_oDataOutputEnabled.ValueChanged += m_oDataOutputEnabled_ValueChangedEventHandler;
+          _m_oDataOutputEnabled.ValueChanged += m_oDataOutputEnabled_ValueChanged;
         }
       }
     }
@@ -344,18 +336,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        BaseOptionValue<bool>.ValueChangedEventHandler m_oShowScoreBanner_ValueChangedEventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oShowScoreBanner_ValueChanged);
-
         if ((_m_oShowScoreBanner != null))
         {
-          _m_oShowScoreBanner.ValueChanged -= m_oShowScoreBanner_ValueChangedEventHandler;
+          _m_oShowScoreBanner.ValueChanged -= m_oShowScoreBanner_ValueChanged;
         }
 
         _m_oShowScoreBanner = value;
 
         if ((_m_oShowScoreBanner != null))
         {
-          _m_oShowScoreBanner.ValueChanged += m_oShowScoreBanner_ValueChangedEventHandler;
+          _m_oShowScoreBanner.ValueChanged += m_oShowScoreBanner_ValueChanged;
         }
       }
     }
@@ -368,18 +358,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        BaseOptionValue<bool>.ValueChangedEventHandler m_oVideosEnabled_ValueChangedEventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oVideosEnabled_ValueChanged);
-
         if ((_m_oVideosEnabled != null))
         {
-          _m_oVideosEnabled.ValueChanged -= m_oVideosEnabled_ValueChangedEventHandler;
+          _m_oVideosEnabled.ValueChanged -= m_oVideosEnabled_ValueChanged;
         }
 
         _m_oVideosEnabled = value;
 
         if ((_m_oVideosEnabled != null))
         {
-          _m_oVideosEnabled.ValueChanged += m_oVideosEnabled_ValueChangedEventHandler;
+          _m_oVideosEnabled.ValueChanged += m_oVideosEnabled_ValueChanged;
         }
       }
     }
@@ -392,18 +380,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        MD.OptionsModular.BaseOptionValue<string>.ValueChangedEventHandler m_oPictureTopLeftPicture_ValueChangedEventHandler = new MD.OptionsModular.BaseOptionValue<string>.ValueChangedEventHandler(m_oPictureTopLeftPicture_ValueChanged);
-
         if ((_m_oPictureTopLeftPicture != null))
         {
-          _m_oPictureTopLeftPicture.ValueChanged -= m_oPictureTopLeftPicture_ValueChangedEventHandler;
+          _m_oPictureTopLeftPicture.ValueChanged -= m_oPictureTopLeftPicture_ValueChanged;
         }
 
         _m_oPictureTopLeftPicture = value;
 
         if ((_m_oPictureTopLeftPicture != null))
         {
-          _m_oPictureTopLeftPicture.ValueChanged += m_oPictureTopLeftPicture_ValueChangedEventHandler;
+          _m_oPictureTopLeftPicture.ValueChanged += m_oPictureTopLeftPicture_ValueChanged;
         }
       }
     }
@@ -416,18 +402,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        MD.OptionsModular.BaseOptionValue<string>.ValueChangedEventHandler m_oPictureTopRightPicture_ValueChangedEventHandler = new MD.OptionsModular.BaseOptionValue<string>.ValueChangedEventHandler(m_oPictureTopRightPicture_ValueChanged);
-
         if ((_m_oPictureTopRightPicture != null))
         {
-          _m_oPictureTopRightPicture.ValueChanged -= m_oPictureTopRightPicture_ValueChangedEventHandler;
+          _m_oPictureTopRightPicture.ValueChanged -= m_oPictureTopRightPicture_ValueChanged;
         }
 
         _m_oPictureTopRightPicture = value;
 
         if ((_m_oPictureTopRightPicture != null))
         {
-          _m_oPictureTopRightPicture.ValueChanged += m_oPictureTopRightPicture_ValueChangedEventHandler;
+          _m_oPictureTopRightPicture.ValueChanged += m_oPictureTopRightPicture_ValueChanged;
         }
       }
     }
