@@ -47,11 +47,9 @@ namespace MD.LED
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new ISourceGeneric<string>.DataChangedEventHandler(m_oSource_DataChanged);
-
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged -= eventHandler;
+                    m_oSource.DataChanged -= m_oSource_DataChanged;
                 }
 
                 m_oSource = value;
@@ -59,7 +57,7 @@ namespace MD.LED
 
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged += eventHandler;
+                    m_oSource.DataChanged += m_oSource_DataChanged;
                 }
 
                 ShowText(m_oSource == null ? "" : m_oSource.Data);

@@ -31,17 +31,15 @@ namespace MD.NumberComponents
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new NumberContainer.ValueChangedEventHandler(m_oSource_ValueChanged);
-
                 if (m_oSource != null)
                 {
-                    m_oSource.ValueChanged -= eventHandler;
+                    m_oSource.ValueChanged -= m_oSource_ValueChanged;
                 }
 
                 m_oSource = value;
                 if (m_oSource != null)
                 {
-                    m_oSource.ValueChanged += eventHandler;
+                    m_oSource.ValueChanged += m_oSource_ValueChanged;
 
                     OnDataChanged(new NumberContainer.ValueChangedEventArgs(new NumberContainer.State(m_oSource.Value, m_oSource.IsEmpty)));
                 }

@@ -31,17 +31,15 @@ namespace MD.ScoreboardComponentsGeneric
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new ISourceGeneric<T>.DataChangedEventHandler(m_oSource_DataChanged);
-
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged -= eventHandler;
+                    m_oSource.DataChanged -= m_oSource_DataChanged;
                 }
 
                 m_oSource = value;
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged += eventHandler;
+                    m_oSource.DataChanged += m_oSource_DataChanged;
 
                     OnDataChanged(m_oSource.Data);
                 }

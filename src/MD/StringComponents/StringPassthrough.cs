@@ -27,17 +27,15 @@ namespace MD.StringComponents
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new ISourceGeneric<string>.DataChangedEventHandler(m_oSource_DataChanged);
-
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged -= eventHandler;
+                    m_oSource.DataChanged -= m_oSource_DataChanged;
                 }
 
                 m_oSource = value;
                 if (m_oSource != null)
                 {
-                    m_oSource.DataChanged += eventHandler;
+                    m_oSource.DataChanged += m_oSource_DataChanged;
                 }
 
                 OnDataChanged(Data);
