@@ -78,17 +78,15 @@ namespace MD.DataOutput
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new BaseOptionValue<bool>.ValueChangedEventHandler(m_oDataOutputEnabled_ValueChanged);
-
                 if (m_oOptions != null)
                 {
-                    m_oOptions.DataOutputEnabled.ValueChanged -= eventHandler;
+                    m_oOptions.DataOutputEnabled.ValueChanged -= m_oDataOutputEnabled_ValueChanged;
                 }
 
                 m_oOptions = value;
                 if (m_oOptions != null)
                 {
-                    m_oOptions.DataOutputEnabled.ValueChanged += eventHandler;
+                    m_oOptions.DataOutputEnabled.ValueChanged += m_oDataOutputEnabled_ValueChanged;
                 }
 
                 UpdateSending();

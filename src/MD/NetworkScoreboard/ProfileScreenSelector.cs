@@ -153,16 +153,15 @@ namespace MD.NetworkScoreboard
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                var eventHandler = new BaseNetworkScoreboard.ProfileChangedEventHandler(m_oScoreboard_ProfileChanged);
                 if (_m_oScoreboard != null)
                 {
-                    _m_oScoreboard.ProfileChanged -= eventHandler;
+                    _m_oScoreboard.ProfileChanged -= m_oScoreboard_ProfileChanged;
                 }
 
                 _m_oScoreboard = value;
                 if (_m_oScoreboard != null)
                 {
-                    _m_oScoreboard.ProfileChanged += eventHandler;
+                    _m_oScoreboard.ProfileChanged += m_oScoreboard_ProfileChanged;
                 }
 
                 BuildRows();
