@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Net.Sockets;
 
 namespace MD.HttpRemote2
@@ -161,7 +162,7 @@ namespace MD.HttpRemote2
 
         private void TryStart(int ThePort)
         {
-            if (ThePort < 0 || ThePort > 65535)
+            if (ThePort < 0 || ThePort > IPEndPoint.MaxPort)
             {
                 return;
             }

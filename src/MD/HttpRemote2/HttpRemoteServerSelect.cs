@@ -124,7 +124,7 @@ namespace MD.HttpRemote2
         {
             var nudPortBox = new NumericUpDown();
             nudPortBox.Minimum = 1;
-            nudPortBox.Maximum = 65535;
+            nudPortBox.Maximum = IPEndPoint.MaxPort;
             nudPortBox.Location = TheLocation;
             nudPortBox.Size = new Size(88, 20);
             nudPortBox.ValueChanged += Port_Changed;
