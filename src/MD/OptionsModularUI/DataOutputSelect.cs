@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 using MD.OptionsModular;
 
@@ -121,7 +122,7 @@ namespace MD.OptionsModularUI
 
             nudPort = new NumericUpDown();
             nudPort.Minimum = 1;
-            nudPort.Maximum = 65535;
+            nudPort.Maximum = IPEndPoint.MaxPort;
             nudPort.Location = new Point(100, 160);
             nudPort.Size = new Size(80, 20);
             nudPort.ValueChanged += nudPort_ValueChanged;
