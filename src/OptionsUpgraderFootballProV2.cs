@@ -222,128 +222,126 @@ namespace Football_Scoreboard_Pro
 
             var OldOptions = GetV2ScoreboardOptions();
 
-            var newOptions = V3Options;
-
             //inserting the key options may change ToGo/Ball On mode, so pass over those first
-            InsertKey(newOptions.KeyPeriodClockStart, OldOptions[cKStartStopClock]);
+            InsertKey(V3Options.KeyPeriodClockStart, OldOptions[cKStartStopClock]);
             // Stop, minus and reset actions that v2 had no key for are cleared. This keeps stale
             // v3 bindings from clashing with the migrated v2 keys.
-            InsertKey(newOptions.KeyPeriodClockStop, Keys.None);
-            InsertKey(newOptions.KeyPeriodClockReset, OldOptions[cKResetClock]);
-            InsertKey(newOptions.KeyTimeout1, OldOptions[cKTimeOut]);
-            InsertKey(newOptions.KeyTimeout2, Keys.None);
-            InsertKey(newOptions.KeyResetPlayClock1, OldOptions[cKResetShotClock1]);
-            InsertKey(newOptions.KeyResetPlayClock2, OldOptions[cKResetShotClock2]);
-            InsertKey(newOptions.KeyStartPlayClock, OldOptions[cKStartStopShotClock]);
-            InsertKey(newOptions.KeyStopPlayClock, Keys.None);
-            InsertKey(newOptions.KeyShowGameClockTimeOfDay, OldOptions[cKSGameClockSwitch]);
-            InsertKey(newOptions.KeyPeriodPlus1, OldOptions[cKPeriodPlus1]);
-            InsertKey(newOptions.KeyPeriodMinus1, Keys.None);
-            InsertKey(newOptions.KeyDownPlus1, OldOptions[ckDownPlus1]);
-            InsertKey(newOptions.KeyDownMinus1, Keys.None);
+            InsertKey(V3Options.KeyPeriodClockStop, Keys.None);
+            InsertKey(V3Options.KeyPeriodClockReset, OldOptions[cKResetClock]);
+            InsertKey(V3Options.KeyTimeout1, OldOptions[cKTimeOut]);
+            InsertKey(V3Options.KeyTimeout2, Keys.None);
+            InsertKey(V3Options.KeyResetPlayClock1, OldOptions[cKResetShotClock1]);
+            InsertKey(V3Options.KeyResetPlayClock2, OldOptions[cKResetShotClock2]);
+            InsertKey(V3Options.KeyStartPlayClock, OldOptions[cKStartStopShotClock]);
+            InsertKey(V3Options.KeyStopPlayClock, Keys.None);
+            InsertKey(V3Options.KeyShowGameClockTimeOfDay, OldOptions[cKSGameClockSwitch]);
+            InsertKey(V3Options.KeyPeriodPlus1, OldOptions[cKPeriodPlus1]);
+            InsertKey(V3Options.KeyPeriodMinus1, Keys.None);
+            InsertKey(V3Options.KeyDownPlus1, OldOptions[ckDownPlus1]);
+            InsertKey(V3Options.KeyDownMinus1, Keys.None);
             // Possession keys with no v2 counterpart get Left and Right. InsertKey drops those
             // keys if the new options disallow them, and a later v2 key that uses Left or Right
             // takes them over.
-            InsertKey(newOptions.KeyPossessionTeam1, Keys.Left);
-            InsertKey(newOptions.KeyPossessionTeam2, Keys.Right);
-            InsertKey(newOptions.KeyPossessionNone, OldOptions[cKNoPoss]);
-            InsertKey(newOptions.KeyClearValue, OldOptions[cKClearValue]);
-            InsertKey(newOptions.KeyNewGame, OldOptions[cKNewGame]);
-            InsertKey(newOptions.KeyFirstDown, OldOptions[cKResetDowns]);
-            InsertKey(newOptions.KeyResetDown, Keys.None);
-            InsertKey(newOptions.KeyResetTimeoutsLeftTaken, Keys.None);
-            InsertKey(newOptions.KeyBuzzerSound, OldOptions[cKBuzzer]);
-            InsertKey(newOptions.KeyShowScoreboard, OldOptions[cKShowScoreboard]);
-            InsertKey(newOptions.KeyShowCorrectionScreen, Keys.None);
-            InsertKey(newOptions.EnterToGoBallOn, Keys.None);
-            InsertKey(newOptions.KeyTeam1ScorePlus1, OldOptions[cKHomeScorePlus1]);
-            InsertKey(newOptions.KeyTeam1ScorePlus2, OldOptions[cKHomeScorePlus2]);
-            InsertKey(newOptions.KeyTeam1ScorePlus3, OldOptions[cKHomeScorePlus3]);
-            InsertKey(newOptions.KeyTeam1ScorePlus6, OldOptions[cKHomeScorePlus6]);
-            InsertKey(newOptions.KeyTeam1ScoreMinus1, Keys.None);
-            InsertKey(newOptions.KeyTeam1TimeoutsPlus1, Keys.None);
-            InsertKey(newOptions.KeyTeam1TimeoutsMinus1, OldOptions[cKHomeTOLMinus1]);
-            InsertKey(newOptions.KeyTeam2ScorePlus1, OldOptions[cKVisitorScorePlus1]);
-            InsertKey(newOptions.KeyTeam2ScorePlus2, OldOptions[cKVisitorScorePlus2]);
-            InsertKey(newOptions.KeyTeam2ScorePlus3, OldOptions[cKVisitorScorePlus3]);
-            InsertKey(newOptions.KeyTeam2ScorePlus6, OldOptions[cKVisitorScorePlus6]);
-            InsertKey(newOptions.KeyTeam2ScoreMinus1, Keys.None);
-            InsertKey(newOptions.KeyTeam2TimeoutsPlus1, Keys.None);
-            InsertKey(newOptions.KeyTeam2TimeoutsMinus1, OldOptions[cKVisitorTOLMinus1]);
+            InsertKey(V3Options.KeyPossessionTeam1, Keys.Left);
+            InsertKey(V3Options.KeyPossessionTeam2, Keys.Right);
+            InsertKey(V3Options.KeyPossessionNone, OldOptions[cKNoPoss]);
+            InsertKey(V3Options.KeyClearValue, OldOptions[cKClearValue]);
+            InsertKey(V3Options.KeyNewGame, OldOptions[cKNewGame]);
+            InsertKey(V3Options.KeyFirstDown, OldOptions[cKResetDowns]);
+            InsertKey(V3Options.KeyResetDown, Keys.None);
+            InsertKey(V3Options.KeyResetTimeoutsLeftTaken, Keys.None);
+            InsertKey(V3Options.KeyBuzzerSound, OldOptions[cKBuzzer]);
+            InsertKey(V3Options.KeyShowScoreboard, OldOptions[cKShowScoreboard]);
+            InsertKey(V3Options.KeyShowCorrectionScreen, Keys.None);
+            InsertKey(V3Options.EnterToGoBallOn, Keys.None);
+            InsertKey(V3Options.KeyTeam1ScorePlus1, OldOptions[cKHomeScorePlus1]);
+            InsertKey(V3Options.KeyTeam1ScorePlus2, OldOptions[cKHomeScorePlus2]);
+            InsertKey(V3Options.KeyTeam1ScorePlus3, OldOptions[cKHomeScorePlus3]);
+            InsertKey(V3Options.KeyTeam1ScorePlus6, OldOptions[cKHomeScorePlus6]);
+            InsertKey(V3Options.KeyTeam1ScoreMinus1, Keys.None);
+            InsertKey(V3Options.KeyTeam1TimeoutsPlus1, Keys.None);
+            InsertKey(V3Options.KeyTeam1TimeoutsMinus1, OldOptions[cKHomeTOLMinus1]);
+            InsertKey(V3Options.KeyTeam2ScorePlus1, OldOptions[cKVisitorScorePlus1]);
+            InsertKey(V3Options.KeyTeam2ScorePlus2, OldOptions[cKVisitorScorePlus2]);
+            InsertKey(V3Options.KeyTeam2ScorePlus3, OldOptions[cKVisitorScorePlus3]);
+            InsertKey(V3Options.KeyTeam2ScorePlus6, OldOptions[cKVisitorScorePlus6]);
+            InsertKey(V3Options.KeyTeam2ScoreMinus1, Keys.None);
+            InsertKey(V3Options.KeyTeam2TimeoutsPlus1, Keys.None);
+            InsertKey(V3Options.KeyTeam2TimeoutsMinus1, OldOptions[cKVisitorTOLMinus1]);
 
             #region times
 
-            newOptions.TimePeriodLength.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTPeriodLength);
-            newOptions.TimeTimeout1.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTTimeOutLength);
-            newOptions.TimePlayClockLength1.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTShotClockLength1);
-            newOptions.TimePlayClockLength2.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTShotClockLength2);
+            V3Options.TimePeriodLength.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTPeriodLength);
+            V3Options.TimeTimeout1.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTTimeOutLength);
+            V3Options.TimePlayClockLength1.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTShotClockLength1);
+            V3Options.TimePlayClockLength2.Value = OldOptions.get_Time(OptionsUpgraderFootballProV2.cTShotClockLength2);
 
             #endregion
             #region colors
 
-            newOptions.ColorBackground.Value = OldOptions.get_Color(cCFormBackground);
-            newOptions.ColorNumberBackground.Value = OldOptions.get_Color(cCNumberBackground);
+            V3Options.ColorBackground.Value = OldOptions.get_Color(cCFormBackground);
+            V3Options.ColorNumberBackground.Value = OldOptions.get_Color(cCNumberBackground);
             // v2 had one text colour. Both team names and the text and borders all take it.
-            newOptions.ColorTeam1Name.Value = OldOptions.get_Color(cCText);
-            newOptions.ColorTeam2Name.Value = OldOptions.get_Color(cCText);
-            newOptions.ColorTextAndBorders.Value = OldOptions.get_Color(cCText);
-            newOptions.ColorPeriodClock.Value = OldOptions.get_Color(cCPeriodTime);
-            newOptions.ColorPlayClock.Value = OldOptions.get_Color(cCShotClock);
-            newOptions.ColorScores.Value = OldOptions.get_Color(cCScores);
-            newOptions.ColorPeriod.Value = OldOptions.get_Color(cCPeriod);
+            V3Options.ColorTeam1Name.Value = OldOptions.get_Color(cCText);
+            V3Options.ColorTeam2Name.Value = OldOptions.get_Color(cCText);
+            V3Options.ColorTextAndBorders.Value = OldOptions.get_Color(cCText);
+            V3Options.ColorPeriodClock.Value = OldOptions.get_Color(cCPeriodTime);
+            V3Options.ColorPlayClock.Value = OldOptions.get_Color(cCShotClock);
+            V3Options.ColorScores.Value = OldOptions.get_Color(cCScores);
+            V3Options.ColorPeriod.Value = OldOptions.get_Color(cCPeriod);
             // Down, timeouts, to-go and ball-on reuse the v2 period colour, since v2 had no
             // separate setting for them.
-            newOptions.ColorDown.Value = OldOptions.get_Color(cCPeriod);
-            newOptions.ColorTimeouts.Value = OldOptions.get_Color(cCPeriod);
-            newOptions.ColorPossessionOn.Value = OldOptions.get_Color(cCPossLights);
+            V3Options.ColorDown.Value = OldOptions.get_Color(cCPeriod);
+            V3Options.ColorTimeouts.Value = OldOptions.get_Color(cCPeriod);
+            V3Options.ColorPossessionOn.Value = OldOptions.get_Color(cCPossLights);
             // Possession "off" takes the form background, so unlit lights blend in as they did in
             // v2.
-            newOptions.ColorPossessionOff.Value = OldOptions.get_Color(cCFormBackground);
-            newOptions.ColorToGo.Value = OldOptions.get_Color(cCPeriod);
-            newOptions.ColorBallOn.Value = OldOptions.get_Color(cCPeriod);
+            V3Options.ColorPossessionOff.Value = OldOptions.get_Color(cCFormBackground);
+            V3Options.ColorToGo.Value = OldOptions.get_Color(cCPeriod);
+            V3Options.ColorBallOn.Value = OldOptions.get_Color(cCPeriod);
             // Thickness serves as both the on/off switch and the width. A value of 0 or less
             // disables the highlight, and the stored width then falls back to 3.
-            newOptions.SelectedElementDisplayScreenEnabled.Value = Conversion.Val(OldOptions.get_Text(cTSelectedThickness)) > 0;
-            newOptions.SelectedElementDisplayScreenColor.Value = OldOptions.get_Color(cCSelectedElement);
+            V3Options.SelectedElementDisplayScreenEnabled.Value = Conversion.Val(OldOptions.get_Text(cTSelectedThickness)) > 0;
+            V3Options.SelectedElementDisplayScreenColor.Value = OldOptions.get_Color(cCSelectedElement);
             if (Conversion.Val(OldOptions.get_Text(cTSelectedThickness)) > 0)
             {
                 // Positive values are capped at 3 and rounded, for example "5" gives 3 and "1.6"
                 // gives 2. Math.Round uses banker's rounding, so "2.5" gives 2.
-                newOptions.SelectedElementDisplayScreenThickness.Value = (int)Math.Round(Math.Min(Conversion.Val(OldOptions.get_Text(cTSelectedThickness)), 3d));
+                V3Options.SelectedElementDisplayScreenThickness.Value = (int)Math.Round(Math.Min(Conversion.Val(OldOptions.get_Text(cTSelectedThickness)), 3d));
             }
             else
             {
-                newOptions.SelectedElementDisplayScreenThickness.Value = 3;
+                V3Options.SelectedElementDisplayScreenThickness.Value = 3;
             }
             #endregion
             #region text
 
-            newOptions.TextPeriod.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.CTPeriodHalf);
-            newOptions.TextPlayClock.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTPlayClock);
-            newOptions.TextDown.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTDown);
-            newOptions.TextTimeoutsLeft.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTol);
-            newOptions.TextToGo.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTToGo);
-            newOptions.TextBallOn.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTBallOn);
+            V3Options.TextPeriod.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.CTPeriodHalf);
+            V3Options.TextPlayClock.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTPlayClock);
+            V3Options.TextDown.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTDown);
+            V3Options.TextTimeoutsLeft.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTol);
+            V3Options.TextToGo.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTToGo);
+            V3Options.TextBallOn.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTBallOn);
 
             #endregion
             #region other options
 
-            newOptions.UsePlayClock.Value = true;
-            newOptions.PlayClockDisplayScreenShows.Value = ScoreboardOptions.PlayClockDisplayScreenShowsEnum.PlayClock;
+            V3Options.UsePlayClock.Value = true;
+            V3Options.PlayClockDisplayScreenShows.Value = ScoreboardOptions.PlayClockDisplayScreenShowsEnum.PlayClock;
             // Only an exact numeric 1 turns these flags on. Other numbers such as 2, or
             // non-numeric text, turn them off.
-            newOptions.ResetPlayClockWhenPeriodClockStarts.Value = Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTResetPlayClockWhenPeriodClockStarted)) == 1;
-            newOptions.ShowTenthsOfSecondOnPeriodClock.Value = Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTPeriodClockShowTenths)) == 1;
+            V3Options.ResetPlayClockWhenPeriodClockStarts.Value = Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTResetPlayClockWhenPeriodClockStarted)) == 1;
+            V3Options.ShowTenthsOfSecondOnPeriodClock.Value = Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTPeriodClockShowTenths)) == 1;
 
             // Conversion.Val reads the leading number and gives 0 for non-numeric text. With the
             // default "3", this is 3 timeouts per game.
-            newOptions.TimeoutsPerGame.Value = (int)Math.Round(Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTOLsPerGame)));
-            newOptions.TimeoutsDisplayMode.Value = ScoreboardOptions.TimeoutsDisplayModeEnum.TimeoutsLeft;
-            newOptions.OnFirstDownSetToGo.Value = false;
-            newOptions.WhenDownChangesPromptForToGoBallOn.Value = false;
+            V3Options.TimeoutsPerGame.Value = (int)Math.Round(Conversion.Val(OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTOLsPerGame)));
+            V3Options.TimeoutsDisplayMode.Value = ScoreboardOptions.TimeoutsDisplayModeEnum.TimeoutsLeft;
+            V3Options.OnFirstDownSetToGo.Value = false;
+            V3Options.WhenDownChangesPromptForToGoBallOn.Value = false;
 
-            newOptions.PictureScoreboardLogo.Value = OldOptions.get_Picture(OptionsUpgraderFootballProV2.cPScoreboard);
-            newOptions.PeriodClockDirection.Value = OldOptions.get_ClockDirection(OptionsUpgraderFootballProV2.cDPeriodDirection);
+            V3Options.PictureScoreboardLogo.Value = OldOptions.get_Picture(OptionsUpgraderFootballProV2.cPScoreboard);
+            V3Options.PeriodClockDirection.Value = OldOptions.get_ClockDirection(OptionsUpgraderFootballProV2.cDPeriodDirection);
 
             // The v2 digit type is copied only if the v3 UI allows it. Otherwise DigitType keeps
             // its current value.
@@ -351,43 +349,43 @@ namespace Football_Scoreboard_Pro
             {
                 if (OldOptions.get_DigitType(cDDigitType) == NewDigitType)
                 {
-                    newOptions.DigitType.Value = OldOptions.get_DigitType(cDDigitType);
+                    V3Options.DigitType.Value = OldOptions.get_DigitType(cDDigitType);
                     break;
                 }
             }
 
             // The v2 title becomes the top-display message, and that item is made the one shown.
-            newOptions.TopDisplayContent.Message.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTitle);
-            newOptions.TopDisplayContent.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Message;
+            V3Options.TopDisplayContent.Message.Value = OldOptions.get_Text(OptionsUpgraderFootballProV2.cTTitle);
+            V3Options.TopDisplayContent.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Message;
 
-            newOptions.Team1.Name.Value = OldOptions.get_Text(cTTeamNameHome);
-            newOptions.Team1.Logo.Value = OldOptions.get_Picture(cPTeamLogoHome);
-            newOptions.Team2.Name.Value = OldOptions.get_Text(cTTeamNameVisitor);
-            newOptions.Team2.Logo.Value = OldOptions.get_Picture(cPTeamLogoVisitor);
-            newOptions.ConfirmNewGame.Value = true;
-            newOptions.ConfirmPeriodTimeReset.Value = false;
-            newOptions.ConfirmFirstDown.Value = false;
-            newOptions.ConfirmCloseScoreboard.Value = true;
+            V3Options.Team1.Name.Value = OldOptions.get_Text(cTTeamNameHome);
+            V3Options.Team1.Logo.Value = OldOptions.get_Picture(cPTeamLogoHome);
+            V3Options.Team2.Name.Value = OldOptions.get_Text(cTTeamNameVisitor);
+            V3Options.Team2.Logo.Value = OldOptions.get_Picture(cPTeamLogoVisitor);
+            V3Options.ConfirmNewGame.Value = true;
+            V3Options.ConfirmPeriodTimeReset.Value = false;
+            V3Options.ConfirmFirstDown.Value = false;
+            V3Options.ConfirmCloseScoreboard.Value = true;
 
             #endregion
             #region video
 
-            InsertVideoQueue(OldOptions, newOptions.VideoPlayer, 1, cKVideo1, cMVideo1, ref HaveVideoSelected);
-            InsertVideoQueue(OldOptions, newOptions.VideoPlayer, 2, cKVideo2, cMVideo2, ref HaveVideoSelected);
-            InsertVideoQueue(OldOptions, newOptions.VideoPlayer, 3, cKVideo3, cMVideo3, ref HaveVideoSelected);
+            InsertVideoQueue(OldOptions, V3Options.VideoPlayer, 1, cKVideo1, cMVideo1, ref HaveVideoSelected);
+            InsertVideoQueue(OldOptions, V3Options.VideoPlayer, 2, cKVideo2, cMVideo2, ref HaveVideoSelected);
+            InsertVideoQueue(OldOptions, V3Options.VideoPlayer, 3, cKVideo3, cMVideo3, ref HaveVideoSelected);
 
             // The licence check runs only when at least one v2 video file was found and videos are
             // not already enabled. The check takes owner, so a dialog may be shown.
-            if (HaveVideoSelected && !newOptions.VideosEnabled.Value)
+            if (HaveVideoSelected && !V3Options.VideosEnabled.Value)
             {
-                newOptions.VideosEnabled.Value = V3Scoreboard.RegistrationFeatureEnable(FootballScoreboardPro.LicensedFeatureTypeEnum.Videos, owner) == Registration.RegMain.FeatureStateReturn.Enable;
+                V3Options.VideosEnabled.Value = V3Scoreboard.RegistrationFeatureEnable(FootballScoreboardPro.LicensedFeatureTypeEnum.Videos, owner) == Registration.RegMain.FeatureStateReturn.Enable;
             }
 
             // The score banner shows only if v2 had it on (text "1") and the feature is either
             // already on or the licence check returns Enable. Because of && short-circuiting, the
             // licence prompt is reached only when v2 had it on and the feature is still off.
-            newOptions.ShowScoreBanner.Value = Conversion.Val(OldOptions.get_Text(cTShowScoreBannerScreen)) == 1 && (
-                                       newOptions.ShowScoreBanner.Value ||
+            V3Options.ShowScoreBanner.Value = Conversion.Val(OldOptions.get_Text(cTShowScoreBannerScreen)) == 1 && (
+                                       V3Options.ShowScoreBanner.Value ||
                                        V3Scoreboard.RegistrationFeatureEnable(FootballScoreboardPro.LicensedFeatureTypeEnum.ScoreBanner, owner) == Registration.RegMain.FeatureStateReturn.Enable);
 
             #endregion
