@@ -220,18 +220,16 @@ namespace Football_Scoreboard_Pro
       // in a new option never leaves the old one calling this form.
       set
       {
-        global::MD.OptionsModular.BaseOptionValue<bool>.ValueChangedEventHandler m_oUsePlayClock_ValueChangedEventHandler = new global::MD.OptionsModular.BaseOptionValue<bool>.ValueChangedEventHandler(m_oUsePlayClock_ValueChanged);
-
         if ((_m_oUsePlayClock != null))
         {
-          _m_oUsePlayClock.ValueChanged -= m_oUsePlayClock_ValueChangedEventHandler;
+          _m_oUsePlayClock.ValueChanged -= m_oUsePlayClock_ValueChanged;
         }
 
         _m_oUsePlayClock = value;
 
         if ((_m_oUsePlayClock != null))
         {
-          _m_oUsePlayClock.ValueChanged += m_oUsePlayClock_ValueChangedEventHandler;
+          _m_oUsePlayClock.ValueChanged += m_oUsePlayClock_ValueChanged;
         }
       }
     }
@@ -245,18 +243,16 @@ namespace Football_Scoreboard_Pro
       }
       set
       {
-        global::MD.OptionsModular.BaseOptionValue<bool>.ValueChangedEventHandler m_oSelectedElementDisplayScreenEnabled_ValueChangedEventHandler = new global::MD.OptionsModular.BaseOptionValue<bool>.ValueChangedEventHandler(m_oSelectedElementDisplayScreenEnabled_ValueChanged);
-
         if ((_m_oSelectedElementDisplayScreenEnabled != null))
         {
-          _m_oSelectedElementDisplayScreenEnabled.ValueChanged -= m_oSelectedElementDisplayScreenEnabled_ValueChangedEventHandler;
+          _m_oSelectedElementDisplayScreenEnabled.ValueChanged -= m_oSelectedElementDisplayScreenEnabled_ValueChanged;
         }
 
         _m_oSelectedElementDisplayScreenEnabled = value;
 
         if ((_m_oSelectedElementDisplayScreenEnabled != null))
         {
-          _m_oSelectedElementDisplayScreenEnabled.ValueChanged += m_oSelectedElementDisplayScreenEnabled_ValueChangedEventHandler;
+          _m_oSelectedElementDisplayScreenEnabled.ValueChanged += m_oSelectedElementDisplayScreenEnabled_ValueChanged;
         }
       }
     }
